@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using lornetix;
 using System.Security.Permissions;
-using LORNETIX.LORNETIXBaseGUIForms;
-using Mib = solnelio.Mib.Mib;
 
 
 namespace solnelio.AmaElements
@@ -20,7 +17,7 @@ namespace solnelio.AmaElements
         }
 
         public AmaAFC(int indx)
-            : base(Mib.NodeName.AmaAFC)
+            : base(Mib.Mib.NodeName.amaAFC)
         {
             if ((indx < Keys.Count) && (indx < Values.Count) && (indx >= 0))
             {
@@ -29,7 +26,7 @@ namespace solnelio.AmaElements
             }
         }
         public AmaAFC()
-            : base(Mib.NodeName.AmaAFC)
+            : base(Mib.Mib.NodeName.amaAFC)
         {
             Key = ""; Val = "";
         }

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using lornetix;
 using System.Security.Permissions;
-using LORNETIX.LORNETIXBaseGUIForms;
-using Mib = solnelio.Mib.Mib;
 
 
 namespace solnelio.AmaElements
@@ -25,7 +22,7 @@ namespace solnelio.AmaElements
         public const string SENSITIVITYSLOW = "SLOW";
 
         public AmaAGC(int indx)
-            : base(Mib.NodeName.AmaAGC)
+            : base(Mib.Mib.NodeName.amaAGC)
         {
             if ((indx < Keys.Count) && (indx < Values.Count) && (indx >= 0))
             {
@@ -34,7 +31,7 @@ namespace solnelio.AmaElements
             }
         }
         public AmaAGC()
-            : base(Mib.NodeName.AmaAGC)
+            : base(Mib.Mib.NodeName.amaAGC)
         {
             Key = ""; Val = "";
         }
@@ -57,10 +54,10 @@ namespace solnelio.AmaElements
         {
             if (data.Equals(Values[(int)amaAGCs.AGCSLOW]))
             {
-                return ResHandlerAmaElements.resourceMgr.GetString(AmaSensitivityPJHum.Keys[(int)AmaSensitivityPJHum.amaSensitivityPJHums.SENSITIVE]);
+                return ResHandlerAmaElements.resourceMgr.GetString(AmaSensitivityPJHum.Keys[(int)AmaSensitivityPJHum.amaSensitivityPJHums.SENSAGC]);
             }
             else
-                return ResHandlerAmaElements.resourceMgr.GetString(AmaSensitivityPJHum.Keys[(int)AmaSensitivityPJHum.amaSensitivityPJHums.STANDARD]);
+                return ResHandlerAmaElements.resourceMgr.GetString(AmaSensitivityPJHum.Keys[(int)AmaSensitivityPJHum.amaSensitivityPJHums.SENSNONE]);
         }
 
         public static bool DisplayElement(string receivedData)

@@ -68,7 +68,7 @@ namespace solnelio.AmaElements
 
         #region Constructor
 
-        public AmaAnaDig(string key, string val): base(Mib.Mib.NodeName.RCUAnaDig)
+        public AmaAnaDig(string key, string val): base(Mib.Mib.NodeName.amaAnaDig)
         {
             if (!Keys.Contains(key) || !Values.Contains(val))
             {
@@ -81,7 +81,7 @@ namespace solnelio.AmaElements
             this.Key = key;
             this.Val = val;
         }
-        public AmaAnaDig(int indx): base(Mib.Mib.NodeName.RCUAnaDig)
+        public AmaAnaDig(int indx): base(Mib.Mib.NodeName.amaAnaDig)
         {
             if (indx < Keys.Count && indx < Values.Count && indx >= 0)
             {
@@ -89,7 +89,7 @@ namespace solnelio.AmaElements
                 this.Val = Values[indx];
             }
         }
-        public AmaAnaDig() : base(Mib.Mib.NodeName.RCUAnaDig)
+        public AmaAnaDig() : base(Mib.Mib.NodeName.amaAnaDig)
         {
             this.Key = "";
             this.Val = "";

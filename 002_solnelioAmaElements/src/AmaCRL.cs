@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using lornetix;
 using System.Security.Permissions;
-using LORNETIX.LORNETIXBaseGUIForms;
-using Mib = solnelio.Mib.Mib;
 
 
 namespace solnelio.AmaElements
@@ -25,7 +22,7 @@ namespace solnelio.AmaElements
         public const string SENSITIVITYSLOW = "SLOW";
 
         public AmaCRL(int indx)
-            : base(Mib.NodeName.AmaCRL)
+            : base(Mib.Mib.NodeName.amaCRL)
         {
             if ((indx < Keys.Count) && (indx < Values.Count) && (indx >= 0))
             {
@@ -34,7 +31,7 @@ namespace solnelio.AmaElements
             }
         }
         public AmaCRL()
-            : base(Mib.NodeName.AmaCRL)
+            : base(Mib.Mib.NodeName.amaCRL)
         {
             Key = ""; Val = "";
         }

@@ -30,7 +30,7 @@ namespace solnelio.AmaElements
 		/// <param name="ch">Index to <see cref="AmaChannel.AmaChannelName"/> and <see cref="AmaChannel.AmaChannelFrequency"/> collections.</param>
 		public AmaChannel(string name, string freq)
 		{
-			this.MibNodeEl = Mib.Mib.NodeName.PIL_SDMM_FreqValue;
+			this.MibNodeEl = Mib.Mib.NodeName.amaChannel;
 			if (!AmaChannelNames.Contains(name) || !AmaChannelFrequencies.Contains(freq)) {
 				throw new System.Exception ("Exception_NotValidValue");
 			}
@@ -42,7 +42,7 @@ namespace solnelio.AmaElements
 		}
 		public AmaChannel(int indx) 
 		{
-			this.MibNodeEl = Mib.Mib.NodeName.PIL_SDMM_FreqValue;
+			this.MibNodeEl = Mib.Mib.NodeName.amaChannel;
 			if (indx >= 0 && indx < AmaChannelNames.Count && indx < AmaChannelFrequencies.Count) {
 				this.amaChannelName = AmaChannelNames [indx];
 				this.amaChannelFrequency = AmaChannelFrequencies [indx];
@@ -50,7 +50,7 @@ namespace solnelio.AmaElements
 		}
 		public AmaChannel()
 		{
-			this.MibNodeEl = Mib.Mib.NodeName.PIL_SDMM_FreqValue;
+			this.MibNodeEl = Mib.Mib.NodeName.amaChannel;
 			this.amaChannelName = "";
 			this.amaChannelFrequency = "";
 		}
@@ -61,7 +61,7 @@ namespace solnelio.AmaElements
 		/// </summary>
 		public AmaChannel(string p, bool f)
 		{
-			this.MibNodeEl = Mib.Mib.NodeName.PIL_SDMM_FreqValue;
+			this.MibNodeEl = Mib.Mib.NodeName.amaChannel;
 			if (!p.Trim().Equals("")) {
 				amaChannelName = p;
 				amaChannelFrequency = "";

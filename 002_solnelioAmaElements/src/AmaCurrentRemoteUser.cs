@@ -27,7 +27,7 @@ namespace solnelio.AmaElements
 
         public AmaCurrentRemoteUser(string username)
         {
-            MibNodeEl = Mib.Mib.NodeName.system_user;
+            MibNodeEl = Mib.Mib.NodeName.amaCurrentRemoteUser;
             AmaUsername = username;
         }
 

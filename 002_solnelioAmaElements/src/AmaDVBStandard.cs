@@ -101,7 +101,7 @@ namespace solnelio.AmaElements
 
         #region Constructor
 
-        public AmaDVBStandard(string key, string val): base(Mib.Mib.NodeName.AmaDVBStandard)
+        public AmaDVBStandard(string key, string val): base(Mib.Mib.NodeName.amaDVBStandard)
         {
             // Both strings must be known and sit at the same index, so "DVBStd_DVBC" only pairs
             // with "DVBC".
@@ -116,7 +116,7 @@ namespace solnelio.AmaElements
             this.Key = key;
             this.Val = val;
         }
-        public AmaDVBStandard(int indx) : base(Mib.Mib.NodeName.AmaDVBStandard)
+        public AmaDVBStandard(int indx) : base(Mib.Mib.NodeName.amaDVBStandard)
         {
             // An index outside 0..Count-1 leaves Key and Val unset instead of throwing.
             if (indx < Keys.Count && indx < Values.Count && indx >= 0)
@@ -125,7 +125,7 @@ namespace solnelio.AmaElements
                 this.Val = Values[indx];
             }
         }
-        public AmaDVBStandard() : base(Mib.Mib.NodeName.AmaDVBStandard)
+        public AmaDVBStandard() : base(Mib.Mib.NodeName.amaDVBStandard)
         {
             this.Key = "";
             this.Val = "";

@@ -28,7 +28,7 @@ namespace solnelio.AmaElements
 		/// Initializes a new instance of the <see cref="solnelio.AmaElements.AmaDVBTChannelBandwidth"/> class.
 		/// </summary>
 		/// <param name="key">Index to <see cref="AmaDVBTChannelBandwidth.keyNames"/> and <see cref="AmaDVBTChannelBandwidth.ValueStrings"/> collections.</param>
-		public AmaDVBTChannelBandwidth(string key, string val) : base(Mib.Mib.NodeName.PIL_DVBT_ChanBandw)
+		public AmaDVBTChannelBandwidth(string key, string val) : base(Mib.Mib.NodeName.amaDVBTChannelBW)
 		{
 			if (!Keys.Contains(key) || !Values.Contains(val)) 
             {
@@ -45,7 +45,7 @@ namespace solnelio.AmaElements
 		/// <summary>
 		/// A negative index throws; an index past the end leaves Key and Val null.
 		/// </summary>
-		public AmaDVBTChannelBandwidth(int indx) : base(Mib.Mib.NodeName.PIL_DVBT_ChanBandw)
+		public AmaDVBTChannelBandwidth(int indx) : base(Mib.Mib.NodeName.amaDVBTChannelBW)
 		{
 			if (indx < Keys.Count) 
             {
@@ -53,7 +53,7 @@ namespace solnelio.AmaElements
 				this.Val = Values [indx];
 			}
 		}
-		public AmaDVBTChannelBandwidth() : base(Mib.Mib.NodeName.PIL_DVBT_ChanBandw)
+		public AmaDVBTChannelBandwidth() : base(Mib.Mib.NodeName.amaDVBTChannelBW)
 		{
 			this.Key = "";
 			this.Val = "";

@@ -15,7 +15,7 @@ namespace solnelio.AmaElements
         public static List<string> Keys;
         public static List<string> Values;
 
-        public AmaDeviceMode(int indx) : base(Mib.Mib.NodeName.device_mode)
+        public AmaDeviceMode(int indx) : base(Mib.Mib.NodeName.amaDeviceMode)
         {
             if (indx < Keys.Count && indx < Values.Count && indx >= 0)
             {
@@ -24,7 +24,7 @@ namespace solnelio.AmaElements
             }
         }
 
-        public AmaDeviceMode() : base(Mib.Mib.NodeName.device_mode)
+        public AmaDeviceMode() : base(Mib.Mib.NodeName.amaDeviceMode)
         {
             Key = "";
             Val = "";

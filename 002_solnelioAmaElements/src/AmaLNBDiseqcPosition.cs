@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using lornetix;
 using System.Security.Permissions;
-using LORNETIX.LORNETIXBaseGUIForms;
-using Mib = solnelio.Mib.Mib;
 
 
 namespace solnelio.AmaElements
@@ -16,7 +13,7 @@ namespace solnelio.AmaElements
     public class AmaLNBDiseqcPosition : DefaultAmaEnum, IAmaElement, IEnumElement
     {
         public AmaLNBDiseqcPosition(string key, string val)
-            : base(Mib.NodeName.AmaLNBDiseqcPosition) 
+            : base(Mib.Mib.NodeName.amaLNBDiseqcPosition) 
         {
             //checking if key and value exists and fit together
             if (!Keys.Contains(key) || !Values.Contains(val))
@@ -34,7 +31,7 @@ namespace solnelio.AmaElements
         /// An index outside 0..Count-1 leaves Key and Val as the base class sets them, without any
         /// exception.
         /// </summary>
-        public AmaLNBDiseqcPosition(int indx): base(Mib.NodeName.AmaLNBDiseqcPosition) 
+        public AmaLNBDiseqcPosition(int indx): base(Mib.Mib.NodeName.amaLNBDiseqcPosition) 
         {
             if ((indx < Keys.Count) && (indx < Values.Count) && (indx >= 0))
             {
@@ -42,7 +39,7 @@ namespace solnelio.AmaElements
                 Val = Values[indx];
             }
         }
-        public AmaLNBDiseqcPosition() : base(Mib.NodeName.AmaLNBDiseqcPosition)
+        public AmaLNBDiseqcPosition() : base(Mib.Mib.NodeName.amaLNBDiseqcPosition)
         {
             Key = ""; Val = "";
         }

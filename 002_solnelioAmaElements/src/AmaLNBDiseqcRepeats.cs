@@ -56,7 +56,7 @@ namespace solnelio.AmaElements
         #endregion InitBlock
 
         #region Constructor
-        public AmaLNBDiseqcRepeats(string key, string val) : base(Mib.Mib.NodeName.AmaDiSEqCRetry)
+        public AmaLNBDiseqcRepeats(string key, string val) : base(Mib.Mib.NodeName.amaLNBDiseqcRepeats)
         {
             if (!Keys.Contains(key) || !Values.Contains(val))
             {
@@ -69,7 +69,7 @@ namespace solnelio.AmaElements
             this.Key = key;
             this.Val = val;
         }
-        public AmaLNBDiseqcRepeats(int indx) : base(Mib.Mib.NodeName.AmaDiSEqCRetry)
+        public AmaLNBDiseqcRepeats(int indx) : base(Mib.Mib.NodeName.amaLNBDiseqcRepeats)
         {
             if (indx < Keys.Count && indx < Values.Count && indx >= 0)
             {
@@ -77,7 +77,7 @@ namespace solnelio.AmaElements
                 this.Val = Values[indx];
             }
         }
-        public AmaLNBDiseqcRepeats() : base(Mib.Mib.NodeName.AmaDiSEqCRetry)
+        public AmaLNBDiseqcRepeats() : base(Mib.Mib.NodeName.amaLNBDiseqcRepeats)
         {
             this.Key = "";
             this.Val = "";

@@ -14,7 +14,7 @@ namespace solnelio.AmaElements
         public static List<string> Keys;
         public static List<string> Values;
 
-        public AmaLNBDiseqcUncommSwitch(string key, string val) : base(Mib.Mib.NodeName.lnb_ducsw)
+        public AmaLNBDiseqcUncommSwitch(string key, string val) : base(Mib.Mib.NodeName.amaLNBDiseqcUncommSwitch)
         {
             if (!Keys.Contains(key) || !Values.Contains(val))
                 throw new Exception("Exception_NotValidValue");
@@ -27,7 +27,7 @@ namespace solnelio.AmaElements
             }
         }
 
-        public AmaLNBDiseqcUncommSwitch(int indx) : base(Mib.Mib.NodeName.lnb_ducsw)
+        public AmaLNBDiseqcUncommSwitch(int indx) : base(Mib.Mib.NodeName.amaLNBDiseqcUncommSwitch)
         {
             if (indx < Keys.Count && indx < Values.Count && indx >= 0)
             {
@@ -36,7 +36,7 @@ namespace solnelio.AmaElements
             }
         }
 
-        public AmaLNBDiseqcUncommSwitch() : base(Mib.Mib.NodeName.lnb_ducsw)
+        public AmaLNBDiseqcUncommSwitch() : base(Mib.Mib.NodeName.amaLNBDiseqcUncommSwitch)
         {
             Key = "";
             Val = "";

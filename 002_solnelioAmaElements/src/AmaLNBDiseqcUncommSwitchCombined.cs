@@ -21,7 +21,7 @@ namespace solnelio.AmaElements
 
         #region constructors
         public AmaLNBDiseqcUncommSwitchCombined(int amaval)
-            : base("sw", uncommmin, uncommmax, Mib.Mib.NodeName.LofLongUncommSwitch)
+            : base("sw", uncommmin, uncommmax, Mib.Mib.NodeName.amaLNBDiseqcUncommSwitch)
         {
 
             int cval = 0;
@@ -51,7 +51,7 @@ namespace solnelio.AmaElements
         }
 
         public AmaLNBDiseqcUncommSwitchCombined(string amaval)
-            : base(amaval, uncommmin, uncommmax, Mib.Mib.NodeName.LofLongUncommSwitch)
+            : base(amaval, uncommmin, uncommmax, Mib.Mib.NodeName.amaLNBDiseqcUncommSwitch)
         {
             if (Selection.Count == 0)
             {
@@ -59,7 +59,7 @@ namespace solnelio.AmaElements
             }
         }
         public AmaLNBDiseqcUncommSwitchCombined()
-            : base(uncommmin, uncommmin, uncommmax, Mib.Mib.NodeName.LofLongUncommSwitch)
+            : base(uncommmin, uncommmin, uncommmax, Mib.Mib.NodeName.amaLNBDiseqcUncommSwitch)
         {
             if (Selection.Count == 0)
             {

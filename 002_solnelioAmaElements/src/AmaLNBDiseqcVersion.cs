@@ -67,7 +67,7 @@ namespace solnelio.AmaElements
         #endregion InitBlock
 
         #region Constructor
-        public AmaLNBDiseqcVersion(string key, string val) : base(Mib.Mib.NodeName.AmaLNBDiseqcVersion)
+        public AmaLNBDiseqcVersion(string key, string val) : base(Mib.Mib.NodeName.amaLNBDiseqcVersion)
         {
             if (!Keys.Contains(key) || !Values.Contains(val))
             {
@@ -80,7 +80,7 @@ namespace solnelio.AmaElements
             this.Key = key;
             this.Val = val;
         }
-        public AmaLNBDiseqcVersion(int indx): base(Mib.Mib.NodeName.AmaLNBDiseqcVersion)
+        public AmaLNBDiseqcVersion(int indx): base(Mib.Mib.NodeName.amaLNBDiseqcVersion)
         {
             if (indx < Keys.Count && indx < Values.Count && indx >= 0)
             {
@@ -88,7 +88,7 @@ namespace solnelio.AmaElements
                 this.Val = Values[indx];
             }
         }
-        public AmaLNBDiseqcVersion() : base(Mib.Mib.NodeName.AmaLNBDiseqcVersion)
+        public AmaLNBDiseqcVersion() : base(Mib.Mib.NodeName.amaLNBDiseqcVersion)
         {
             this.Key = "";
             this.Val = "";

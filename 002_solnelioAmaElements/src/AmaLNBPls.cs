@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using lornetix;
 using System.Security.Permissions;
-using LORNETIX.LORNETIXBaseGUIForms;
-using Mib = solnelio.Mib.Mib;
 
 
 namespace solnelio.AmaElements

@@ -23,7 +23,7 @@ namespace solnelio.AmaElements
 		/// Initializes a new instance of the <see cref="solnelio.AmaElements.AmaLNBUnicableBank"/> class.
 		/// </summary>
 		/// <param name="key">Index to <see cref="LNBUnicableBank.keyNames"/> and <see cref="LNBUnicableBank.ValueStrings"/> collections.</param>
-		public AmaLNBUnicableBank(string key, string val) : base(Mib.Mib.NodeName.PIL_LNBUniBank)
+		public AmaLNBUnicableBank(string key, string val) : base(Mib.Mib.NodeName.amaLNBUnicableBank)
 		{
 			if (!Keys.Contains(key) || !Values.Contains(val)) 
             {
@@ -36,7 +36,7 @@ namespace solnelio.AmaElements
 			this.Key = key;
 			this.Val = val;
 		}
-		public AmaLNBUnicableBank(int indx) : base(Mib.Mib.NodeName.PIL_LNBUniBank)
+		public AmaLNBUnicableBank(int indx) : base(Mib.Mib.NodeName.amaLNBUnicableBank)
 		{
 			if (indx < Keys.Count && indx < Values.Count && indx >= 0) 
             {
@@ -44,7 +44,7 @@ namespace solnelio.AmaElements
 				this.Val = Values [indx];
 			}
 		}
-		public AmaLNBUnicableBank() : base(Mib.Mib.NodeName.PIL_LNBUniBank)
+		public AmaLNBUnicableBank() : base(Mib.Mib.NodeName.amaLNBUnicableBank)
 		{
 			this.Key = "";
 			this.Val = "";

@@ -24,7 +24,7 @@ namespace solnelio.AmaElements {
 		/// </summary>
 		/// <param name="key">string containing the key</param>
 		/// <param name="val">string containing the value</param>
-		public AmaLNBUnicableSCRAdd(string key, string val) : base(Mib.Mib.NodeName.AmaSCR) {
+		public AmaLNBUnicableSCRAdd(string key, string val) : base(Mib.Mib.NodeName.amaLNBUnicableSCRAddress) {
 			// Throws when the key or value is unknown, and when the two are valid on their own but
 			// belong to different indexes.
 			if (!Keys.Contains(key) || !Values.Contains(val)) {
@@ -41,7 +41,7 @@ namespace solnelio.AmaElements {
 		/// <summary>
 		/// default constructor
 		/// </summary>
-		public AmaLNBUnicableSCRAdd() : base(Mib.Mib.NodeName.AmaSCR) {
+		public AmaLNBUnicableSCRAdd() : base(Mib.Mib.NodeName.amaLNBUnicableSCRAddress) {
 			// Empty key and value mean no address is selected.
 			Key = "";
 			Val = "";
@@ -49,7 +49,7 @@ namespace solnelio.AmaElements {
 
 		public enum amaUnicSCRAdds { ADR0, ADR1, ADR2, ADR3, ADR4, ADR5, ADR6, ADR7 };
 
-		public AmaLNBUnicableSCRAdd(int indx) : base(Mib.Mib.NodeName.AmaSCR) {
+		public AmaLNBUnicableSCRAdd(int indx) : base(Mib.Mib.NodeName.amaLNBUnicableSCRAddress) {
 			// An index outside 0–7 leaves Key and Val unset.
 			if (indx < Keys.Count && indx < Values.Count && indx >= 0) {
 				Key = Keys[indx];

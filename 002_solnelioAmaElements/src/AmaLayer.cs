@@ -37,7 +37,7 @@ namespace solnelio.AmaElements
 
         #region constructors
         public AmaLNBLayer(string key, string val) :
-            base(Mib.Mib.NodeName.Layer)
+            base(Mib.Mib.NodeName.amaLNBLayer)
         {
             // The key and value must sit at the same position in their lists. A matching pair at
             // different positions is rejected.
@@ -54,7 +54,7 @@ namespace solnelio.AmaElements
             this.Val = val;
         }
 
-        public AmaLNBLayer(int indx) : base(Mib.Mib.NodeName.Layer)
+        public AmaLNBLayer(int indx) : base(Mib.Mib.NodeName.amaLNBLayer)
         {
             // An index outside the lists leaves Key and Val unset.
             if ((indx < Keys.Count) && (indx < Values.Count) && indx >= 0)
@@ -64,7 +64,7 @@ namespace solnelio.AmaElements
             }
         }
 
-        public AmaLNBLayer() : base(Mib.Mib.NodeName.Layer)
+        public AmaLNBLayer() : base(Mib.Mib.NodeName.amaLNBLayer)
         {
             Key = "";
             Val = "";

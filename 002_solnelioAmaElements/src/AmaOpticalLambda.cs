@@ -16,7 +16,7 @@ namespace solnelio.AmaElements
         /// <summary>
         /// The key and value must both be known and must share an index, otherwise this throws.
         /// </summary>
-        public AmaOpticalLambda(string key, string val) : base(Mib.Mib.NodeName.optical_lambda)
+        public AmaOpticalLambda(string key, string val) : base(Mib.Mib.NodeName.amaOpticalLambda)
         {
             if (!Keys.Contains(key) || !Values.Contains(val))
                 throw new Exception("Exception_NotValidValue");
@@ -29,7 +29,7 @@ namespace solnelio.AmaElements
             }
         }
 
-        public AmaOpticalLambda(int indx) : base(Mib.Mib.NodeName.optical_lambda)
+        public AmaOpticalLambda(int indx) : base(Mib.Mib.NodeName.amaOpticalLambda)
         {
             if (indx < Keys.Count && indx < Values.Count && indx >= 0)
             {
@@ -38,7 +38,7 @@ namespace solnelio.AmaElements
             }
         }
 
-        public AmaOpticalLambda() : base(Mib.Mib.NodeName.optical_lambda)
+        public AmaOpticalLambda() : base(Mib.Mib.NodeName.amaOpticalLambda)
         {
             Key = "";
             Val = "";

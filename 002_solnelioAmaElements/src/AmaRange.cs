@@ -22,7 +22,7 @@ namespace solnelio.AmaElements
 
         #region constructors
         public AmaRange(string key, string val) :
-            base(Mib.Mib.NodeName.Range)
+            base(Mib.Mib.NodeName.amaRange)
         {
             if (!Keys.Contains(key) || !Values.Contains(val))
             {
@@ -37,7 +37,7 @@ namespace solnelio.AmaElements
             this.Val = val;
         }
 
-        public AmaRange(int indx) : base(Mib.Mib.NodeName.Range)
+        public AmaRange(int indx) : base(Mib.Mib.NodeName.amaRange)
         {
             if ((indx < Keys.Count) && (indx < Values.Count) && indx >= 0)
             {
@@ -46,7 +46,7 @@ namespace solnelio.AmaElements
             }
         }
 
-        public AmaRange() : base(Mib.Mib.NodeName.Range)
+        public AmaRange() : base(Mib.Mib.NodeName.amaRange)
         {
             Key = "";
             Val = "";

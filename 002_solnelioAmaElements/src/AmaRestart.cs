@@ -13,7 +13,7 @@ namespace solnelio.AmaElements
 
         public const int DORESTART = 1;
 
-        public AmaRestart(int amaval) : base(amaval, restartmin, restartmax, Mib.Mib.NodeName.restart) { }
+        public AmaRestart(int amaval) : base(amaval, restartmin, restartmax, Mib.Mib.NodeName.amaRestart) { }
 
         string IAmaElement.ToAmaString()
         {

@@ -25,7 +25,7 @@ public class AmaSoundCarrierSAT : DefaultAmaValue<float>, IAmaElement
     /// "mhz" and "MHZ" both become "MHz".
     /// </summary>
     public AmaSoundCarrierSAT(string freq) : 
-		base (FREQSCSATDEFAULT, FREQSCSATMIN, FREQSCSATMAX, Mib.Mib.NodeName.PIL_SoundCarrierFRequ)
+		base (FREQSCSATDEFAULT, FREQSCSATMIN, FREQSCSATMAX, Mib.Mib.NodeName.amaSoundCarrier)
     {
         freq = freq.Trim();
         freq = freq.Replace("K", "k");
@@ -73,7 +73,7 @@ public class AmaSoundCarrierSAT : DefaultAmaValue<float>, IAmaElement
     /// given.
     /// </summary>
     public AmaSoundCarrierSAT(int freq, string unit) :
-		base ((float)freq, FREQSCSATMIN, FREQSCSATMAX, Mib.Mib.NodeName.PIL_SoundCarrierFRequ)
+		base ((float)freq, FREQSCSATMIN, FREQSCSATMAX, Mib.Mib.NodeName.amaSoundCarrier)
     {
         AmaUnit = unit;
     }
@@ -82,7 +82,7 @@ public class AmaSoundCarrierSAT : DefaultAmaValue<float>, IAmaElement
     /// list lookup.
     /// </summary>
     public AmaSoundCarrierSAT(int indx) :
-		base (FREQSCSATDEFAULT, FREQSCSATMIN, FREQSCSATMAX, Mib.Mib.NodeName.PIL_SoundCarrierFRequ)
+		base (FREQSCSATDEFAULT, FREQSCSATMIN, FREQSCSATMAX, Mib.Mib.NodeName.amaSoundCarrier)
     {
         if (indx < AmaSoundCarrierSATKeys.Count) { 
             AmaValue = AmaSoundCarrierSATValues[indx];
@@ -93,13 +93,13 @@ public class AmaSoundCarrierSAT : DefaultAmaValue<float>, IAmaElement
     /// The argument is in kHz. Example: 7020 becomes 7.02 MHz.
     /// </summary>
     public AmaSoundCarrierSAT(float freq) :
-        base(FREQSCSATDEFAULT, FREQSCSATMIN, FREQSCSATMAX, Mib.Mib.NodeName.PIL_SoundCarrierFRequ)
+        base(FREQSCSATDEFAULT, FREQSCSATMIN, FREQSCSATMAX, Mib.Mib.NodeName.amaSoundCarrier)
     {
         AmaValue = freq / (float)1000;
         AmaUnit = DEFAULTUNIT;
     }
     public AmaSoundCarrierSAT() :
-		base (FREQSCSATDEFAULT, FREQSCSATMIN, FREQSCSATMAX, Mib.Mib.NodeName.PIL_SoundCarrierFRequ)
+		base (FREQSCSATDEFAULT, FREQSCSATMIN, FREQSCSATMAX, Mib.Mib.NodeName.amaSoundCarrier)
     {
         AmaUnit = DEFAULTUNIT;
     }

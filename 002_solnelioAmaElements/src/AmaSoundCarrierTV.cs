@@ -17,7 +17,7 @@ namespace solnelio.AmaElements
         /// <summary>
         /// The key and value must both be known and must share an index, otherwise this throws.
         /// </summary>
-        public AmaSoundCarrierTV(string key, string val) : base(Mib.Mib.NodeName.tv_sct)
+        public AmaSoundCarrierTV(string key, string val) : base(Mib.Mib.NodeName.amaSoundCarrier)
         {
             if (!Keys.Contains(key) || !Values.Contains(val))
                 throw new Exception("Exception_NotValidValue");
@@ -33,7 +33,7 @@ namespace solnelio.AmaElements
         /// <summary>
         /// An out-of-range index is ignored silently and does not throw.
         /// </summary>
-        public AmaSoundCarrierTV(int indx) : base(Mib.Mib.NodeName.tv_sct)
+        public AmaSoundCarrierTV(int indx) : base(Mib.Mib.NodeName.amaSoundCarrier)
         {
             if (indx < Keys.Count && indx < Values.Count && indx >= 0)
             {
@@ -42,7 +42,7 @@ namespace solnelio.AmaElements
             }
         }
 
-        public AmaSoundCarrierTV() : base(Mib.Mib.NodeName.tv_sct)
+        public AmaSoundCarrierTV() : base(Mib.Mib.NodeName.amaSoundCarrier)
         {
             Key = "";
             Val = "";

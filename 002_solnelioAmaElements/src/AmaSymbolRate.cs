@@ -53,7 +53,7 @@ namespace solnelio.AmaElements
         /// Parses free text such as "SR = 27500 kBd", "27,5 MBd" or "6900"; a text without a unit
         /// is taken as kBd.
         /// </summary>
-        public AmaSymbolRate(string symrat) : base(SYMRATDEFAULT, SYMRATMIN, SYMRATMAX, Mib.Mib.NodeName.SymbRate)
+        public AmaSymbolRate(string symrat) : base(SYMRATDEFAULT, SYMRATMIN, SYMRATMAX, Mib.Mib.NodeName.amaSymbolRate)
         {
             //check syntax is valid
             if (symrat.Equals("") || symrat.Equals(DEFAULTSTRING))
@@ -153,14 +153,14 @@ namespace solnelio.AmaElements
         }
 
         public AmaSymbolRate(int symrat, string unit) :
-            base(symrat, SYMRATMIN, SYMRATMAX, Mib.Mib.NodeName.SymbRate)
+            base(symrat, SYMRATMIN, SYMRATMAX, Mib.Mib.NodeName.amaSymbolRate)
         {
             AmaUnit = unit;
         }
 
         // constructors for DiSEqC
         // construtor for integer
-        public AmaSymbolRate(int indx) : base(SYMRATDEFAULT, SYMRATMIN, SYMRATMAX, Mib.Mib.NodeName.SymbRate)
+        public AmaSymbolRate(int indx) : base(SYMRATDEFAULT, SYMRATMIN, SYMRATMAX, Mib.Mib.NodeName.amaSymbolRate)
         {
             // An index outside the table leaves the base default of 6900 kBd. A negative index is
             // not caught here and throws from the list.
@@ -171,7 +171,7 @@ namespace solnelio.AmaElements
             AmaUnit = DEFAULTUNIT;
         }
 
-        public AmaSymbolRate() : base(SYMRATDEFAULT, SYMRATMIN, SYMRATMAX, Mib.Mib.NodeName.SymbRate)
+        public AmaSymbolRate() : base(SYMRATDEFAULT, SYMRATMIN, SYMRATMAX, Mib.Mib.NodeName.amaSymbolRate)
         {
             AmaValue = SYMRATDEFAULT;
             AmaUnit = DEFAULTUNIT;

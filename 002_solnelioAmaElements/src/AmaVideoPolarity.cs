@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using lornetix;
 using System.Security.Permissions;
-using LORNETIX.LORNETIXBaseGUIForms;
-using Mib = solnelio.Mib.Mib;
 
 
 namespace solnelio.AmaElements
@@ -16,7 +13,7 @@ namespace solnelio.AmaElements
     public class AmaVideoPolarity : DefaultAmaEnum, IAmaElement, IEnumElement
     {
         public AmaVideoPolarity(string key, string val)
-            : base(Mib.NodeName.AmaVideoPolarity) 
+            : base(Mib.Mib.NodeName.amaVideoPolarity) 
         {
             //checking if key and value exists and fit together
             if (!Keys.Contains(key) || !Values.Contains(val))
@@ -31,7 +28,7 @@ namespace solnelio.AmaElements
         /// <summary>
         /// An out-of-range index leaves Key and Val unset by this class.
         /// </summary>
-        public AmaVideoPolarity(int indx): base(Mib.NodeName.AmaVideoPolarity) 
+        public AmaVideoPolarity(int indx): base(Mib.Mib.NodeName.amaVideoPolarity) 
         {
             if ((indx < Keys.Count) && (indx < Values.Count) && (indx >= 0))
             {
@@ -39,7 +36,7 @@ namespace solnelio.AmaElements
                 Val = Values[indx];
             }
         }
-        public AmaVideoPolarity() : base(Mib.NodeName.AmaVideoPolarity)
+        public AmaVideoPolarity() : base(Mib.Mib.NodeName.amaVideoPolarity)
         {
             Key = ""; Val = "";
         }

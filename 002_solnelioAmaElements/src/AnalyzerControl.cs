@@ -57,7 +57,7 @@ namespace solnelio.AmaElements
            public static List<string> Keys;
            public static List<string> Values;
 
-           public AmaAnalyzerFreeze(int indx) : base(Mib.Mib.NodeName.analyzer_freeze)
+           public AmaAnalyzerFreeze(int indx) : base(Mib.Mib.NodeName.amaAnalyzerFreeze)
            {
                if (indx < Keys.Count && indx < Values.Count && indx >= 0)
                {
@@ -66,7 +66,7 @@ namespace solnelio.AmaElements
                }
            }
 
-           public AmaAnalyzerFreeze() : base(Mib.Mib.NodeName.analyzer_freeze)
+           public AmaAnalyzerFreeze() : base(Mib.Mib.NodeName.amaAnalyzerFreeze)
            {
                Key = "";
                Val = "";
@@ -110,7 +110,7 @@ namespace solnelio.AmaElements
             public static List<string> Keys;
             public static List<string> Values;
 
-            public AmaAnalyzerMaxHold(int indx) : base(Mib.Mib.NodeName.analyzer_maxhold)
+            public AmaAnalyzerMaxHold(int indx) : base(Mib.Mib.NodeName.amaAnalyzerMaxHold)
             {
                 if (indx < Keys.Count && indx < Values.Count && indx >= 0)
                 {
@@ -119,7 +119,7 @@ namespace solnelio.AmaElements
                 }
             }
 
-            public AmaAnalyzerMaxHold() : base(Mib.Mib.NodeName.analyzer_maxhold)
+            public AmaAnalyzerMaxHold() : base(Mib.Mib.NodeName.amaAnalyzerMaxHold)
             {
                 Key = "";
                 Val = "";

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using solnelio.Tuner;
 using solnelio.Mib;
-using solnelio.Tuner.MemImage;
 
 namespace solnelio.AmaElements
 {
@@ -148,11 +146,11 @@ namespace solnelio.AmaElements
             private string amaState = "";
 
             public AmaState()
-                : base(Mib.Mib.NodeName.FrequencyLockStatus)
+                : base(Mib.Mib.NodeName.amaState)
             {
             }
             public AmaState(string state)
-                : base(Mib.Mib.NodeName.FrequencyLockStatus)
+                : base(Mib.Mib.NodeName.amaState)
             {
                 this.amaState = state;
             }
@@ -169,11 +167,11 @@ namespace solnelio.AmaElements
             private string amaFEC = "";
 
             public AmaFEC()
-                : base(Mib.Mib.NodeName.ForwardErrorCorrection)
+                : base(Mib.Mib.NodeName.amaFEC)
             {
             }
             public AmaFEC(string fec)
-                : base(Mib.Mib.NodeName.ForwardErrorCorrection)
+                : base(Mib.Mib.NodeName.amaFEC)
             {
                 this.amaFEC = fec;
             }
@@ -190,11 +188,11 @@ namespace solnelio.AmaElements
             private string amaGI = "";
 
             public AmaGuardInterval()
-                : base(Mib.Mib.NodeName.CustomReservedOrAPD3P1GuardInterval)
+                : base(Mib.Mib.NodeName.amaGuardInterval)
             {
             }
             public AmaGuardInterval(string gi)
-                : base(Mib.Mib.NodeName.CustomReservedOrAPD3P1GuardInterval)
+                : base(Mib.Mib.NodeName.amaGuardInterval)
             {
                 this.amaGI = gi;
             }
@@ -211,11 +209,11 @@ namespace solnelio.AmaElements
             private string amaTransmissionID = "";
 
             public AmaTransmissionID()
-                : base(Mib.Mib.NodeName.CustomReservedOrAPD3P1TransmissioMode)
+                : base(Mib.Mib.NodeName.amaTransmissionId)
             {
             }
             public AmaTransmissionID(string transmissionid)
-                : base(Mib.Mib.NodeName.CustomReservedOrAPD3P1TransmissioMode)
+                : base(Mib.Mib.NodeName.amaTransmissionId)
             {
                 this.amaTransmissionID = transmissionid;
             }
@@ -251,11 +249,11 @@ namespace solnelio.AmaElements
             private string amaFFT = "";
 
             public AmaFFT()
-                : base(Mib.Mib.NodeName.FastFourieTransformation)
+                : base(Mib.Mib.NodeName.amaFFT)
             {
             }
             public AmaFFT(string fft)
-                : base(Mib.Mib.NodeName.FastFourieTransformation)
+                : base(Mib.Mib.NodeName.amaFFT)
             {
                 this.amaFFT = fft;
             }
@@ -271,11 +269,11 @@ namespace solnelio.AmaElements
             private string amaPilots = "";
 
             public AmaPilots()
-                : base(Mib.Mib.NodeName.ContinualPilotTons)
+                : base(Mib.Mib.NodeName.amaPilots)
             {
             }
             public AmaPilots(string pilots)
-                : base(Mib.Mib.NodeName.ContinualPilotTons)
+                : base(Mib.Mib.NodeName.amaPilots)
             {
                 this.amaPilots = pilots;
             }
@@ -292,11 +290,11 @@ namespace solnelio.AmaElements
             private string amaSoundState = "";
 
             public AmaSoundState()
-                : base(Mib.Mib.NodeName.SoundState)
+                : base(Mib.Mib.NodeName.amaSoundState)
             {
             }
             public AmaSoundState(string soundstate)
-                : base(Mib.Mib.NodeName.SoundState)
+                : base(Mib.Mib.NodeName.amaSoundState)
             {
                 this.amaSoundState = soundstate;
             }
@@ -313,11 +311,11 @@ namespace solnelio.AmaElements
             private string amaStationName = "";
 
             public AmaStationName()
-                : base(Mib.Mib.NodeName.StationName)
+                : base(Mib.Mib.NodeName.amaStationName)
             {
             }
             public AmaStationName(string stationname)
-                : base(Mib.Mib.NodeName.StationName)
+                : base(Mib.Mib.NodeName.amaStationName)
             {
                 this.amaStationName = stationname;
             }
@@ -334,11 +332,11 @@ namespace solnelio.AmaElements
             private string amaEMIIdentification = "";
 
             public AmaEMIIdentification()
-                : base(Mib.Mib.NodeName.EMIIdentification)
+                : base(Mib.Mib.NodeName.amaEMIIdentification)
             {
             }
             public AmaEMIIdentification(string emiidentification)
-                : base(Mib.Mib.NodeName.EMIIdentification)
+                : base(Mib.Mib.NodeName.amaEMIIdentification)
             {
                 this.amaEMIIdentification = emiidentification;
             }
@@ -355,11 +353,11 @@ namespace solnelio.AmaElements
             private string amaRDSPICode = "";
 
             public AmaRDSPICode()
-                : base(Mib.Mib.NodeName.RDS_PICode)
+                : base(Mib.Mib.NodeName.amaRDSPICode)
             {
             }
             public AmaRDSPICode(string RDSPICode)
-                : base(Mib.Mib.NodeName.RDS_PICode)
+                : base(Mib.Mib.NodeName.amaRDSPICode)
             {
                 this.amaRDSPICode = RDSPICode;
             }
@@ -376,11 +374,11 @@ namespace solnelio.AmaElements
             private string amaCNICode = "";
 
             public AmaCNICode()
-                : base(Mib.Mib.NodeName.CNI_Code)
+                : base(Mib.Mib.NodeName.amaCNICode)
             {
             }
             public AmaCNICode(string CNICode)
-                : base(Mib.Mib.NodeName.CNI_Code)
+                : base(Mib.Mib.NodeName.amaCNICode)
             {
                 this.amaCNICode = CNICode;
             }
@@ -412,7 +410,7 @@ namespace solnelio.AmaElements
         }
 
         public AmaNorm(string key, string val)
-            : base(Mib.Mib.NodeName.GlobalMemoryTvNorm)
+            : base(Mib.Mib.NodeName.amaNorm)
         {
 
             // Key and value must both exist and sit at the same position, so a valid norm key
@@ -430,7 +428,7 @@ namespace solnelio.AmaElements
         /// throwing.
         /// </summary>
         public AmaNorm(int indx)
-            : base(Mib.Mib.NodeName.GlobalMemoryTvNorm)
+            : base(Mib.Mib.NodeName.amaNorm)
         {
             if (indx < AmaNorm.Keys.Count && indx < AmaNorm.Values.Count && indx >= 0)
             {
@@ -440,7 +438,7 @@ namespace solnelio.AmaElements
         }
 
         public AmaNorm()
-            : base(Mib.Mib.NodeName.GlobalMemoryTvNorm)
+            : base(Mib.Mib.NodeName.amaNorm)
         {
             this.Key = "";
             this.Val = "";
@@ -477,7 +475,7 @@ namespace solnelio.AmaElements
         /// Rejects unknown keys or values, as well as a key and value from different positions.
         /// </summary>
         public AmaLNBUnicableLO(string key, string val)
-            : base(Mib.Mib.NodeName.DiSEqCUnicableLOFrequency)
+            : base(Mib.Mib.NodeName.amaLNBUnicableLO)
         {
             if (!Keys.Contains(key) || !Values.Contains(val)) throw new Exception("Exception_NotValidValue");
             if (Keys.IndexOf(key) != Values.IndexOf(val)) throw new Exception("Exception_KeyNoFitVal");
@@ -490,7 +488,7 @@ namespace solnelio.AmaElements
         /// An out-of-range index leaves Key and Val unassigned here.
         /// </summary>
         public AmaLNBUnicableLO(int indx)
-            : base(Mib.Mib.NodeName.DiSEqCUnicableLOFrequency)
+            : base(Mib.Mib.NodeName.amaLNBUnicableLO)
         {
             if (indx < AmaLNBUnicableLO.Keys.Count && indx < AmaLNBUnicableLO.Values.Count && indx >= 0)
             {
@@ -500,7 +498,7 @@ namespace solnelio.AmaElements
         }
 
         public AmaLNBUnicableLO()
-            : base(Mib.Mib.NodeName.DiSEqCUnicableLOFrequency)
+            : base(Mib.Mib.NodeName.amaLNBUnicableLO)
         {
             this.Key = "";
             this.Val = "";
@@ -576,19 +574,19 @@ namespace solnelio.AmaElements
         /// The base is given the range 0..99 for recall positions.
         /// </summary>
         public AmaLNBDiseqcRecall(int amaval)
-            : base(amaval, diseqcrecallmin, diseqcrecallmax, Mib.Mib.NodeName.DiSEqC12PositionMotorization)
+            : base(amaval, diseqcrecallmin, diseqcrecallmax, Mib.Mib.NodeName.amaLNBDiseqcRecall)
         {
         }
         /// <summary>
         /// amaval must be decimal digits, or int.Parse throws FormatException.
         /// </summary>
         public AmaLNBDiseqcRecall(string amaval)
-            : base(int.Parse(amaval), diseqcrecallmin, diseqcrecallmax, Mib.Mib.NodeName.DiSEqC12PositionMotorization)
+            : base(int.Parse(amaval), diseqcrecallmin, diseqcrecallmax, Mib.Mib.NodeName.amaLNBDiseqcRecall)
         {
         }
 
         public AmaLNBDiseqcRecall()
-            : base(0, diseqcrecallmin, diseqcrecallmax, Mib.Mib.NodeName.DiSEqC12PositionMotorization)
+            : base(0, diseqcrecallmin, diseqcrecallmax, Mib.Mib.NodeName.amaLNBDiseqcRecall)
         {
         }
 
@@ -710,7 +708,7 @@ namespace solnelio.AmaElements
         /// resource-named exceptions is thrown.
         /// </summary>
         public AmaRemoteSupplyVoltage(string key, string val)
-            : base(Mib.Mib.NodeName.RemoteSupplyVoltage)
+            : base(Mib.Mib.NodeName.amaRemoteSupplyVoltage)
         {
             if (!Keys.Contains(key) || !Values.Contains(val)) throw new Exception("Exception_NotValidValue");
             if (Keys.IndexOf(key) != Values.IndexOf(val)) throw new Exception("Exception_KeyNoFitVal");
@@ -723,7 +721,7 @@ namespace solnelio.AmaElements
         /// An out-of-range index leaves Key and Val unassigned here.
         /// </summary>
         public AmaRemoteSupplyVoltage(int indx)
-            : base(Mib.Mib.NodeName.RemoteSupplyVoltage)
+            : base(Mib.Mib.NodeName.amaRemoteSupplyVoltage)
         {
             if (indx < AmaRemoteSupplyVoltage.Keys.Count && indx < AmaRemoteSupplyVoltage.Values.Count && indx >= 0)
             {
@@ -733,7 +731,7 @@ namespace solnelio.AmaElements
         }
 
         public AmaRemoteSupplyVoltage()
-            : base(Mib.Mib.NodeName.RemoteSupplyVoltage)
+            : base(Mib.Mib.NodeName.amaRemoteSupplyVoltage)
         {
             this.Key = "";
             this.Val = "";

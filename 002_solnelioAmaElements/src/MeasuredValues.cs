@@ -196,10 +196,10 @@ namespace solnelio.AmaElements
 
             public AmaLevel()
                 :
-                base(Mib.Mib.NodeName.AmaTxLevel)
+                base(Mib.Mib.NodeName.amaLevel)
             { }
 
-            public AmaLevel(string level) : base(Mib.Mib.NodeName.AmaTxLevel)
+            public AmaLevel(string level) : base(Mib.Mib.NodeName.amaLevel)
             {
                 amaLevel = level;
             }
@@ -413,10 +413,10 @@ namespace solnelio.AmaElements
 
             public AmaSCLevel()
                 :
-                base(Mib.Mib.NodeName.AmaSCLevel)
+                base(Mib.Mib.NodeName.amaSCLevel)
             { }
 
-            public AmaSCLevel(string level) : base(Mib.Mib.NodeName.AmaSCLevel)
+            public AmaSCLevel(string level) : base(Mib.Mib.NodeName.amaSCLevel)
             {
                 amaSCLevel = level;
             }
@@ -466,10 +466,10 @@ namespace solnelio.AmaElements
 
             public AmaSN()
                 :
-                base(Mib.Mib.NodeName.AmaSN)
+                base(Mib.Mib.NodeName.amaSN)
             { }
 
-            public AmaSN(string sn) : base(Mib.Mib.NodeName.AmaSN)
+            public AmaSN(string sn) : base(Mib.Mib.NodeName.amaSN)
             {
                 amaSN = sn;
             }
@@ -523,12 +523,12 @@ namespace solnelio.AmaElements
 
             public AmaMER()
                 :
-                base(Mib.Mib.NodeName.AmaMER)
+                base(Mib.Mib.NodeName.amaMER)
             { }
 
             public AmaMER(string mer)
                 :
-                base(Mib.Mib.NodeName.AmaMER)
+                base(Mib.Mib.NodeName.amaMER)
             {
                 amaMER = mer;
             }
@@ -560,12 +560,12 @@ namespace solnelio.AmaElements
 
             public AmaPreBER()
                 :
-                base(Mib.Mib.NodeName.AmaPreBER)
+                base(Mib.Mib.NodeName.amaPreBER)
             { }
 
             public AmaPreBER(string preber)
                 :
-                base(Mib.Mib.NodeName.AmaPreBER)
+                base(Mib.Mib.NodeName.amaPreBER)
             {
                 amaPreBER = preber;
             }
@@ -676,12 +676,12 @@ namespace solnelio.AmaElements
 
             public AmaPostBER()
                 :
-                base(Mib.Mib.NodeName.AmaPostBER)
+                base(Mib.Mib.NodeName.amaPostBER)
             { }
 
             public AmaPostBER(string postber)
                 :
-                base(Mib.Mib.NodeName.AmaPostBER)
+                base(Mib.Mib.NodeName.amaPostBER)
             {
                 amaPostBER = postber;
             }
@@ -757,12 +757,12 @@ namespace solnelio.AmaElements
 
             public AmaPE()
                 :
-                base(Mib.Mib.NodeName.AmaPE)
+                base(Mib.Mib.NodeName.amaPE)
             { }
 
             public AmaPE(string pe)
                 :
-                base(Mib.Mib.NodeName.AmaPE)
+                base(Mib.Mib.NodeName.amaPE)
             {
                 amaPE = pe;
             }
@@ -795,12 +795,12 @@ namespace solnelio.AmaElements
 
             public AmaRemoteSupplyCurrent()
                 :
-                base(Mib.Mib.NodeName.AmaRemoteSupplyCurrent)
+                base(Mib.Mib.NodeName.amaRemoteSupplyCurrent)
             { }
 
             public AmaRemoteSupplyCurrent(string remotesupplycurrent)
                 :
-                base(Mib.Mib.NodeName.AmaRemoteSupplyCurrent)
+                base(Mib.Mib.NodeName.amaRemoteSupplyCurrent)
             {
                 amaRemoteSupplyCurrent = remotesupplycurrent;
             }
@@ -825,12 +825,12 @@ namespace solnelio.AmaElements
 
             public AmaPhaseJitter()
                 :
-                base(Mib.Mib.NodeName.AmaPhaseJitter)
+                base(Mib.Mib.NodeName.amaPJ)
             { }
 
             public AmaPhaseJitter(string phasejitter)
                 :
-                base(Mib.Mib.NodeName.AmaPhaseJitter)
+                base(Mib.Mib.NodeName.amaPJ)
             {
                 amaPhaseJitter = phasejitter;
             }
@@ -962,12 +962,12 @@ namespace solnelio.AmaElements
 
             public AmaDocsisDF()
                 :
-                base(Mib.Mib.NodeName.AmaDocsisDF)
+                base(Mib.Mib.NodeName.amaDOCSISDutyFactor)
             { }
 
             public AmaDocsisDF(string df)
                 :
-                base(Mib.Mib.NodeName.AmaDocsisDF)
+                base(Mib.Mib.NodeName.amaDOCSISDutyFactor)
             {
                 amaDocsisDF = df;
             }
@@ -1085,12 +1085,12 @@ namespace solnelio.AmaElements
 
             public AmaFrequencyOffset()
                 :
-                base(Mib.Mib.NodeName.AmaFrequencyOffset)
+                base(Mib.Mib.NodeName.amaFrequencyOffset)
             { }
 
             public AmaFrequencyOffset(string foff)
                 :
-                base(Mib.Mib.NodeName.AmaFrequencyOffset)
+                base(Mib.Mib.NodeName.amaFrequencyOffset)
             {
                 amaFrequencyOffset = foff;
             }
@@ -1205,12 +1205,12 @@ namespace solnelio.AmaElements
 
             public AmaHum()
                 :
-                base(Mib.Mib.NodeName.AmaHum)
+                base(Mib.Mib.NodeName.amaHum)
             { }
 
             public AmaHum(string hum)
                 :
-                base(Mib.Mib.NodeName.AmaHum)
+                base(Mib.Mib.NodeName.amaHum)
             {
                 amaHum = hum;
             }

@@ -3,7 +3,6 @@ using System.Resources;
 using System.ComponentModel;
 using System.Globalization;
 using System.Reflection;
-using System.Windows.Forms;
 
 
 namespace solnelio.AmaElements

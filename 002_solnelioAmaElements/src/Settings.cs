@@ -15,12 +15,12 @@ namespace solnelio.AmaElements
 
         public AmaRecall(int amaval)
             :
-            base(amaval, recallmin, recallmax, Mib.Mib.NodeName.AmaRecall)
+            base(amaval, recallmin, recallmax, Mib.Mib.NodeName.amaRecall)
         { }
 
         public AmaRecall()
             :
-            base(recallmin, recallmin, recallmax, Mib.Mib.NodeName.AmaRecall)
+            base(recallmin, recallmin, recallmax, Mib.Mib.NodeName.amaRecall)
         { }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace solnelio.AmaElements
 
         public AmaLNBUnicableMode(String key, String val)
             :
-            base(Mib.Mib.NodeName.AmaLNBUnicableMode)
+            base(Mib.Mib.NodeName.amaLNBUnicableMode)
         {
             // Both must be known, and must sit at the same index, otherwise the pair is rejected.
             if (!Keys.Contains(key) || !Values.Contains(val))
@@ -191,7 +191,7 @@ namespace solnelio.AmaElements
         /// </summary>
         public AmaLNBUnicableMode(int indx)
             :
-            base(Mib.Mib.NodeName.AmaLNBUnicableMode)
+            base(Mib.Mib.NodeName.amaLNBUnicableMode)
         {
             if (indx < Keys.Count && indx < Values.Count && indx >= 0)
             {
@@ -202,7 +202,7 @@ namespace solnelio.AmaElements
 
         public AmaLNBUnicableMode()
             :
-            base(Mib.Mib.NodeName.AmaLNBUnicableMode)
+            base(Mib.Mib.NodeName.amaLNBUnicableMode)
         {
             Key = "";
             Val = "";

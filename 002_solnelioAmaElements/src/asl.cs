@@ -66,7 +66,7 @@ namespace solnelio.AmaElements
         // =============================== constructors ===============================
 
         public AmaFrequency(string freq)
-            : base(FREQDEFAULT, FREQMINDEFAULT, FREQMAXDEFAULT, Mib.NodeName.TuneFrequency)
+            : base(FREQDEFAULT, FREQMINDEFAULT, FREQMAXDEFAULT, Mib.NodeName.amaFrequency)
         {
             // Case is folded before any unit test so that typed forms such as "mhz", "KHZ" or
             // "Ghz" end up as "MHz", "kHz" or "GHz". For example, " 474,25 mhz " becomes "474,25
@@ -142,13 +142,13 @@ namespace solnelio.AmaElements
         /// ValidateInput. The unit must still pass unitValidChecked, or the constructor throws.
         /// </summary>
         public AmaFrequency(int freq, string unit)  // Keep it lean, no valid checking here, only by e.g. ValidateInput
-            : base(freq, FREQMINDEFAULT, FREQMAXDEFAULT, Mib.NodeName.TuneFrequency)
+            : base(freq, FREQMINDEFAULT, FREQMAXDEFAULT, Mib.NodeName.amaFrequency)
         {
             AmaUnit = unit;
         }
 
         public AmaFrequency()
-            : base(FREQDEFAULT, FREQMINDEFAULT, FREQMAXDEFAULT, Mib.NodeName.TuneFrequency)
+            : base(FREQDEFAULT, FREQMINDEFAULT, FREQMAXDEFAULT, Mib.NodeName.amaFrequency)
         {
             AmaUnit = DEFAULTUNIT;
         }
@@ -533,7 +533,7 @@ namespace solnelio.AmaElements
             switch (range)
             {
                 //  technical spec of TV Modulator, Audio and CVBS
-                case (int)valueRanges.TV:
+                case (int)AmaRange.amaRanges.TV:
                     // Each range is inclusive at both ends. On a miss, valueError reports the
                     // limits in MHz, and the method returns false instead of throwing.
                     if ((val >= FREQTVMIN) && (val <= FREQTVMAX)) { return true; }
@@ -541,7 +541,7 @@ namespace solnelio.AmaElements
                     return false;
                 //  Frequency setup in SAT mode IF in [1 - 2]GHz
                 //  Frequency setup in SAT mode HFKU in [10 - 12.75]GHz
-                case (int)valueRanges.SAT:
+                case (int)AmaRange.amaRanges.SAT:
                     // Index 1 of the HF/IF keys selects the HF band checks, which depend on the LO
                     // alignment. Every other index, including "not found", uses the IF range of
                     // 910 to 2150 MHz.
@@ -590,17 +590,17 @@ namespace solnelio.AmaElements
                         valueError(val, FREQSATIFMIN, FREQSATIFMAX, AmaFrequency.DEFAULTUNIT); return false;
                     }
                 //  technical spec of Radio FM
-                case (int)valueRanges.FM:
+                case (int)AmaRange.amaRanges.FM:
                     if ((val >= FREQFMMIN) && (val <= FREQFMMAX)) { return true; }
                     valueError(val, FREQFMMIN, FREQFMMAX, AmaFrequency.DEFAULTUNIT); return false;
                 //  technical spec of RCM(UK) or Remote Control ModulatorChannel
-                case (int)valueRanges.RC:
+                case (int)AmaRange.amaRanges.RC:
                     if ((val >= FREQRCMIN) && (val <= FREQRCMAX)) { return true; }
                     valueError(val, FREQRCMIN, FREQRCMAX, AmaFrequency.DEFAULTUNIT); return false;
-                case (int)valueRanges.EM:
+                case (int)AmaRange.amaRanges.EMI:
                     if ((val >= FREQEMIMIN) && (val <= FREQEMIMAX)) { return true; }
                     valueError(val, FREQEMIMIN, FREQEMIMAX, AmaFrequency.DEFAULTUNIT); return false;
-                case (int)valueRanges.DAB:
+                case (int)AmaRange.amaRanges.DAB:
                     if ((val >= FREQDABMIN) && (val <= FREQDABMAX)) { return true; }
                     valueError(val, FREQDABMIN, FREQDABMAX, AmaFrequency.DEFAULTUNIT); return false;
                 // An unknown range value fails validation without reporting an error.
@@ -751,7 +751,7 @@ namespace solnelio.AmaElements
         /// An index outside both lists leaves Key and Val as the base constructor set them.
         /// </summary>
         public AmaScope(int indx)
-            : base(Mib.NodeName.SCOPEFLAG)
+            : base(Mib.NodeName.amaScope)
         {
             // Keys and Values are parallel lists, so one index selects a matching key and value.
             if (indx < Keys.Count && indx < Values.Count && indx >= 0)
@@ -762,7 +762,7 @@ namespace solnelio.AmaElements
         }
 
         public AmaScope()
-            : base(Mib.NodeName.SCOPEFLAG)
+            : base(Mib.NodeName.amaScope)
         {
             Key = "";
             Val = "";
@@ -896,7 +896,7 @@ namespace solnelio.AmaElements
         //  ======================================= ctors =====================================
 
         public AmaInputSource(string key, string val)
-            : base(Mib.NodeName.InputSource)
+            : base(Mib.NodeName.amaInputSource)
         {
             // Key and value must both exist and must sit at the same index. For example, "Fibre"
             // pairs only with "FIBRE".
@@ -913,7 +913,7 @@ namespace solnelio.AmaElements
         }
 
         public AmaInputSource(int indx)
-            : base(Mib.NodeName.InputSource)
+            : base(Mib.NodeName.amaInputSource)
         {
             // An index outside both lists leaves Key and Val as the base constructor set them.
             if (indx < Keys.Count && indx < Values.Count && indx >= 0)
@@ -924,7 +924,7 @@ namespace solnelio.AmaElements
         }
 
         public AmaInputSource()
-            : base(Mib.NodeName.InputSource)
+            : base(Mib.NodeName.amaInputSource)
         {
             Key = "";
             Val = "";
