@@ -30,5 +30,32 @@ namespace solnelio.Tests
             Assert.True(AmaFrequency.ValidateInput("11GHz", (int)AmaRange.amaRanges.SAT, hf, universal));
             Assert.Throws<ArgumentException>(() => AmaFrequency.ValidateInput("11GHz", (int)AmaRange.amaRanges.SAT, "", ""));
         }
+
+        [Fact]
+        public void ModulationBoxPositionsAndTuningMemoryModesMapToTheFullList()
+        {
+            // Docsis offers 64QAM and 256QAM, DVB-C starts at 16QAM; the tuning memory counts modes from 1
+            Assert.Equal("256QAM", new AmaModulation(AmaModulation.GetInternalIndex(1, (int)AmaDVBStandard.amaDVBStds.USDOC)).ToAmaString());
+            Assert.Equal("16QAM", new AmaModulation(AmaModulation.GetInternalIndex(0, (int)AmaDVBStandard.amaDVBStds.DVBC)).ToAmaString());
+            Assert.Equal(new object[] { "Modulation_64QAM", "Modulation_256QAM" }, AmaModulation.GetDocsisModValuesText());
+            IAmaElement qam64 = new AmaModulation(AmaModulation.GetIndxFromTuningMemEnum(5));
+            Assert.Equal("64QAM", qam64.ToAmaString());
+            Assert.Equal(5, qam64.ToTuningMemVal(AmaModulation.Values, qam64.ToAmaString()));
+        }
+
+        [Fact]
+        public void HfIfConstDiagAndMisIdGiveTheirTexts()
+        {
+            var hf = new AmaHfIf(1);
+            Assert.Equal("AmaHfIf", hf.MibNodeEl.ToString());
+            Assert.Equal("HfIf_HF", AmaHfIf.TableElement(hf.ToAmaString()));
+            Assert.Equal("ON", new AmaConstDiag(1).ToAmaString());
+            Assert.Equal("amaConstDiag", new AmaConstDiag(0).MibNodeEl.ToString());
+            IAmaElement mis = new AmaLNBMisId(" 17");
+            Assert.Equal("17", mis.ToAmaString());
+            Assert.Equal("AmaLNBMisId", mis.MibNodeEl.ToString());
+            Assert.True(AmaLNBMisId.ValidateInput("255"));
+            Assert.Throws<ArgumentException>(() => AmaLNBMisId.ValidateInput("256"));
+        }
     }
 }
