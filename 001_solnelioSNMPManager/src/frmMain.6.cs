@@ -52,6 +52,7 @@ namespace solnelio.SNMPManager
       //---------------------------------------------------------------------
       amaelreshandler = new ResHandlerAmaElements(System.Reflection.Assembly.GetExecutingAssembly(),
           Thread.CurrentThread.CurrentCulture.DisplayName, CultureInfo.CurrentCulture.NumberFormat);
+      chatabelreshandler = new solnelio.ChaTabElements.ResHandlerChaTabElements(System.Reflection.Assembly.GetExecutingAssembly(), Thread.CurrentThread.CurrentCulture.DisplayName);
       //---------------------------------------------------------------------
       // check DPI: Needs to be set to 96 dpi for correct displaying
       float DPIX, DPIY;

@@ -59,16 +59,16 @@ namespace solnelio.SNMPManager
 							this.sendCurrentRemoteUser();
 							if (global::solnelio.SNMPManager.frmMain.currentReceiverMode == 0)
 							{
-								this.enableRemoteControl();
+								this.enableControls();
 							}
 							else
 							{
-								this.enableRemoteControlsForNotReceiverMode();
+								this.enableControlsForNotReceiverMode();
 							}
 						}
 						else if (!this.lblAmaCurrentRemoteUser.Text.Equals(global::solnelio.SNMPManager.frmMain.userName.AmaUsername))
 						{
-							this.disableRemoteControl();
+							this.disableControls();
 						}
 						// Non-receiver mode takes priority over the range label. Only the analyzer
 						// mode is requested, and the cycle ends at StateDone.

@@ -421,7 +421,7 @@ namespace solnelio.SNMPManager
                         // asks again who holds control.
                         if (lblAmaCurrentRemoteUser.Text.Equals(""))
                         {
-                            enableRemoteControl();
+                            enableControls();
                             sendCurrentRemoteUser();
                         }
                         else

@@ -141,6 +141,7 @@ namespace solnelio.AMAManagement
         /// Global memory buffer to hold all stations
         /// </summary>
         private static byte[] tuningMemBuffer = null;
+        public static byte[] TuningMemBuffer { get { return tuningMemBuffer; } }
         /// <summary>
         /// Discrete Hash for every station in the station list.
         /// </summary>
