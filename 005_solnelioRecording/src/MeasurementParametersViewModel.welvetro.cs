@@ -166,7 +166,7 @@ namespace solnelio.Recording
                 if (Row.SoundCarrier != value)
                 {
                     Row.SoundCarrier = value;
-                    OnPropertyChanged("SoundCarr");
+                    OnPropertyChanged("SoundCarrier");
                 }
             }
         }

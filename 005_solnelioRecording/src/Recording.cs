@@ -330,7 +330,7 @@ namespace solnelio.Recording
             a = rectBody.Left;
             if (startRow < s)
             {
-                for (int i = startCol; i < RecordingMeasurementParameters.TOTALCOLUMNS; i++)
+                for (int i = startCol; i < RecordingDataContext.MEASPARCOLSTOTAL; i++)
                 {
                     ColumnHeader col = new ColumnHeader();
                     col.Text = datacontext.MeasurementParametersList[datacontext.CurrentSelectedTabIndex - 1].GetColTitle(i);
@@ -401,7 +401,7 @@ namespace solnelio.Recording
                 else
                 {
                     a = rectBody.Left;
-                    for (int i = startCol; i < RecordingMeasurementParameters.TOTALCOLUMNS; i++)
+                    for (int i = startCol; i < RecordingDataContext.MEASPARCOLSTOTAL; i++)
                     {
                         ColumnHeader col = new ColumnHeader();
                         col.Text = datacontext.MeasurementParametersList[datacontext.CurrentSelectedTabIndex - 1].GetColTitle(i);
@@ -1072,7 +1072,7 @@ namespace solnelio.Recording
         void PreparePrint(Graphics g, Font font)
         {
             listWidth = 0;
-            colsWidth = new float[RecordingMeasurementParameters.TOTALCOLUMNS];
+            colsWidth = new float[RecordingDataContext.MEASPARCOLSTOTAL];
             dpi = g.DpiX;
             if (dpi >= 100)
             {
@@ -1083,7 +1083,7 @@ namespace solnelio.Recording
                 factor = 100;
             }
 
-            for (int i = 0; i < RecordingMeasurementParameters.TOTALCOLUMNS; i++)
+            for (int i = 0; i < RecordingDataContext.MEASPARCOLSTOTAL; i++)
             {
                 ColumnHeader hdr = new ColumnHeader();
                 hdr.Text = datacontext.MeasurementParametersList[datacontext.CurrentSelectedTabIndex - 1].GetColTitle(i);

@@ -4,7 +4,6 @@ using System.Text;
 using System.Drawing;
 using System.IO;
 using solnelio.AmaElements;
-using liba.ResourceFiles;
 
 namespace solnelio.Recording
 {
@@ -901,7 +900,7 @@ namespace solnelio.Recording
 
             if (mpValues.Range.Equals(ResHandlerRecording.resourceMgr.GetString(AmaRange.Keys[1])))
             {
-                if(mpValues.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.Ana.ToString()))
+                if(mpValues.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
                 {
                     if (nic)
                     {
@@ -913,7 +912,7 @@ namespace solnelio.Recording
                     }
                 }
 
-                else if (mpValues.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.Dig.ToString()))
+                else if (mpValues.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()))
                 {
                     // These comparisons test for equality, while the Ana/Dig checks above use
                     // Contains. Mode must therefore match the SaveElement form exactly.
@@ -942,11 +941,11 @@ namespace solnelio.Recording
 
             else if (mpValues.Range.Equals(ResHandlerRecording.resourceMgr.GetString(AmaRange.Keys[0])))
             {
-                if (mpValues.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.Ana.ToString()))
+                if (mpValues.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
                 {
                     meastype = MeasTypes.Analog;
                 }
-                else if (mpValues.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.Dig.ToString()))
+                else if (mpValues.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()))
                 {
                     meastype = MeasTypes.DVBTSATD;
                 }
