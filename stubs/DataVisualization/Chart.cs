@@ -139,7 +139,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
             using (var grid = new Pen(Color.Gainsboro))
             {
-                foreach (double t in Ticks(area.AxisX, dateX))
+                foreach (double t in Ticks(area.AxisX, dateX, plot.Width / 90))
                 {
                     float x = plot.Left + (float)(area.AxisX.Fraction(Unscale(area.AxisX, t)) * plot.Width);
                     g.DrawLine(grid, x, plot.Top, x, plot.Bottom);
@@ -152,7 +152,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     bool used = own.Any(s => s.YAxisType == pair.Item2);
                     if (!used && axis.Enabled != AxisEnabled.True)
                         continue;
-                    foreach (double t in Ticks(axis, false))
+                    foreach (double t in Ticks(axis, false, plot.Height / (Font.Height + 4)))
                     {
                         float y = plot.Bottom - (float)(axis.Fraction(Unscale(axis, t)) * plot.Height);
                         if (used)
@@ -263,23 +263,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private static double Unscale(Axis axis, double scaled) => axis.IsLogarithmic ? Math.Pow(10, scaled) : scaled;
 
-        /// <summary>Label positions in scaled axis values: LabelStyle.Interval apart where set, else about five round steps.</summary>
-        private static IEnumerable<double> Ticks(Axis axis, bool dateTime)
+        /// <summary>Label positions in scaled axis values: LabelStyle.Interval apart where set, else round steps, at most as many as fit.</summary>
+        private static IEnumerable<double> Ticks(Axis axis, bool dateTime, int fit)
         {
-            double span = axis.ViewMax - axis.ViewMin, step;
+            double span = axis.ViewMax - axis.ViewMin, step, most = Math.Max(1, Math.Min(6, fit));
             if (axis.LabelStyle.Interval > 0 && !dateTime)
                 step = axis.LabelStyle.Interval;
             else if (dateTime)
             {
                 double[] seconds = { 1, 2, 5, 10, 15, 30, 60, 120, 300, 600, 900, 1800, 3600, 7200, 10800, 21600, 43200, 86400, 172800, 604800 };
-                step = seconds.Select(x => x / 86400).FirstOrDefault(x => span / x <= 6);
+                step = seconds.Select(x => x / 86400).FirstOrDefault(x => span / x <= most);
                 if (step == 0)
-                    step = Math.Ceiling(span / 6);
+                    step = Math.Ceiling(span / most);
             }
             else
             {
-                double mag = Math.Pow(10, Math.Floor(Math.Log10(span / 5)));
-                step = new[] { 1, 2, 5, 10 }.Select(m => m * mag).First(x => span / x <= 6);
+                double mag = Math.Pow(10, Math.Floor(Math.Log10(span / most)));
+                step = new[] { 1, 2, 5, 10 }.Select(m => m * mag).First(x => span / x <= most);
                 if (axis.IsLogarithmic)
                     step = Math.Max(1, Math.Round(step));
             }

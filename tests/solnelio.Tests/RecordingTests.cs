@@ -93,6 +93,7 @@ namespace solnelio.Tests
                 // a new limit replaces the line instead of adding a second one
                 form.Limit = 58;
                 Assert.Equal(2, form.chtLtrCFChart.Series.Count);
+                Assert.Equal(new[] { 58.0, 58, 58 }, limit.Points.Select(p => p.YValues[0]));
                 Assert.Equal(new[] { 60.0 }, form.PointsSelection.Select(p => p.DataPointY));
             }
         }
