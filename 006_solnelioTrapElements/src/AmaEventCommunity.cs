@@ -9,7 +9,7 @@ namespace solnelio.TrapElements
         /// constructor
         /// </summary>
         public AmaEventCommunity()
-            : base(Mib.Mib.NodeName.amaEvtCommunity)
+            : base(Mib.Mib.NodeName.amaEventCommunity)
         {
             // Fixed community string; every instance sends "public".
             Val = "public";

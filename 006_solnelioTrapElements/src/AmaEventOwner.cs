@@ -10,7 +10,7 @@ namespace solnelio.TrapElements
         /// </summary>
         /// <param name="val">string which includes the owner</param>
         public AmaEventOwner(string val)
-            : base(Mib.Mib.NodeName.amaEvtOwner)
+            : base(Mib.Mib.NodeName.amaEventOwner)
         {
             // Stored exactly as given; a null owner stays null.
             Val = val;

@@ -11,7 +11,7 @@ namespace solnelio.TrapElements
         /// constructor
         /// </summary>
         public AmaEventType()
-            : base(Mib.Mib.NodeName.amaEvtType)
+            : base(Mib.Mib.NodeName.amaEventType)
         {
             // Fixed value; every instance sends event type "3".
             Val = "3";

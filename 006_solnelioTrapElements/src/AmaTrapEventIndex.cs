@@ -10,7 +10,7 @@ namespace solnelio.TrapElements
         /// </summary>
         /// <param name="val">string which contains an index</param>
         public AmaTrapEventIndex(string val)
-            : base(Mib.Mib.NodeName.amaEvtIndexChannel)
+            : base(Mib.Mib.NodeName.amaTrapEventIndex)
         {
             // Val is stored exactly as passed, without trimming or checks.
             Val = val;

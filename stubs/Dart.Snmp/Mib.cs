@@ -1,8 +1,11 @@
 // Stand-in for the MIB part of the commercial Dart.Snmp library (not served by any registry):
 // written from its callers (004 Mib.cs, 006 TrapLogEntry.cs, 001). Holds the node table that
-// solnelio.Mib.Mib.Import fills, in import order, so that Mib.NodeName members index it by position.
+// solnelio.Mib.Mib.Import fills, in import order, so that Mib.NodeName members index it by position,
+// and makes the variables of its nodes.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 
 namespace Dart.Snmp
 {
@@ -115,6 +118,29 @@ namespace Dart.Snmp
         public MibNode GetByNodeName(Enum name)
         {
             return nodes[Convert.ToInt32(name)];
+        }
+
+        /// <summary>A variable for the node: scalar and column nodes get the instance ".0"; the value is NULL (for a GET).</summary>
+        public Variable CreateVariable(Enum name)
+        {
+            MibNode node = GetByNodeName(name);
+            string id = node.Usage == Usage.Scalar || node.Usage == Usage.Column ? node.Oid + ".0" : node.Oid;
+            return new Variable(id, null, node);
+        }
+
+        /// <summary>As CreateVariable(name), with a value of the node's type made from the text.</summary>
+        public Variable CreateVariable(Enum name, string value)
+        {
+            Variable variable = CreateVariable(name);
+            try
+            {
+                variable.Value = Activator.CreateInstance(variable.Definition.Type, value);
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
+            return variable;
         }
 
         /// <summary>The node of this OID, else of its longest registered prefix, else null.</summary>
