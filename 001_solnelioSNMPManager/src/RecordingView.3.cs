@@ -4,7 +4,7 @@ namespace solnelio.SNMPManager {
     using System;
     using System.Globalization;
     using solnelio.AmaElements;
-    using solnelio.AmaElements.MeasuredValues;
+    using static solnelio.AmaElements.MeasuredValues;
     using solnelio.Recording;
 
     #endregion
@@ -53,7 +53,7 @@ namespace solnelio.SNMPManager {
                 // check kind of measurement (UnbalTerrestrial, TerrestrialDVBCombiSignal etc) & update data context for S/NMER diagram values & bit-error diagram values
                 if (measItem.Range.Equals(frmMain.m_ResourceManager.GetString(AmaRange.Keys[1]))) {
                     // current range is TV ANA
-                    if (measItem.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.ANA.ToString()))
+                    if (measItem.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
                     {
                         // current mode is ANA
                         if (measItem.SoundCarrier.Equals(
@@ -111,7 +111,7 @@ namespace solnelio.SNMPManager {
                             }
                         }
                     }
-                    else if (measItem.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.DIG.ToString()))
+                    else if (measItem.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()))
                     {
                         // Both mode strings are compared after SaveElement over the localized
                         // resource text, so a change to either resource string changes which
@@ -320,7 +320,7 @@ namespace solnelio.SNMPManager {
                 }
                 else if (measItem.Range.Equals(frmMain.m_ResourceManager.GetString(AmaRange.Keys[0]))) {
                     // current range is TV DVB
-                    if (measItem.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.ANA.ToString()))
+                    if (measItem.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
                     {
                         // current mode is ANA
                         snStr = mainForm.lblAmaSN.Text;
@@ -334,7 +334,7 @@ namespace solnelio.SNMPManager {
                                 .CommandAddPointMeasSNMER.Execute(newPointPair);
                         }
                     }
-                    else if (measItem.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.DIG.ToString()))
+                    else if (measItem.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()))
                     {
                         // current mode is DIG
                         merStr = mainForm.lblAmaMER.Text;

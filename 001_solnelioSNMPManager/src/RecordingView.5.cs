@@ -91,7 +91,7 @@ namespace solnelio.SNMPManager
             {
                 // A mode that contains the Analog enum name gets the S/N chart in slot 2. Every
                 // other mode, including an empty one, goes to the MER branch.
-                if (mainForm.recordingHandler.RecDataContext.MeasurementParametersList[measindex].Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.Analog.ToString()))
+                if (mainForm.recordingHandler.RecDataContext.MeasurementParametersList[measindex].Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
                 {
                     //SN
                     charts2panels[measindex].Visible = true;

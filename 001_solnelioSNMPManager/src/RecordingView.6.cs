@@ -5,10 +5,6 @@ using System.Windows.Forms;
 using Dart.Snmp;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms.DataVisualization.Charting;
-using liba;
-using libr;
-using libu;
-using libm;
 using solnelio.Recording;
 
 namespace solnelio.SNMPManager

@@ -128,7 +128,7 @@ namespace solnelio.SNMPManager
                     mainForm.recChartForm.chtLtrCFChart.Titles[0].Text = charts2labels[measIndex].Text;
 
                     // Analog modes show signal-to-noise, and all other modes show MER.
-                    if (mainForm.recordingHandler.RecDataContext.MeasurementParametersList[measIndex].Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.Analog.ToString()))
+                    if (mainForm.recordingHandler.RecDataContext.MeasurementParametersList[measIndex].Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
                     {
                         ltrInitSNDiagram(mainForm.recChartForm.chtLtrCFChart);
                     }
@@ -278,7 +278,7 @@ namespace solnelio.SNMPManager
             {
                 foreach (var dp in points)
                 {
-                    series["Limit"].Points.Add(new DataPoint(dp.DataPointX.ToOADate(), limit));
+                    series["Limit"].Points.Add(new System.Windows.Forms.DataVisualization.Charting.DataPoint(dp.DataPointX.ToOADate(), limit));
                 }
             }
         }
@@ -482,7 +482,7 @@ namespace solnelio.SNMPManager
 
             if (limitPoints.Count > 0 && limitPoints[limitPoints.Count - 1].DataPointY != 0)
             {
-                series["Limit"].Points.Add(new DataPoint(limitPoints[limitPoints.Count - 1].DataPointX.ToOADate(), limitPoints[limitPoints.Count - 1].DataPointY));
+                series["Limit"].Points.Add(new System.Windows.Forms.DataVisualization.Charting.DataPoint(limitPoints[limitPoints.Count - 1].DataPointX.ToOADate(), limitPoints[limitPoints.Count - 1].DataPointY));
             }
         }
 

@@ -5,7 +5,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using solnelio.AmaElements;
 using solnelio.Mib;
 using solnelio.Recording;
-using solnelio.SNMP;
 
 namespace solnelio.SNMPManager
 {
@@ -509,7 +508,7 @@ namespace solnelio.SNMPManager
                 // add option to liste columns to be obtained
                 mainForm.addControl(recallElement);
                 // data so sent on its own because history entry expected afterward
-                mainForm.sendControl(Mib.Mib.NodeName.x2BERRecall, recallElement, true);
+                mainForm.sendControl(Mib.Mib.NodeName.amaRecall, recallElement, true);
                 mainForm.sbMngrStatus.Text = frmMain.m_ResourceManager.GetString("State_GetVals");
                 // start it - new SET request is sent
                 AgentSettings selAgent = (AgentSettings)mainForm.lbxAgents.SelectedItems[0];

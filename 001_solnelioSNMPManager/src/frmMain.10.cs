@@ -8,53 +8,14 @@ using System.Xml.Xsl;
 using solnelio;
 using solnelio.AmaElements;
 using solnelio.Recording;
-using solnelio.Recording.ViewVMGenerator;
 using System.Collections.Generic;
-using solnelio.Recording.Actions;
-using solnelio.RightsManager;
-using solnelio.Processors;
 using System.Windows.Forms.DataVisualization.Charting;
 using UndoRedoBySeralization;
-using solnelio.Recording.Sampling;
-using solnelio.Recording.Repository;
-using solnelio.Recording.ViewModel;
 
 namespace solnelio.SNMPManager
 {
     public partial class frmMain : System.Windows.Forms.Form, IRowPoolOwner
     {
-        public const int DEFAULTDISCOVERYTIMEOUT = 2000;
-        private Manager manager1;
-        public static System.Resources.ResourceManager m_ResourceManager;
-        internal System.Windows.Forms.ToolStripStatusLabel sbMngrStatus;
-        internal System.Windows.Forms.ListBox lbxAgents;
-        internal System.Windows.Forms.Label lblAmaMER;
-        internal System.Windows.Forms.Label lblAmaSymbolRate;
-        internal System.Windows.Forms.Label lblAmaFFT;
-        internal System.Windows.Forms.Label lblAmaModulation;
-        internal System.Windows.Forms.Label lblAmaState;
-        internal System.Windows.Forms.Label lblAmaRecall;
-        internal System.Windows.Forms.Label lblAmaPE;
-        internal System.Windows.Forms.Label lblAmaPJ;
-        internal System.Windows.Forms.Label lblAmaRemoteSupplyCurrent;
-        internal System.Windows.Forms.Label lblAmaGuardInterval;
-        internal System.Windows.Forms.Label lblAmaFEC;
-        internal System.Windows.Forms.Label lblAmaCellID;
-        internal System.Windows.Forms.Label lblAmaPostBER;
-        internal System.Windows.Forms.Label lblAmaPreBER;
-        internal System.Windows.Forms.Label lblAmaDocsisDF;
-        internal System.Windows.Forms.Label lblAmaFrequencyOffset;
-        internal System.Windows.Forms.Label lblAmaHum;
-
-        internal Recording.Recording recordingHandler;
-        private RecordingView recordingView;
-
-        private static List<string> toBeReceived;
-        internal static DisplayStates displayState;
-        internal static DisplayStates displayRecState;
-        private static Boolean laststateisunlocked;
-        internal static Int32 recordingMeasurementIndex;
-
         /// <summary>
         /// Recording-mode state machine, re-entered once for each round of replies. Each pass reads
         /// the values shown on the labels, chooses the next DisplayStates value and sends exactly
@@ -1029,13 +990,13 @@ namespace solnelio.SNMPManager
         {
             // A substring test is used, so any Mode containing the enum name "Digital" counts,
             // including combined mode strings.
-            return measurementparams.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.Digital.ToString());
+            return measurementparams.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString());
         }
         private static bool ModeIsAnalog(MeasurementParametersViewModel measurementparams)
         {
             // Same substring test for "Analog". A Mode containing both words would count as analog
             // and as digital.
-            return measurementparams.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.Analog.ToString());
+            return measurementparams.Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString());
         }
         private static bool SoundCarrierIsSC1OrSC2(MeasurementParametersViewModel measurementparams)
         {

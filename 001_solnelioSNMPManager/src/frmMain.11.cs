@@ -3,7 +3,6 @@ namespace solnelio.SNMPManager
     using Dart.Snmp;
     using solnelio;
     using solnelio.AmaElements;
-    using solnelio.AmaMainRc;
     using solnelio.Mib;
     using solnelio.Recording;
     using solnelio.TrapElements;
@@ -144,8 +143,7 @@ namespace solnelio.SNMPManager
                         if (var.Id.ToString().Contains(manager1.Mib.GetByNodeName(Mib.NodeName.amaTrapStatus).Oid) ||
                            var.Id.ToString().Contains(manager1.Mib.GetByNodeName(Mib.NodeName.amaAlarmStatus).Oid))
                         {
-                            // The continue skips the limit-type check below. Without it, the same
-                            // variable would also be reported as an error.
+                            // The continue skips the error below.
                             if (var.Value.ToString().Equals("4"))
                             {
                                 manager1.Marshal(new ResponseMessage[] { result }, null, "set");
@@ -155,14 +153,7 @@ namespace solnelio.SNMPManager
                         // An error is raised for each variable that matches none of the accepted
                         // cases. A response with several variables can therefore produce several
                         // error messages.
-                        if (var.Id.ToString().Contains(manager1.Mib.GetByNodeName(Mib.NodeName.amaEventVariableLimitType).Oid) && var.Value.ToString().Equals("0"))
-                        {
-                            manager1.Marshal(new ResponseMessage[] { result }, null, "set");
-                        }
-                        else
-                        {
-                            manager1.Marshal(new Exception("There was an error with the Set operation: " + result.ErrorStatus.ToString()));
-                        }
+                        manager1.Marshal(new Exception("There was an error with the Set operation: " + result.ErrorStatus.ToString()));
                     }
                     #endregion
                 }
@@ -472,7 +463,7 @@ namespace solnelio.SNMPManager
                 InformMessage message = new InformMessage();
                 message.Community = "public";
                 message.Version = SnmpVersion.Two;
-                message.Variables.Add(manager1.Mib.CreateVariable(NodeName.snmpTrapOID, manager1.AuthoritativeEngine.Time.ToString()));
+                message.Variables.Add(new Variable("1.3.6.1.6.3.1.1.4.1.0", manager1.AuthoritativeEngine.Time.ToString())); // snmpTrapOID.0
 
                 // GetResponses with no address collects every reply that arrives within this 1000
                 // ms window.
@@ -582,7 +573,7 @@ namespace solnelio.SNMPManager
                     case "get":
                         // user state = get
                         displayReceivedValues(e.Messages);
-                        if (viewState == ViewStates.Main)
+                        if (viewState == ViewStates.RemoteControl)
                         {
                             sbMngrStatus.Text = m_ResourceManager.GetString("State_Idle");
                         }
@@ -623,7 +614,7 @@ namespace solnelio.SNMPManager
                 // The refresh timer is restarted after every message, so polling resumes only once
                 // a reply or notification has been handled.
                 startRefreshValuesTimer();
-                if (viewState == ViewStates.Main)
+                if (viewState == ViewStates.RemoteControl)
                 {
                     updateDisplayRequest();
                 }
@@ -631,7 +622,7 @@ namespace solnelio.SNMPManager
                 {
                     // Tuning-memory row controls are filled only after every outstanding request
                     // has been answered and automatic tuning has been started.
-                    if ((toBeReceived.Count == 0) && (automaticTuningState != AutomaticTuningStates.Undefined))
+                    if ((toBeReceived.Count == 0) && (automaticTuningState != AutomaticTuningStates.Idle))
                     {
                         SetTuningMemoryRowControlValues();
                     }

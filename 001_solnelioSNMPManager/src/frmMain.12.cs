@@ -17,7 +17,6 @@ using Dart.Snmp;
 using System.Xml.Serialization;
 
 using System.Linq.Expressions;
-using solneLio.DirectorySnmpMibParsing;
 using UndoRedoBySeralization;
 
 namespace solnelio.SNMPManager

@@ -8,9 +8,8 @@ using Microsoft.Win32;
 using Dart.Snmp;
 using UndoRedoBySeralization;
 using solnelio.AmaElements;
-using solnelio.AmaElements.MeasuredValues;
-using solnelio.AmaElements.ReceivedParameters;
-using solnelio.Recording.Models;
+using static solnelio.AmaElements.MeasuredValues;
+using static solnelio.AmaElements.ReceivedParameters;
 using solnelio;
 
 namespace solnelio.SNMPManager
@@ -52,10 +51,10 @@ namespace solnelio.SNMPManager
                         else if (toBeReceivedForMonitoring.Contains(((MibDefinition)variable.Definition).Name))
                             toBeReceivedForMonitoring.Remove(((MibDefinition)variable.Definition).Name);
 
-                        // Tuning memory mode 
-                        if (currentReceiverMode == amaReceiverMode.TUNINGMEMORY)
+                        // Analyzer mode
+                        if (currentReceiverMode == (int)AmaReceiverMode.amaReceiverModes.RECMODEANALYZ)
                         {
-                            // In tuning memory mode only range, frequency, channel, level and
+                            // In analyzer mode only range, frequency, channel, level and
                             // device mode are shown. Every other variable is dropped.
                             switch (((MibDefinition)variable.Definition).Name)
                             {
@@ -274,7 +273,7 @@ namespace solnelio.SNMPManager
                                         lblAmaSN.Text = AmaSN.DisplayElement(value_string);
                                     else
                                     {
-                                        if (lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.ANALOG.ToString()) 
+                                        if (lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()) 
                                             || lblAmaAnaDig.Text.Equals(""))  // in start display display is empty
                                         {
                                             if (value_string.Equals("---"))
@@ -285,7 +284,7 @@ namespace solnelio.SNMPManager
                                         else   // digital quality index display
                                             if (recordingHandler.RecDataContext.MeasurementParametersList.Count > recordingMeasurementIndex  
                                                 &&  recordingHandler.RecDataContext.MeasurementParametersList[recordingMeasurementIndex] != null  
-                                                && recordingHandler.RecDataContext.MeasurementParametersList[recordingMeasurementIndex].Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.ANALOG.ToString()))
+                                                && recordingHandler.RecDataContext.MeasurementParametersList[recordingMeasurementIndex].Mode.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
                                                 lblAmaSN.Text = AmaSN.DisplayElement(value_string);
                                     }
 
@@ -325,7 +324,7 @@ namespace solnelio.SNMPManager
                                     // third key with no pre-BER shows "UNLK" instead of the
                                     // received state. Otherwise the state is shown only when a
                                     // recording measurement entry exists.
-                                    if (!lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.DIGITAL.ToString()))
+                                    if (!lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()))
                                     {
                                         if (lblAmaSoundCarrier.Text.Equals(m_ResourceManager.GetString(AmaSoundCarrierTV.Keys[2])))
                                             if (lblAmaPreBER.Text.Equals(""))
@@ -528,10 +527,10 @@ namespace solnelio.SNMPManager
                         if (autoTuningSetControlsState != frmMain.AutomaticTuningSetControlsStates.Done)
                         {
                             // The second failure in a row restarts auto tuning from Start. Later
-                            // failures step back one state, except at Reset.
+                            // failures step back one state, except at Start.
                             if (missingValuesInARow == 2)
                                 autoTuningSetControlsState = frmMain.AutomaticTuningSetControlsStates.Start;
-                            else if (autoTuningSetControlsState != frmMain.AutomaticTuningSetControlsStates.Reset)
+                            else if (autoTuningSetControlsState != frmMain.AutomaticTuningSetControlsStates.Start)
                                 autoTuningSetControlsState--;
                             SetTuningMemoryRowControlValues();
                         }

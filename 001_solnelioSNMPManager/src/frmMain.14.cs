@@ -8,15 +8,11 @@ using System.Net; // IPAddress
 using System.Xml; // Xml files re. saving/loading
 using System.Xml.XPath; // Xml documents re. saving/loading
 using Dart.Snmp; // Simple Network Management Protocol Library.
-using Dart.Snmp.Security;
 using solnelio.Mib;
 using System.Resources;
 using solnelio.AmaElements;
-using solnelio.ChartClasses;
 using System.Diagnostics.Contracts;
-using solnelio.commonClasses.lnb;
 
-using ItemModified = UndoRedoBySeralization.UndoRedoMap.ItemModified;
 using UndoRedoBySeralization;
 
 namespace solnelio.SNMPManager
@@ -219,7 +215,7 @@ namespace solnelio.SNMPManager
 
                         // Outstanding expected replies are dropped so late answers do not fill the
                         // cleared display.
-                        this.toBeReceived.Clear();
+                        toBeReceived.Clear();
                         this.ClearStatusText();
 
                         createDefaultControls();
@@ -247,13 +243,13 @@ namespace solnelio.SNMPManager
                     }
                     // Any receiver mode other than HF falls back to HF. This check runs even
                     // during long-term recording.
-                    if (currentReceiverMode != ReceiverModes.DeviceModeHF)
+                    if (currentReceiverMode != (int)AmaReceiverMode.amaReceiverModes.RECMODEMEASURE)
                     {
                         if (this.lblAmaCurrentRemoteUser.Text.Equals(userName.AmaUsername))
                         {
                             enableControls();
                         }
-                        currentReceiverMode = ReceiverModes.DeviceModeHF;
+                        currentReceiverMode = (int)AmaReceiverMode.amaReceiverModes.RECMODEMEASURE;
                         cbReceiverMode.Text = m_ResourceManager.GetString("DeviceMode_Text");
                     }
 

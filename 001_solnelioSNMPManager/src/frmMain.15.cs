@@ -4,16 +4,13 @@ using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Utils;
 using solnelio;
 using solnelio.AmaElements;
-using solnelio.AmaElements.MeasuredValues;
-using solnelio.AmaElements.ReceivedParameters;
+using static solnelio.AmaElements.MeasuredValues;
+using static solnelio.AmaElements.ReceivedParameters;
 using solnelio.AMAManagement;
 using solnelio.Mib;
 using Dart.Snmp;
-using Dart.Snmp.Lcd;
-using Common;
 
 using UndoRedoBySeralization;
 
@@ -583,10 +580,10 @@ namespace solnelio.SNMPManager
                 controls.RemoveAll(isIAmaElement);
                 toBeReceived.RemoveAll(isIAmaElement);
                 addControl(element);
-                // The node passed is a constant cast to Mib.NodeName rather than an AMANAMEEL
+                // The node passed is a constant cast to Mib.NodeName rather than a named
                 // member; the element is added before sending, so the range stays requested even
                 // if the send fails.
-                sendControl((Mib.Mib.NodeName)DEFAULTTRAPMESSAGEVALUELENGTH, element, write: true);
+                sendControl((Mib.Mib.NodeName)DEFAULTTRAPMESSAGEVALUELENGTH, element, true);
                 // Visibility is updated once here with the old combo contents, and again at the
                 // end once the lists for the new range have been filled.
                 updateControlsVisibility();
@@ -646,7 +643,7 @@ namespace solnelio.SNMPManager
                     {
                         // With no channel table loaded, only the first standard table is offered,
                         // so cbChannelTable always has at least one entry for TV.
-                        if (this.channelTab == null)
+                        if (channelTab == null)
                         {
                             cbChannelTable.Items.Clear();
                             cbChannelTable.Text = m_ResourceManager.GetString("ChannelTable_Text");
@@ -694,7 +691,7 @@ namespace solnelio.SNMPManager
                 {
                     element = new AmaAnaDig(selectedIndex);
                     addControl(element);
-                    sendControl((Mib.Mib.NodeName)AMANAMEEL.amaAnaDig, element, write: true);
+                    sendControl(Mib.Mib.NodeName.amaAnaDig, element, true);
                     updateControlsVisibility();
                     txtFrequency.Clear();
                     txtFrequency.Select(0, 0);
@@ -752,7 +749,7 @@ namespace solnelio.SNMPManager
                 // still refreshed below.
                 element = new AmaNorm(selectedIndex);
                 addControl(element);
-                sendControl((Mib.Mib.NodeName)AMANAMEEL.amaAmaNorm, element, write: true);
+                sendControl(Mib.Mib.NodeName.amaNorm, element, true);
             }
             catch (Exception ex)
             {
@@ -872,7 +869,7 @@ namespace solnelio.SNMPManager
                 // stays null, so the frequency is not touched.
                 element = new AmaChannel(selectedIndex);
                 addControl(element);
-                sendControl((Mib.Mib.NodeName)AMANAMEEL.amaChannel, element, write: true);
+                sendControl(Mib.Mib.NodeName.amaChannel, element, true);
             }
             catch (Exception ex)	//Amachannel sends an exception, because a text and not a number is selected in the combobox
             {
@@ -911,7 +908,7 @@ namespace solnelio.SNMPManager
             {
                 element = new AmaSoundCarrierTV(selectedIndex);
                 addControl(element);
-                sendControl((Mib.Mib.NodeName)AMANAMEEL.amaSoundCarrierTV, element, write: true);
+                sendControl(Mib.Mib.NodeName.amaSoundCarrier, element, true);
             }
             catch (Exception ex)
             {

@@ -19,7 +19,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
             {
 				Element = new AmaElements.AmaSoundCarrierSAT(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_SCSAT, Element, true);
+				this.sendControl(Mib.Mib.NodeName.amaSoundCarrier, Element, true);
 			}
 			catch (Exception err)
 			{
@@ -48,7 +48,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 				}
 				Element = new AmaElements.AmaDVBStandard(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_DVBSTD, Element, true);
+				this.sendControl(Mib.Mib.NodeName.amaDVBStandard, Element, true);
 			}
 			catch (Exception err)
 			{
@@ -186,7 +186,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 				
 				Element = new AmaElements.AmaModulation(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_MODULATION, Element, true);
+				this.sendControl(Mib.Mib.NodeName.amaModulation, Element, true);
 			}
 			catch (Exception err)
 			{
@@ -234,7 +234,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 				
 				Element = new AmaElements.AmaSymbolRate(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_SYMBOLRATE, Element, true);
+				this.sendControl(Mib.Mib.NodeName.amaSymbolRate, Element, true);
 			}
 			catch (Exception err)
 			{
@@ -253,7 +253,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaDVBTChannelBandwidth(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_DVBT_BW, Element, true);
+				this.sendControl(Mib.Mib.NodeName.amaDVBTChannelBW, Element, true);
 			}
 			catch (Exception err)
 			{
@@ -272,7 +272,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaRemoteSupplyVoltage(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_VOLTAGE, Element, true);	
+				this.sendControl(Mib.Mib.NodeName.amaRemoteSupplyVoltage, Element, true);	
 			}
 			catch (Exception err)
 			{
@@ -291,7 +291,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaVideoPolarity(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_VIDEO_POLARITY, Element, true);	
+				this.sendControl(Mib.Mib.NodeName.amaVideoPolarity, Element, true);	
 			}
 			catch (Exception err)
 			{
@@ -310,7 +310,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaCRL(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_CRL, Element, true);	
+				this.sendControl(Mib.Mib.NodeName.amaCRL, Element, true);	
 			}
 			catch (Exception err)
 			{
@@ -345,7 +345,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaAGC(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.CrlAGCOutOption, Element, true);	
+				this.sendControl(Mib.Mib.NodeName.amaAGC, Element, true);	
 			}
 			catch (Exception err)
 			{
@@ -377,7 +377,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaAFC(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_AFC, Element, true);	
+				this.sendControl(Mib.Mib.NodeName.amaAFC, Element, true);	
 			}
 			catch (Exception err)
 			{
@@ -396,7 +396,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AnalyzerControl.AmaAnalyzerFreeze(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_SPEC_FREEZE, Element, true);	
+				this.sendControl(Mib.Mib.NodeName.amaAnalyzerFreeze, Element, true);	
 			}
 			catch (Exception err)
 			{
@@ -415,7 +415,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AnalyzerControl.AmaAnalyzerMaxHold(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_SPEC_MAXHOLD, Element, true);	
+				this.sendControl(Mib.Mib.NodeName.amaAnalyzerMaxHold, Element, true);	
 			}
 			catch (Exception err)
 			{
@@ -434,7 +434,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaLNBDiseqcVersion(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_LNBDISEQCV, Element, true);				
+				this.sendControl(Mib.Mib.NodeName.amaLNBDiseqcVersion, Element, true);				
 			}
 			catch (Exception err)
 			{
@@ -496,7 +496,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaLNBDiseqcPosition(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_DISEQCPOS, Element, true);				
+				this.sendControl(Mib.Mib.NodeName.amaLNBDiseqcPosition, Element, true);				
 			}
 			catch (Exception err)
 			{
@@ -525,7 +525,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 				
 				Element = new AmaElements.AmaLNBLayer(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_LNBLAYER, Element, true);				
+				this.sendControl(Mib.Mib.NodeName.amaLNBLayer, Element, true);				
 			}
 			catch (Exception err)
 			{
@@ -559,7 +559,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaLNBDiseqcUncommSwitch(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_UNCOMMSWITCH, Element, true);				
+				this.sendControl(Mib.Mib.NodeName.amaLNBDiseqcUncommSwitch, Element, true);				
 			}
 			catch (Exception err)
 			{
@@ -578,7 +578,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaLNBDiseqcRepeats(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_DISEQCREPEAT, Element, true);				
+				this.sendControl(Mib.Mib.NodeName.amaLNBDiseqcRepeats, Element, true);				
 			}
 			catch (Exception err)
 			{
@@ -597,7 +597,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaLNBUnicableMode(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_UNICMODE, Element, true);				
+				this.sendControl(Mib.Mib.NodeName.amaLNBUnicableMode, Element, true);				
 			}
 			catch (Exception err)
 			{
@@ -624,7 +624,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaLNBUnicableSCRAdd(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_UNICSCRADD, Element, true);				
+				this.sendControl(Mib.Mib.NodeName.amaLNBUnicableSCRAddress, Element, true);				
 			}
 			catch (Exception err)
 			{
@@ -643,7 +643,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaLNBUnicableBank(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_UNICBANK, Element, true);				
+				this.sendControl(Mib.Mib.NodeName.amaLNBUnicableBank, Element, true);				
 			}
 			catch (Exception err)
 			{
@@ -674,7 +674,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				Element = new AmaElements.AmaLNBUnicableLO(intVal);
 				this.addControl(Element);
-				this.sendControl(Mib.Mib.NodeName.AMA_UNICLO, Element, true);				
+				this.sendControl(Mib.Mib.NodeName.amaLNBUnicableLO, Element, true);				
 			}
 			catch (Exception err)
 			{
@@ -699,7 +699,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 				{
 					Element = new AmaElements.AmaSoundCarrierSAT(strVal);
 					this.addControl(Element);
-					this.sendControl(Mib.Mib.NodeName.AMA_SCSAT, Element, true);
+					this.sendControl(Mib.Mib.NodeName.amaSoundCarrier, Element, true);
 				}
 				catch (Exception err)
 				{
@@ -754,7 +754,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 					{
 						Element = new AmaElements.AmaSymbolRate(strVal);
 						this.addControl(Element);
-						this.sendControl(Mib.Mib.NodeName.AMA_SYMBOLRATE, Element, true);
+						this.sendControl(Mib.Mib.NodeName.amaSymbolRate, Element, true);
 					}
 					catch (Exception err)
 					{
@@ -785,20 +785,20 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 						
                         Element = new AmaElements.AmaDeviceMode(0);
                         this.addControl(Element);
-						this.sendControl (Mib.Mib.NodeName.AMA_DEVICEMODE, Element, true);
+						this.sendControl (Mib.Mib.NodeName.amaDeviceMode, Element, true);
 						
                         break;
 
                     case 2:
                         Element = new AmaElements.AmaConstDiag(0);
                         this.addControl(Element);
-						this.sendControl (Mib.Mib.NodeName.AMA_CONST_DIAG, Element, true);
+						this.sendControl (Mib.Mib.NodeName.amaConstDiag, Element, true);
                         break;
 
                     case 3:
                         Element = new AmaElements.AmaScope(0);
                         this.addControl(Element);
-						this.sendControl (Mib.Mib.NodeName.AMA_SCOPE, Element, true);
+						this.sendControl (Mib.Mib.NodeName.amaScope, Element, true);
                         break;
                 }
 
@@ -809,19 +809,19 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 						
                         Element = new AmaElements.AmaDeviceMode(1);
                         this.addControl(Element);
-						this.sendControl (Mib.Mib.NodeName.AMA_DEVICEMODE, Element, true);
+						this.sendControl (Mib.Mib.NodeName.amaDeviceMode, Element, true);
                         break;
 
                     case 2:
                         Element = new AmaElements.AmaConstDiag(1);
                         this.addControl(Element);
-						this.sendControl (Mib.Mib.NodeName.AMA_CONST_DIAG, Element, true);
+						this.sendControl (Mib.Mib.NodeName.amaConstDiag, Element, true);
                         break;
 
                     case 3:
                         Element = new AmaElements.AmaScope(1);
                         this.addControl(Element);
-						this.sendControl (Mib.Mib.NodeName.AMA_SCOPE, Element, true);
+						this.sendControl (Mib.Mib.NodeName.amaScope, Element, true);
                         break;
 
                     // Mode 0 or any unlisted index only re-enables the controls, and the device is
@@ -859,7 +859,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 					// Displayed values are cleared before the recall is sent, because the recalled
 					// setting replaces all device state.
 					this.clearDisplayedValues();
-					this.sendControl(Mib.Mib.NodeName.AMA_RECALL, Element, true);
+					this.sendControl(Mib.Mib.NodeName.amaRecall, Element, true);
 
 					// After a recall the local controls are rebuilt and reset. Current values are
 					// then requested again from the first selected agent, but only if one is
@@ -897,7 +897,7 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 				{
 					Element = new AmaElements.AmaLNBDiseqcRecall(int.Parse((String) strVal));
 					this.addControl(Element);
-					this.sendControl(Mib.Mib.NodeName.AMA_DISEQCRECALL, Element, true);
+					this.sendControl(Mib.Mib.NodeName.amaLNBDiseqcRecall, Element, true);
 				}
 				catch (Exception err)
 				{

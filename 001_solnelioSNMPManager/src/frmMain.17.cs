@@ -7,13 +7,9 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Resources;
 using Dart.Snmp;
-using Dart.Snmp.ASN;
-using Dart.Snmp.ASN.Constructed;
-using Dart.Snmp.ASN.Primitive;
 using solnelio;
 using solnelio.Mib;
 using solnelio.AmaElements;
-using solnelio.AgentPCG;
 
 namespace solnelio.SNMPManager
 {
@@ -41,7 +37,7 @@ namespace solnelio.SNMPManager
                     //QPSK
                     if (cbRange.SelectedIndex == 1)
                     {
-                        validationResult = AmaFrequency.ValidateInput(tmpFrequencyString, (Int32)AmaFrequency.FrequencyBandsE.enQPSK);
+                        validationResult = AmaFrequency.ValidateInput(tmpFrequencyString, (Int32)AmaRange.amaRanges.TV);
                         if (validationResult)
                         {
                             // Multiplying by 20, rounding to two decimals and dividing by 20 gives
@@ -67,7 +63,7 @@ namespace solnelio.SNMPManager
                         {
                             sLOAlign = cbLOAlignm.Text;
                         }
-                        validationResult = AmaFrequency.ValidateInput(tmpFrequencyString, (Int32)AmaFrequency.FrequencyBandsE.enIF, sHfIf, sLOAlign);
+                        validationResult = AmaFrequency.ValidateInput(tmpFrequencyString, (Int32)AmaRange.amaRanges.SAT, sHfIf, sLOAlign);
                         if (validationResult)
                         {
                             // Up to 2150 MHz the value is shown in MHz. Above that it is converted
@@ -95,14 +91,14 @@ namespace solnelio.SNMPManager
 
                                 txtFrequency.Text = string.Format("{0:F3}",
                                     AmaFrequency.GetGhzValue(new AmaFrequency(tmpstr1))
-                                ) + (AmaFrequency.FreqUnitsE.enGhz).ToString();
+                                ) + (AmaFrequency.FreqUnitsE.GHz).ToString();
                             }
                         }
                     }
                     //DVBT
                     else if (cbRange.SelectedIndex == 2)
                     {
-                        validationResult = AmaFrequency.ValidateInput(tmpFrequencyString, (Int32)AmaFrequency.FrequencyBandsE.enDVBT);
+                        validationResult = AmaFrequency.ValidateInput(tmpFrequencyString, (Int32)AmaRange.amaRanges.FM);
                         if (validationResult)
                         {
                             // DVB-T is rounded directly to 0.01 MHz, without the factor-20 step
@@ -117,7 +113,7 @@ namespace solnelio.SNMPManager
                     // DVBS
                     else if (cbRange.SelectedIndex == 3)
                     {
-                        validationResult = AmaFrequency.ValidateInput(tmpFrequencyString, (Int32)AmaFrequency.FrequencyBandsE.enDVBS);
+                        validationResult = AmaFrequency.ValidateInput(tmpFrequencyString, (Int32)AmaRange.amaRanges.RC);
                         if (validationResult)
                         {
                             String tmpstr2 = string.Format("{0:F2}",
@@ -130,7 +126,7 @@ namespace solnelio.SNMPManager
                     // DVBC
                     else if (cbRange.SelectedIndex == 4)
                     {
-                        validationResult = AmaFrequency.ValidateInput(tmpFrequencyString, (Int32)AmaFrequency.FrequencyBandsE.enDVBC);
+                        validationResult = AmaFrequency.ValidateInput(tmpFrequencyString, (Int32)AmaRange.amaRanges.EMI);
                         if (validationResult)
                         {
                             String tmpstr2 = string.Format("{0:F2}",
@@ -143,7 +139,7 @@ namespace solnelio.SNMPManager
                     // DVBCX
                     else if (cbRange.SelectedIndex == 5)
                     {
-                        validationResult = AmaFrequency.ValidateInput(tmpFrequencyString, (Int32)AmaFrequency.FrequencyBandsE.enDVBCX);
+                        validationResult = AmaFrequency.ValidateInput(tmpFrequencyString, (Int32)AmaRange.amaRanges.DAB);
                         if (validationResult)
                         {
                             String tmpstr2 = string.Format("{0:F2}",
@@ -179,8 +175,8 @@ namespace solnelio.SNMPManager
 
 
                         // it should update the cbChannel displayed value,
-                        // if the QPSK frequency range is selected
-                        if (cbRange.SelectedIndex == (Int32)AmaFrequency.FrequencyBandsE.enQPSK)
+                        // if the TV range is selected
+                        if (cbRange.SelectedIndex == (Int32)AmaRange.amaRanges.TV)
                         {
                             String frequencyString = tmpFrequencyString;
                             if ((tmpFrequencyString.Contains("z")) || (tmpFrequencyString.Contains("Z")))
@@ -237,7 +233,7 @@ namespace solnelio.SNMPManager
 
             try
             {
-                _writeElement = new AmaRestart((Int32)AmaRestart.ResTyperRestart.restartWarm);
+                _writeElement = new AmaRestart(AmaRestart.DORESTART);
                 addControl(_writeElement);
                 clearDisplayedValues();
                 // The AGC, CRL and AFC warning marks are cleared so no warning survives the

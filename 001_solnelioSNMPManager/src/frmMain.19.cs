@@ -13,16 +13,10 @@ using System.Threading;    // for Timer and locks
 using System.Timers;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using solnelio.SNMPManager.Common;
-using solnelio.SNMPManager.Controller;
 using UndoRedoBySeralization;
-using solnelio.Web.UI;
-using solnelio.SNMPManager.SNMP;
-using solnelio.AmaCommunication;
 using solnelio.AmaElements;
-using solnelio.AmaElements.MeasuredValues;
+using static solnelio.AmaElements.MeasuredValues;
 using solnelio.AMAManagement;
-using solnelio.Dialogs;
 using solnelio.TrapElements;
 using solnelio.Recording;
 
@@ -511,7 +505,7 @@ namespace solnelio.SNMPManager
                     {
                         saveFilenameRemoteControl = ofdSave.FileName;
                         if (GetDisplayedValuesCollection())
-                            solnelio.AmaCommunication.File.AppendRemoteData(displayedValues, ofdSave.FileName);
+                            solnelio.SNMPManager.File.AppendRemoteData(displayedValues, ofdSave.FileName);
                     }
                 }
             }
@@ -573,61 +567,61 @@ namespace solnelio.SNMPManager
             // The timestamp uses the current culture's date format, so files written under
             // different cultures differ in this field.
             String s = DateTime.Now.ToString();
-            updateDisplayedValuesCollection(m_ResourceManager.GetString("TimeStamp_Text"), s, solnelio.AmaCommunication.File.TYPES.STRING.ToString());
-            updateDisplayedValuesCollection(m_ResourceManager.GetString("Recall_Text"), AmaRecall.SaveElement(lblAmaRecall.Text), solnelio.AmaCommunication.File.TYPES.NUMBER.ToString());
-            updateDisplayedValuesCollection(m_ResourceManager.GetString("Range_Text"), lblAmaRange.Text, solnelio.AmaCommunication.File.TYPES.STRING.ToString());
-            updateDisplayedValuesCollection(m_ResourceManager.GetString("Channel_Text"), lblAmaChannel.Text, solnelio.AmaCommunication.File.TYPES.STRING.ToString());
+            updateDisplayedValuesCollection(m_ResourceManager.GetString("TimeStamp_Text"), s, solnelio.SNMPManager.File.TYPES.STRING.ToString());
+            updateDisplayedValuesCollection(m_ResourceManager.GetString("Recall_Text"), AmaRecall.SaveElement(lblAmaRecall.Text), solnelio.SNMPManager.File.TYPES.NUMBER.ToString());
+            updateDisplayedValuesCollection(m_ResourceManager.GetString("Range_Text"), lblAmaRange.Text, solnelio.SNMPManager.File.TYPES.STRING.ToString());
+            updateDisplayedValuesCollection(m_ResourceManager.GetString("Channel_Text"), lblAmaChannel.Text, solnelio.SNMPManager.File.TYPES.STRING.ToString());
             // The ANA range stores the frequency with one decimal; every other range uses two.
-            if (lblAmaRange.Text.Equals(AmaRange.amaRanges.ANA.ToString())) { updateDisplayedValuesCollection(m_ResourceManager.GetString("FrequencyWithUnit_Text"), AmaFrequency.SaveElement(lblAmaFrequency.Text), solnelio.AmaCommunication.File.TYPES.NUMBER1DEC.ToString()); }
-            else { updateDisplayedValuesCollection(m_ResourceManager.GetString("FrequencyWithUnit_Text"), AmaFrequency.SaveElement(lblAmaFrequency.Text), solnelio.AmaCommunication.File.TYPES.NUMBER2DEC.ToString()); }
-            updateDisplayedValuesCollection(m_ResourceManager.GetString("LNB_Text"), lblAmaLNB.Text, solnelio.AmaCommunication.File.TYPES.STRING.ToString());
+            if (lblAmaRange.Text.Equals(AmaRange.amaRanges.ANA.ToString())) { updateDisplayedValuesCollection(m_ResourceManager.GetString("FrequencyWithUnit_Text"), AmaFrequency.SaveElement(lblAmaFrequency.Text), solnelio.SNMPManager.File.TYPES.NUMBER1DEC.ToString()); }
+            else { updateDisplayedValuesCollection(m_ResourceManager.GetString("FrequencyWithUnit_Text"), AmaFrequency.SaveElement(lblAmaFrequency.Text), solnelio.SNMPManager.File.TYPES.NUMBER2DEC.ToString()); }
+            updateDisplayedValuesCollection(m_ResourceManager.GetString("LNB_Text"), lblAmaLNB.Text, solnelio.SNMPManager.File.TYPES.STRING.ToString());
             // The ANA test uses Contains, not Equals, because the mode label may carry more text
             // than the enum name.
-            if (lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.ANA.ToString()))
+            if (lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
             {
-                updateDisplayedValuesCollection(m_ResourceManager.GetString("Modus_Text"), "ATV", solnelio.AmaCommunication.File.TYPES.STRING.ToString());
+                updateDisplayedValuesCollection(m_ResourceManager.GetString("Modus_Text"), "ATV", solnelio.SNMPManager.File.TYPES.STRING.ToString());
             }
             else
             {
-                updateDisplayedValuesCollection(m_ResourceManager.GetString("Modus_Text"), AmaDVBStandard.SaveElement(lblAmaDVBStandard.Text), solnelio.AmaCommunication.File.TYPES.STRING.ToString());
+                updateDisplayedValuesCollection(m_ResourceManager.GetString("Modus_Text"), AmaDVBStandard.SaveElement(lblAmaDVBStandard.Text), solnelio.SNMPManager.File.TYPES.STRING.ToString());
             }
-            if (lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.ANA.ToString()))
+            if (lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
             {
-                updateDisplayedValuesCollection(m_ResourceManager.GetString("Modulation_Text"), lblAmaNorm.Text, solnelio.AmaCommunication.File.TYPES.STRING.ToString());
+                updateDisplayedValuesCollection(m_ResourceManager.GetString("Modulation_Text"), lblAmaNorm.Text, solnelio.SNMPManager.File.TYPES.STRING.ToString());
             }
             else if (lblAmaRange.Text.Equals(AmaRange.amaRanges.ANA.ToString()) && lblAmaState.Text.Equals("LOCK"))
             {
                 if (lblAmaDVBStandard.Text.Equals(AmaDVBStandard.amaDVBStds.DVBS.ToString()))
                 {
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("Modulation_Text"), "QPSK", solnelio.AmaCommunication.File.TYPES.STRING.ToString());
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("Modulation_Text"), "QPSK", solnelio.SNMPManager.File.TYPES.STRING.ToString());
                 }
                 else if (lblAmaDVBStandard.Text.Equals(AmaDVBStandard.amaDVBStds.DVBS2.ToString()))
                 {
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("Modulation_Text"), "8PSK", solnelio.AmaCommunication.File.TYPES.STRING.ToString());
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("Modulation_Text"), "8PSK", solnelio.SNMPManager.File.TYPES.STRING.ToString());
                 }
                 else
                 {
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("Modulation_Text"), lblAmaModulation.Text, solnelio.AmaCommunication.File.TYPES.STRING.ToString());
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("Modulation_Text"), lblAmaModulation.Text, solnelio.SNMPManager.File.TYPES.STRING.ToString());
                 }
             }
             else
             {
-                updateDisplayedValuesCollection(m_ResourceManager.GetString("Modulation_Text"), lblAmaModulation.Text, solnelio.AmaCommunication.File.TYPES.STRING.ToString());
+                updateDisplayedValuesCollection(m_ResourceManager.GetString("Modulation_Text"), lblAmaModulation.Text, solnelio.SNMPManager.File.TYPES.STRING.ToString());
             }
-            updateDisplayedValuesCollection(m_ResourceManager.GetString("SymbolRate_Text"), lblAmaSymbolRate.Text, solnelio.AmaCommunication.File.TYPES.NUMBER.ToString());
+            updateDisplayedValuesCollection(m_ResourceManager.GetString("SymbolRate_Text"), lblAmaSymbolRate.Text, solnelio.SNMPManager.File.TYPES.NUMBER.ToString());
             // The AGC marker takes precedence over the CRL marker. When neither is set, an empty
             // entry is still written, so the row is always present.
             if (showexclamationmarkagc)
-                updateDisplayedValuesCollection(m_ResourceManager.GetString("RecModif_Text"), AmaAGC.TableElement("SLOW"), solnelio.AmaCommunication.File.TYPES.STRING.ToString());
+                updateDisplayedValuesCollection(m_ResourceManager.GetString("RecModif_Text"), AmaAGC.TableElement("SLOW"), solnelio.SNMPManager.File.TYPES.STRING.ToString());
             else if (showexclamationmarkcrl)
-                updateDisplayedValuesCollection(m_ResourceManager.GetString("RecModif_Text"), AmaCRL.TableElement("SLOW"), solnelio.AmaCommunication.File.TYPES.STRING.ToString());
+                updateDisplayedValuesCollection(m_ResourceManager.GetString("RecModif_Text"), AmaCRL.TableElement("SLOW"), solnelio.SNMPManager.File.TYPES.STRING.ToString());
             else
-                updateDisplayedValuesCollection(m_ResourceManager.GetString("RecModif_Text"), "", solnelio.AmaCommunication.File.TYPES.STRING.ToString());
+                updateDisplayedValuesCollection(m_ResourceManager.GetString("RecModif_Text"), "", solnelio.SNMPManager.File.TYPES.STRING.ToString());
 
             // The type tag is derived from the displayed text, not from a fixed type, so a sign or
             // marker shown in the label decides how the value is stored.
             String sLev = ""; sLev = AmaLevel.SaveElement(lblAmaLevel.Text);
-            String t = solnelio.AmaCommunication.File.GetSignType(lblAmaLevel.Text);
+            String t = solnelio.SNMPManager.File.GetSignType(lblAmaLevel.Text);
             // In the MOSA range the level value is stored under the field strength label instead
             // of the level label.
             if (lblAmaRange.Text.Equals(AmaRange.amaRanges.MOSA.ToString()))
@@ -641,63 +635,63 @@ namespace solnelio.SNMPManager
             // For analog satellite signals, the four sound carrier rows are always written, with
             // empty NUMBER1DEC entries for unused values, so the set of rows does not depend on
             // which carrier is shown. The first matching test wins: "1=" before "2=" before "nic".
-            if (lblAmaRange.Text.Equals(AmaRange.amaRanges.SAT.ToString()) && lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.ANA.ToString()))
+            if (lblAmaRange.Text.Equals(AmaRange.amaRanges.SAT.ToString()) && lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
             {
                 String sSCLev1 = "";
                 sSCLev1 = DefaultMeasVal.SaveElement(lblAmaSN.Text);
-                String tsSCLev1 = solnelio.AmaCommunication.File.GetSignType(lblAmaSN.Text);
+                String tsSCLev1 = solnelio.SNMPManager.File.GetSignType(lblAmaSN.Text);
                 if (lblAmaSCLevel.Text.Contains("1="))
                 {
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr1Level_Text"), DefaultMeasVal.SaveElement(lblAmaSCLevel.Text), solnelio.AmaCommunication.File.GetSignType(lblAmaSCLevel.Text));
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr2Level_Text"), "", solnelio.AmaCommunication.File.TYPES.NUMBER1DEC.ToString());
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr1Level_Text"), DefaultMeasVal.SaveElement(lblAmaSCLevel.Text), solnelio.SNMPManager.File.GetSignType(lblAmaSCLevel.Text));
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr2Level_Text"), "", solnelio.SNMPManager.File.TYPES.NUMBER1DEC.ToString());
                     updateDisplayedValuesCollection(m_ResourceManager.GetString("SN_Text"), sSCLev1, tsSCLev1);
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarrNICLevel_Text"), "", solnelio.AmaCommunication.File.TYPES.NUMBER1DEC.ToString());
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarrNICLevel_Text"), "", solnelio.SNMPManager.File.TYPES.NUMBER1DEC.ToString());
                 }
                 else if (lblAmaSCLevel.Text.Contains("2="))
                 {
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr1Level_Text"), "", solnelio.AmaCommunication.File.TYPES.NUMBER1DEC.ToString());
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr2Level_Text"), DefaultMeasVal.SaveElement(lblAmaSCLevel.Text), solnelio.AmaCommunication.File.GetSignType(lblAmaSCLevel.Text));
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr1Level_Text"), "", solnelio.SNMPManager.File.TYPES.NUMBER1DEC.ToString());
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr2Level_Text"), DefaultMeasVal.SaveElement(lblAmaSCLevel.Text), solnelio.SNMPManager.File.GetSignType(lblAmaSCLevel.Text));
                     updateDisplayedValuesCollection(m_ResourceManager.GetString("SN_Text"), sSCLev1, tsSCLev1);
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarrNICLevel_Text"), "", solnelio.AmaCommunication.File.TYPES.NUMBER1DEC.ToString());
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarrNICLevel_Text"), "", solnelio.SNMPManager.File.TYPES.NUMBER1DEC.ToString());
                 }
                 else if (lblAmaSCLevel.Text.ToLower().Contains("nic"))
                 {
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr1Level_Text"), DefaultMeasVal.SaveElement(lblAmaSCLevel.Text), solnelio.AmaCommunication.File.GetSignType(lblAmaSCLevel.Text));
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr2Level_Text"), "", solnelio.AmaCommunication.File.TYPES.NUMBER1DEC.ToString());
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr1Level_Text"), DefaultMeasVal.SaveElement(lblAmaSCLevel.Text), solnelio.SNMPManager.File.GetSignType(lblAmaSCLevel.Text));
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr2Level_Text"), "", solnelio.SNMPManager.File.TYPES.NUMBER1DEC.ToString());
                     updateDisplayedValuesCollection(m_ResourceManager.GetString("SN_Text"), sSCLev1, tsSCLev1);
                     // The NIC level is taken from the PreBER label, which this mode uses to show
                     // it.
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarrNICLevel_Text"), AmaPreBER.SaveElement(lblAmaPreBER.Text), solnelio.AmaCommunication.File.GetSignType(lblAmaPreBER.Text));
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarrNICLevel_Text"), AmaPreBER.SaveElement(lblAmaPreBER.Text), solnelio.SNMPManager.File.GetSignType(lblAmaPreBER.Text));
                 }
                 else
                 {
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr1Level_Text"), "", solnelio.AmaCommunication.File.TYPES.NUMBER1DEC.ToString());
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr2Level_Text"), "", solnelio.AmaCommunication.File.TYPES.NUMBER1DEC.ToString());
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SN_Text"), "", solnelio.AmaCommunication.File.TYPES.NUMBER1DEC.ToString());
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarrNICLevel_Text"), "", solnelio.AmaCommunication.File.TYPES.NUMBER1DEC.ToString());
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr1Level_Text"), "", solnelio.SNMPManager.File.TYPES.NUMBER1DEC.ToString());
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarr2Level_Text"), "", solnelio.SNMPManager.File.TYPES.NUMBER1DEC.ToString());
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SN_Text"), "", solnelio.SNMPManager.File.TYPES.NUMBER1DEC.ToString());
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("SoundCarrNICLevel_Text"), "", solnelio.SNMPManager.File.TYPES.NUMBER1DEC.ToString());
                 }
             }
-            else if (lblAmaRange.Text.Equals(AmaRange.amaRanges.ANA.ToString()) && lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.ANA.ToString()))
+            else if (lblAmaRange.Text.Equals(AmaRange.amaRanges.ANA.ToString()) && lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
             {
                 String sSCLev1 = "";
                 sSCLev1 = DefaultMeasVal.SaveElement(lblAmaSN.Text);
-                String tsSCLev1 = solnelio.AmaCommunication.File.GetSignType(lblAmaSN.Text);
+                String tsSCLev1 = solnelio.SNMPManager.File.GetSignType(lblAmaSN.Text);
                 updateDisplayedValuesCollection(m_ResourceManager.GetString("SN_Text"), sSCLev1, tsSCLev1);
             }
-            else if (lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.DIG.ToString()) || lblAmaRange.Text.Equals(AmaRange.amaRanges.NOISE.ToString()))
+            else if (lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()) || lblAmaRange.Text.Equals(AmaRange.amaRanges.NOISE.ToString()))
             {
-                updateDisplayedValuesCollection(m_ResourceManager.GetString("MER_Text"), DefaultMeasVal.SaveElement(lblAmaMER.Text), solnelio.AmaCommunication.File.GetSignType(lblAmaMER.Text));
+                updateDisplayedValuesCollection(m_ResourceManager.GetString("MER_Text"), DefaultMeasVal.SaveElement(lblAmaMER.Text), solnelio.SNMPManager.File.GetSignType(lblAmaMER.Text));
                 // Standard index 4 gets no pre-BER row. Indices 2, 5 and 9 store it as BER, and
                 // all other standards store it as CBER.
                 if (!lblAmaDVBStandard.Text.Equals(AmaDVBStandard.Values[4]))
                 {
                     if (lblAmaDVBStandard.Text.Equals(AmaDVBStandard.Values[2]) || lblAmaDVBStandard.Text.Equals(AmaDVBStandard.Values[5]) || lblAmaDVBStandard.Text.Equals(AmaDVBStandard.Values[9]))
                     {
-                        updateDisplayedValuesCollection(m_ResourceManager.GetString("BER_Text"), AmaPreBER.SaveElement(lblAmaPreBER.Text), solnelio.AmaCommunication.File.GetSignType(lblAmaPreBER.Text));
+                        updateDisplayedValuesCollection(m_ResourceManager.GetString("BER_Text"), AmaPreBER.SaveElement(lblAmaPreBER.Text), solnelio.SNMPManager.File.GetSignType(lblAmaPreBER.Text));
                     }
                     else
                     {
-                        updateDisplayedValuesCollection(m_ResourceManager.GetString("CBER_Text"), AmaPreBER.SaveElement(lblAmaPreBER.Text), solnelio.AmaCommunication.File.GetSignType(lblAmaPreBER.Text));
+                        updateDisplayedValuesCollection(m_ResourceManager.GetString("CBER_Text"), AmaPreBER.SaveElement(lblAmaPreBER.Text), solnelio.SNMPManager.File.GetSignType(lblAmaPreBER.Text));
                     }
                 }
                 // No post-BER row is written for indices 2, 5 and 9 or for the NOISE range.
@@ -706,23 +700,23 @@ namespace solnelio.SNMPManager
                 {
                     if (lblAmaDVBStandard.Text.Equals(AmaDVBStandard.Values[1]) || lblAmaDVBStandard.Text.Equals(AmaDVBStandard.Values[6]))
                     {
-                        updateDisplayedValuesCollection(m_ResourceManager.GetString("LBER_Text"), AmaPostBER.SaveElement(lblAmaPostBER.Text), solnelio.AmaCommunication.File.GetSignType(lblAmaPostBER.Text));
+                        updateDisplayedValuesCollection(m_ResourceManager.GetString("LBER_Text"), AmaPostBER.SaveElement(lblAmaPostBER.Text), solnelio.SNMPManager.File.GetSignType(lblAmaPostBER.Text));
                     }
                     else
                     {
-                        updateDisplayedValuesCollection(m_ResourceManager.GetString("VBER_Text"), AmaPostBER.SaveElement(lblAmaPostBER.Text), solnelio.AmaCommunication.File.GetSignType(lblAmaPostBER.Text));
+                        updateDisplayedValuesCollection(m_ResourceManager.GetString("VBER_Text"), AmaPostBER.SaveElement(lblAmaPostBER.Text), solnelio.SNMPManager.File.GetSignType(lblAmaPostBER.Text));
                     }
                 }
                 // Phase jitter and hum rows are written only for indices 2, 4, 5 and 9.
                 if (lblAmaDVBStandard.Text.Equals(AmaDVBStandard.Values[2]) || lblAmaDVBStandard.Text.Equals(AmaDVBStandard.Values[9]) || lblAmaDVBStandard.Text.Equals(AmaDVBStandard.Values[5]) || lblAmaDVBStandard.Text.Equals(AmaDVBStandard.Values[4]))
                 {
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("PJ_Text"), AmaPhaseJitter.SaveElement(lblAmaPJ.Text), solnelio.AmaCommunication.File.GetSignType(lblAmaPJ.Text));
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("HUM_Text"), AmaHum.SaveElement(lblAmaHum.Text), solnelio.AmaCommunication.File.GetSignType(lblAmaHum.Text));
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("PJ_Text"), AmaPhaseJitter.SaveElement(lblAmaPJ.Text), solnelio.SNMPManager.File.GetSignType(lblAmaPJ.Text));
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("HUM_Text"), AmaHum.SaveElement(lblAmaHum.Text), solnelio.SNMPManager.File.GetSignType(lblAmaHum.Text));
                 }
                 // The DocsisDF row is written only for indices 4 and 5.
                 if (lblAmaDVBStandard.Text.Equals(AmaDVBStandard.Values[5]) || lblAmaDVBStandard.Text.Equals(AmaDVBStandard.Values[4]))
                 {
-                    updateDisplayedValuesCollection(m_ResourceManager.GetString("DocsisDF_Text"), AmaDocsisDF.SaveElement(lblAmaDocsisDF.Text), solnelio.AmaCommunication.File.GetSignType(lblAmaDocsisDF.Text));
+                    updateDisplayedValuesCollection(m_ResourceManager.GetString("DocsisDF_Text"), AmaDocsisDF.SaveElement(lblAmaDocsisDF.Text), solnelio.SNMPManager.File.GetSignType(lblAmaDocsisDF.Text));
                 }
             }
             return true;

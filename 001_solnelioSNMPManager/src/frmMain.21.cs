@@ -7,16 +7,13 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using solnelio.AMAManagement;
 using solnelio.AmaElements;
-using DartDataManager;
 using System.Text;
 using System.ComponentModel;
 using System.Security;
-using DartTools;
 using System.Resources;
 using System.Linq;
 using System.Xml.Linq;
 using UndoRedoBySeralization;
-using solnelio.AmaSnmpMibData.AmaOltEnterprise;
 
 namespace solnelio.SNMPManager
 {

@@ -759,7 +759,7 @@ namespace solnelio.SNMPManager
                                 // The get on the event table runs on the manager's thread, because
                                 // Start dispatches doCheckGetEventTable there.
                                 manager1.Start(doCheckGetEventTable, default(SetObject));
-                                AddLog(new TrapLogEntry(LogType.Success));
+                                AddLog(new TrapLogEntry(LogType.LogStart));
                                 monitoringState = MonitoringStates.Running;
                                 startMonitoringDurationTimer();
                                 // show log for faster display of state
@@ -936,22 +936,22 @@ namespace solnelio.SNMPManager
                     {
                         case MonitoringEventConfigurationStates.Type1:
                             element = new AmaEventType();
-                            sendTrapControl(solnelio.Mib.Mib.NodeName.iso_org_dod_internet_private_enterprises_ibm_ibmProd_ibmAMA_amaMIB_amaMIBObjects_amaSviTable_amaSviTableEntry_amaSviTableEventType, element, eventtableindex, false);
+                            sendTrapControl(solnelio.Mib.Mib.NodeName.amaEventType, element, eventtableindex, false);
                             monEventConfigState = MonitoringEventConfigurationStates.Community2;
                             break;
                         case MonitoringEventConfigurationStates.Community2:
                             element = new AmaEventCommunity();
-                            sendTrapControl(solnelio.Mib.Mib.NodeName.iso_org_dod_internet_private_enterprises_ibm_ibmProd_ibmAMA_amaMIB_amaMIBObjects_amaSviTable_amaSviTableEntry_amaSviTableEventCommunity, element, eventtableindex, false);
+                            sendTrapControl(solnelio.Mib.Mib.NodeName.amaEventCommunity, element, eventtableindex, false);
                             monEventConfigState = MonitoringEventConfigurationStates.Owner3;
                             break;
                         case MonitoringEventConfigurationStates.Owner3:
                             element = new AmaEventOwner(eventOwner);
-                            sendTrapControl(solnelio.Mib.Mib.NodeName.iso_org_dod_internet_private_enterprises_ibm_ibmProd_ibmAMA_amaMIB_amaMIBObjects_amaSviTable_amaSviTableEntry_amaSviTableEventOwner, element, eventtableindex, false);
+                            sendTrapControl(solnelio.Mib.Mib.NodeName.amaEventOwner, element, eventtableindex, false);
                             monEventConfigState = MonitoringEventConfigurationStates.Status4;
                             break;
                         case MonitoringEventConfigurationStates.Status4:
                             element = new AmaEventStatus(true);
-                            sendTrapControl(solnelio.Mib.Mib.NodeName.iso_org_dod_internet_private_enterprises_ibm_ibmProd_ibmAMA_amaMIB_amaMIBObjects_amaSviTable_amaSviTableEntry_amaSviTableEventStatus, element, eventtableindex, false);
+                            sendTrapControl(solnelio.Mib.Mib.NodeName.amaEventStatus, element, eventtableindex, false);
                             monEventConfigState = MonitoringEventConfigurationStates.Done5;
                             break;
                         case MonitoringEventConfigurationStates.Done5:
@@ -971,7 +971,7 @@ namespace solnelio.SNMPManager
         }
         /// <summary>
         /// Writes the trap table in the order variable, event index, status. The trap points to the
-        /// PE status OID and to the event row configured above.
+        /// amaState OID and to the event row configured above.
         /// </summary>
         private void configTrapTable()
         {
@@ -984,21 +984,21 @@ namespace solnelio.SNMPManager
                     switch (monTrapConfigState)
                     {
                         case MonitoringTrapConfigurationStates.Variable1:
-                            mib = manager1.Mib.GetByNodeName(solnelio.Mib.Mib.NodeName.iso_org_dod_internet_private_enterprises_ibm_ibmProd_ibmAMA_amaMIB_amaMIBObjects_amaStatusTable_amaStatusTableEntry_amaStatusTable_amaStatusTablePE);
+                            mib = manager1.Mib.GetByNodeName(solnelio.Mib.Mib.NodeName.amaState);
                             element = new AmaTrapVariable(mib.Oid);
-                            sendTrapControl(solnelio.Mib.Mib.NodeName.iso_org_dod_internet_private_enterprises_ibm_ibmProd_ibmAMA_amaMIB_amaMIBObjects_amaTrapTable_amaTrapTableEntry_amaTrapTable_amaTrapTable_amaTrapTableVariable, element, traptableindex, false);
+                            sendTrapControl(solnelio.Mib.Mib.NodeName.amaTrapVariable, element, traptableindex, false);
                             monTrapConfigState = MonitoringTrapConfigurationStates.EventIndex2;
                             break;
                         case MonitoringTrapConfigurationStates.EventIndex2:
                             // The trap is linked to the event row by eventtableindex, so the event
                             // table must be configured first.
                             element = new AmaTrapEventIndex(eventtableindex.ToString());
-                            sendTrapControl(solnelio.Mib.Mib.NodeName.iso_org_dod_internet_private_enterprises_ibm_ibmProd_ibmAMA_amaMIB_amaMIBObjects_amaTrapTable_amaTrapTableEntry_amaTrapTable_amaTrapTable_amaTrapTableEventIndex, element, traptableindex, false);
+                            sendTrapControl(solnelio.Mib.Mib.NodeName.amaTrapEventIndex, element, traptableindex, false);
                             monTrapConfigState = MonitoringTrapConfigurationStates.Status3;
                             break;
                         case MonitoringTrapConfigurationStates.Status3:
                             element = new AmaTrapStatus(true);
-                            sendTrapControl(solnelio.Mib.Mib.NodeName.iso_org_dod_internet_private_enterprises_ibm_ibmProd_ibmAMA_amaMIB_amaMIBObjects_amaTrapTable_amaTrapTableEntry_amaTrapTable_amaTrapTable_amaTrapTableStatus, element, traptableindex, false);
+                            sendTrapControl(solnelio.Mib.Mib.NodeName.amaTrapStatus, element, traptableindex, false);
                             monTrapConfigState = MonitoringTrapConfigurationStates.Done4;
                             break;
                         case MonitoringTrapConfigurationStates.Done4:

@@ -7,13 +7,8 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
 using System.Resources;
 using solnelio.Mib;
-using solnelio.Exit;
-using solnelio.Communication;
-using solnelio.Graphics;
-using solnelio.ActionControl;
 using solnelio.TrapElements;
 using solnelio.AMAManagement;
-using solnelio.DataImportExport;
 using Dart.Snmp;
 using UndoRedoBySeralization;
 
@@ -38,12 +33,12 @@ namespace solnelio.SNMPManager
                     switch (monAlarmConfigState)
                     {
                         case MonitoringAlarmConfigurationStates.Variable1:
-                            sendTrapControl(Mib.NodeName.amaMonAlarmVariable, alarms.GetVariable(alarmsindex), alarmtableindex, false);
+                            sendTrapControl(Mib.Mib.NodeName.amaAlarmVariable, alarms.GetVariable(alarmsindex), alarmtableindex, false);
                             monAlarmConfigState = MonitoringAlarmConfigurationStates.SampleType2;
                             break;
                         case MonitoringAlarmConfigurationStates.SampleType2:
                             element = new AmaAlarmSampleType(true);
-                            sendTrapControl(Mib.NodeName.amaMonAlarmSampleType, element, alarmtableindex, false);
+                            sendTrapControl(Mib.Mib.NodeName.amaAlarmSampleType, element, alarmtableindex, false);
                             // Rows with no thresholds go straight to EventIndex5. A row that has
                             // only a falling threshold skips RisThreshold3.
                             if (alarms.GetAlarmRisingThresholdExists(alarmsindex))
@@ -54,26 +49,26 @@ namespace solnelio.SNMPManager
                                 monAlarmConfigState = MonitoringAlarmConfigurationStates.EventIndex5;
                             break;
                         case MonitoringAlarmConfigurationStates.RisThreshold3:
-                            sendTrapControl(Mib.NodeName.amaMonAlarmRisingThreshold, alarms.GetRisingThreshold(alarmsindex), alarmtableindex, false);
+                            sendTrapControl(Mib.Mib.NodeName.amaAlarmRisingThreshold, alarms.GetRisingThreshold(alarmsindex), alarmtableindex, false);
                             if (alarms.GetAlarmFallingThresholdExists(alarmsindex))
                                 monAlarmConfigState = MonitoringAlarmConfigurationStates.FallThreshold4;
                             else
                                 monAlarmConfigState = MonitoringAlarmConfigurationStates.EventIndex5;
                             break;
                         case MonitoringAlarmConfigurationStates.FallThreshold4:
-                            sendTrapControl(Mib.NodeName.amaMonAlarmFallingThreshold, alarms.GetFallingThreshold(alarmsindex), alarmtableindex, false);
+                            sendTrapControl(Mib.Mib.NodeName.amaAlarmFallingThreshold, alarms.GetFallingThreshold(alarmsindex), alarmtableindex, false);
                             monAlarmConfigState = MonitoringAlarmConfigurationStates.EventIndex5;
                             break;
                         case MonitoringAlarmConfigurationStates.EventIndex5:
                             // The alarm row points at the event row that eventtableindex currently
                             // holds, so the event table needs to be set up before the alarms.
                             element = new AmaAlarmEventIndex(eventtableindex.ToString());
-                            sendTrapControl(Mib.NodeName.amaMonAlarmEventIndex, element, alarmtableindex, false);
+                            sendTrapControl(Mib.Mib.NodeName.amaAlarmEventIndex, element, alarmtableindex, false);
                             monAlarmConfigState = MonitoringAlarmConfigurationStates.Status6;
                             break;
                         case MonitoringAlarmConfigurationStates.Status6:
                             element = new AmaAlarmStatus(true);
-                            sendTrapControl(Mib.NodeName.amaMonAlarmStatus, element, alarmtableindex, false);
+                            sendTrapControl(Mib.Mib.NodeName.amaAlarmStatus, element, alarmtableindex, false);
                             monAlarmConfigState = MonitoringAlarmConfigurationStates.Done7;
                             break;
                     }
@@ -85,7 +80,7 @@ namespace solnelio.SNMPManager
             }
         }
 
-        private int sendTrapControl(Mib.NodeName name, ITrapElement element, int iid, bool sendRequest)
+        private int sendTrapControl(Mib.Mib.NodeName name, ITrapElement element, int iid, bool sendRequest)
         {
             if (lbxAgents.SelectedIndex > -1)
             {
@@ -202,7 +197,7 @@ namespace solnelio.SNMPManager
 
                 StopManager(sender);
 
-                AddLog(new TrapLogEntry(LogType.time));
+                AddLog(new TrapLogEntry(LogType.LogStop));
                 monConfigState = frmMain.MonitoringConfigurationStates.Event;
             }
             else
@@ -229,7 +224,7 @@ namespace solnelio.SNMPManager
                         monResetState = MonitoringResetStates.Trap;
 
                     if (alarmtableindexinuse[alarmtableindextoreset - 1])
-                        sendTrapControl(Mib.NodeName.amaMonAlarmStatus, element, alarmtableindextoreset - 1, false);
+                        sendTrapControl(Mib.Mib.NodeName.amaAlarmStatus, element, alarmtableindextoreset - 1, false);
                     else
                         resetMonitoringTables(stopAfterStart);
                     break;
@@ -240,7 +235,7 @@ namespace solnelio.SNMPManager
                     if (chbSviSuperviseState.Checked || stopAfterStart)
                     {
                         element = new AmaTrapStatus(false);
-                        sendTrapControl(Mib.NodeName.amaMonTrapStatus, element, traptableindex, false);
+                        sendTrapControl(Mib.Mib.NodeName.amaTrapStatus, element, traptableindex, false);
                     }
                     else
                         resetMonitoringTables(stopAfterStart);
@@ -248,7 +243,7 @@ namespace solnelio.SNMPManager
                 case MonitoringResetStates.Event:
                     element = new AmaEventStatus(false);
                     monResetState = MonitoringResetStates.Success;
-                    sendTrapControl(Mib.NodeName.amaMonEventStatus, element, eventtableindex, false);
+                    sendTrapControl(Mib.Mib.NodeName.amaEventStatus, element, eventtableindex, false);
                     break;
                 case MonitoringResetStates.Success:
                     // This is the last step, and it starts supervision again only for a restart
@@ -274,15 +269,15 @@ namespace solnelio.SNMPManager
             while (alarmtableindextoreset < alarmtableindexinuse.Length)
             {
                 if (alarmtableindexinuse[alarmtableindextoreset])
-                    sendTrapControl(Mib.NodeName.amaMonAlarmStatus, element, alarmtableindextoreset, false);
+                    sendTrapControl(Mib.Mib.NodeName.amaAlarmStatus, element, alarmtableindextoreset, false);
                 alarmtableindextoreset++;
             }
 
             element = new AmaTrapStatus(false);
-            sendTrapControl(Mib.NodeName.amaMonTrapStatus, element, traptableindex, false);
+            sendTrapControl(Mib.Mib.NodeName.amaTrapStatus, element, traptableindex, false);
 
             element = new AmaEventStatus(false);
-            sendTrapControl(Mib.NodeName.amaMonEventStatus, element, eventtableindex, false);
+            sendTrapControl(Mib.Mib.NodeName.amaEventStatus, element, eventtableindex, false);
         }
 
         /// <summary>
@@ -295,15 +290,15 @@ namespace solnelio.SNMPManager
 
             element = new AmaAlarmStatus(false);
             for (int i = 0; i < 16; i++)
-                sendTrapControl(Mib.NodeName.amaMonAlarmStatus, element, i, false);
+                sendTrapControl(Mib.Mib.NodeName.amaAlarmStatus, element, i, false);
 
             element = new AmaTrapStatus(false);
-            sendTrapControl(Mib.NodeName.amaMonTrapStatus, element, 0, false);
-            sendTrapControl(Mib.NodeName.amaMonTrapStatus, element, 1, false);
+            sendTrapControl(Mib.Mib.NodeName.amaTrapStatus, element, 0, false);
+            sendTrapControl(Mib.Mib.NodeName.amaTrapStatus, element, 1, false);
 
             element = new AmaEventStatus(false);
-            sendTrapControl(Mib.NodeName.amaMonEventStatus, element, 0, false);
-            sendTrapControl(Mib.NodeName.amaMonEventStatus, element, 1, false);
+            sendTrapControl(Mib.Mib.NodeName.amaEventStatus, element, 0, false);
+            sendTrapControl(Mib.Mib.NodeName.amaEventStatus, element, 1, false);
         }
 
         private void btSviSupervisionShow_Click(object sender, EventArgs e)
@@ -375,7 +370,7 @@ namespace solnelio.SNMPManager
 
                         StopManager(sender);
 
-                        AddLog(new TrapLogEntry(LogType.time));
+                        AddLog(new TrapLogEntry(LogType.LogStop));
                         monConfigState = frmMain.MonitoringConfigurationStates.Event;
                     }
                 }
@@ -400,7 +395,7 @@ namespace solnelio.SNMPManager
                     // The first call from tuning memory, before any automatic tuning has run, only
                     // starts the run from the selected row and returns false. A later call returns
                     // true once the tuning has run.
-                    if (!AMATunedAutomatically() && automaticTuningState == AutomaticTuningStates.None)
+                    if (!AMATunedAutomatically() && automaticTuningState == AutomaticTuningStates.Idle)
                     {
                         rbSviTuningMemChosen.Checked = true;
                         // Exactly one row must be selected, and its third column must not show the

@@ -5,41 +5,16 @@ using System.Timers;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using Calculation;
 using UndoRedoBySeralization;
 
 using Dart.Snmp;
 
 using System.Net.NetworkInformation;
 
-
-using Brilavel.Automation.AMA;
-using Brilavel.Automation.AMA.ET.AMA_2x0;
-using Brilavel.Automation.AMA.ET.AMA_CLW;
-using Brilavel.Automation.AMA.Phy;
-using Brilavel.Automation.AMA.Phy.ET.AMA_2x0;
-using Brilavel.Automation.AMA.Phy.ET.AMA_CLW;
-using Brilavel.Automation.AMA.Te;
-using Brilavel.Automation.AmaProtocol;
-using Brilavel.Automation.AmaProtocolAmaLib;
-using Brilavel.Automation.TeCom;
-using Brilavel.Utility;
-
-using Brilavel.Automation.AMA.Analysis;
-using Brilavel.Automation.AMA.Analysis.Test.SAT;
-using Brilavel.Automation.AMA.Analysis.Test;
-
-using solnelio.Delegates;
-using solnelio.AMA_Management;
 using solnelio.AmaElements;
-using solnelio.CoreModules;
 using solnelio.SNMPManager;
 
 using System.Net.Sockets;
-
-using AMAClasses;
-
-using AMATerminalConnection = Brilavel.Automation.TeCom.AMATerminalConnection;
 
 namespace solnelio.SNMPManager
 {

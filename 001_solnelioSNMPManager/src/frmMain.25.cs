@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Globalization;
 using Dart.Snmp;
-using Dart.Snmp.Sockets;
 using System.Text;
 using System.Collections.Generic;
 using System.Security.Cryptography;
@@ -544,7 +543,7 @@ namespace solnelio.SNMPManager
           this.alarms = new TrapElements.AlarmCollection();
         }
 
-        MibNode mibNode = this.manager1.Mib.GetByNodeName(Mib.Mib.NodeName.TrapAma_SignalLevel);
+        MibNode mibNode = this.manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaLevel);
 
         variable = new TrapElements.AmaAlarmVariable(mibNode.Oid);
 
@@ -564,7 +563,7 @@ namespace solnelio.SNMPManager
             // CheckDiffVal receives val by ref and the measured values array. The returned string
             // is what gets validated, and the rewritten val is displayed, so the box keeps the
             // offset form.
-            tmp = TrapElements.AmaAlarmFallingThreshold.CheckDiffVal(ref val, TrapElements.DefaultThresholdElement.ThresholdTypes.LEVEL, measValsForDeltaEntries);
+            tmp = TrapElements.AmaAlarmFallingThreshold.CheckDiffVal(ref val, TrapElements.DefaultThresholdElement.ThresholdTypes.Level, measValsForDeltaEntries);
 
             if (displayedValues[1].Count != 0)
             {
@@ -577,7 +576,7 @@ namespace solnelio.SNMPManager
               max = 120;
             }
 
-            alarm = new TrapElements.AmaAlarmFallingThreshold(tmp, TrapElements.DefaultThresholdElement.ThresholdTypes.LEVEL, min, max);
+            alarm = new TrapElements.AmaAlarmFallingThreshold(tmp, TrapElements.DefaultThresholdElement.ThresholdTypes.Level, min, max);
 
             this.txtSviMeasVal1FallEdge.Text = val;
           }
@@ -594,7 +593,7 @@ namespace solnelio.SNMPManager
               max = 120;
             }
 
-            alarm = new TrapElements.AmaAlarmFallingThreshold(val, TrapElements.DefaultThresholdElement.ThresholdTypes.LEVEL, min, max);
+            alarm = new TrapElements.AmaAlarmFallingThreshold(val, TrapElements.DefaultThresholdElement.ThresholdTypes.Level, min, max);
             // In absolute mode the box shows the normalized text the alarm produced from the
             // input.
             this.txtSviMeasVal1FallEdge.Text = alarm.Val;
@@ -608,8 +607,8 @@ namespace solnelio.SNMPManager
           // the upper level limit "120.0dBuV" is added as a default.
           if ((indx == -1) || (!this.alarms.GetAlarmRisingThresholdExists(indx)))
           {
-            alarm = new TrapElements.AmaAlarmRisingThreshold("120.0dBuV", TrapElements.DefaultThresholdElement.ThresholdTypes.LEVEL);
-            mibNode = this.manager1.Mib.GetByNodeName(Mib.Mib.NodeName.TrapAma_SignalLevel);
+            alarm = new TrapElements.AmaAlarmRisingThreshold("120.0dBuV", TrapElements.DefaultThresholdElement.ThresholdTypes.Level);
+            mibNode = this.manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaLevel);
             variable = new TrapElements.AmaAlarmVariable(mibNode.Oid);
             this.alarms.AddCollectionEntry(variable, alarm);
           }
@@ -666,7 +665,7 @@ namespace solnelio.SNMPManager
 
       try
       {
-        MibNode mibNode = this.manager1.Mib.GetByNodeName(Mib.Mib.NodeName.TrapAma_SignalLevel);
+        MibNode mibNode = this.manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaLevel);
 
         variable = new TrapElements.AmaAlarmVariable(mibNode.Oid);
 
@@ -681,7 +680,7 @@ namespace solnelio.SNMPManager
           string tmp;
           if (chbSviMeasVal1Diff.Checked)
           {
-            tmp = TrapElements.AmaAlarmRisingThreshold.CheckDiffVal(ref val, TrapElements.DefaultThresholdElement.ThresholdTypes.LEVEL, measValsForDeltaEntries);
+            tmp = TrapElements.AmaAlarmRisingThreshold.CheckDiffVal(ref val, TrapElements.DefaultThresholdElement.ThresholdTypes.Level, measValsForDeltaEntries);
             if (displayedValues[1].Count != 0)
             {
               GetMinMaxLevel(displayedValues[1][2], ref min, ref max);
@@ -693,7 +692,7 @@ namespace solnelio.SNMPManager
               max = 120;
             }
 
-            alarm = new TrapElements.AmaAlarmRisingThreshold(tmp, TrapElements.DefaultThresholdElement.ThresholdTypes.LEVEL, min, max);
+            alarm = new TrapElements.AmaAlarmRisingThreshold(tmp, TrapElements.DefaultThresholdElement.ThresholdTypes.Level, min, max);
 
             this.txtSviMeasVal1RisEdge.Text = val;
           }
@@ -710,7 +709,7 @@ namespace solnelio.SNMPManager
               max = 120;
             }
 
-            alarm = new TrapElements.AmaAlarmRisingThreshold(val, TrapElements.DefaultThresholdElement.ThresholdTypes.LEVEL, min, max);
+            alarm = new TrapElements.AmaAlarmRisingThreshold(val, TrapElements.DefaultThresholdElement.ThresholdTypes.Level, min, max);
             this.txtSviMeasVal1RisEdge.Text = alarm.Val;
           }
           this.alarms.AddCollectionEntry(variable, alarm);
@@ -719,8 +718,8 @@ namespace solnelio.SNMPManager
           // limit "20.0dBuV" is added as a default.
           if ((indx == -1) || (!this.alarms.GetAlarmFallingThresholdExists(indx)))
           {
-            alarm = new TrapElements.AmaAlarmFallingThreshold("20.0dBuV", TrapElements.DefaultThresholdElement.ThresholdTypes.LEVEL);
-            mibNode = this.manager1.Mib.GetByNodeName(Mib.Mib.NodeName.TrapAma_SignalLevel);
+            alarm = new TrapElements.AmaAlarmFallingThreshold("20.0dBuV", TrapElements.DefaultThresholdElement.ThresholdTypes.Level);
+            mibNode = this.manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaLevel);
             variable = new TrapElements.AmaAlarmVariable(mibNode.Oid);
             this.alarms.AddCollectionEntry(variable, alarm);
           }
@@ -846,11 +845,11 @@ namespace solnelio.SNMPManager
         // label selects the S/N trap, and every other label selects MER.
         if (lblSviMeasVal2.Text.Equals(m_ResourceManager.GetString("lblSviSN_Text")))
         {
-          mibNode = this.manager1.Mib.GetByNodeName(Mib.Mib.NodeName.TrapAma_SignalSN);
+          mibNode = this.manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaSN);
         }
         else
         {
-          mibNode = this.manager1.Mib.GetByNodeName(Mib.Mib.NodeName.TrapAma_SignalMER);
+          mibNode = this.manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaMER);
         }
 
         variable = new TrapElements.AmaAlarmVariable(mibNode.Oid);

@@ -13,7 +13,6 @@ using solnelio.Mib;
 using solnelio.AmaElements;
 using solnelio.TrapElements;
 using UndoRedoBySeralization;
-using solnelio.XmlHelper;
 
 namespace solnelio.SNMPManager
 {
@@ -42,11 +41,11 @@ namespace solnelio.SNMPManager
                 MibNode node;
                 if (lblSviMeasVal2.Text.Equals(m_ResourceManager.GetString("lblSviSN_Text")))
                 {
-                    node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.saoModuleSNMeasuredVal);
+                    node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaSN);
                 }
                 else
                 {
-                    node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.saoModuleMERMeasuredValue);
+                    node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaMER);
                 }
                 collectionRowIdentifier = new AmaAlarmVariable(node.Oid);
                 // An empty box removes the alarm entry for this value instead of storing a
@@ -63,15 +62,15 @@ namespace solnelio.SNMPManager
                         // In difference mode, CheckDiffVal may rewrite thresholdVal through ref,
                         // and the returned string is what gets stored. The box then shows the
                         // rewritten input rather than the stored value.
-                        String collectionRowVal = AmaAlarmRisingThreshold.CheckDiffVal(ref thresholdVal, DefaultThresholdElement.ThresholdTypes.SN_RisEdge, measValsForDeltaEntries);
+                        String collectionRowVal = AmaAlarmRisingThreshold.CheckDiffVal(ref thresholdVal, DefaultThresholdElement.ThresholdTypes.SNMER, measValsForDeltaEntries);
                         GetMinMaxSNMER(ref min, ref max);
-                        collectionRow = new AmaAlarmRisingThreshold(collectionRowVal, DefaultThresholdElement.ThresholdTypes.SN_RisEdge, min, max);
+                        collectionRow = new AmaAlarmRisingThreshold(collectionRowVal, DefaultThresholdElement.ThresholdTypes.SNMER, min, max);
                         txtSviMeasVal2RisEdge.Text = thresholdVal;
                     }
                     else
                     {
                         GetMinMaxSNMER(ref min, ref max);
-                        collectionRow = new AmaAlarmRisingThreshold(thresholdVal, DefaultThresholdElement.ThresholdTypes.SN_RisEdge, min, max);
+                        collectionRow = new AmaAlarmRisingThreshold(thresholdVal, DefaultThresholdElement.ThresholdTypes.SNMER, min, max);
                         // Shows the value as the threshold element holds it, so the box matches
                         // what was stored.
                         txtSviMeasVal2RisEdge.Text = collectionRow.Val;
@@ -175,11 +174,11 @@ namespace solnelio.SNMPManager
                 MibNode node;
                 if (lblSviMeasVal3.Text.Equals(m_ResourceManager.GetString("lblSviVBER_Text")))
                 {
-                    node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.saoModuleVBERMeasuredValue);
+                    node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaPostBER);
                 }
                 else
                 {
-                    node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.saoModulePBERMeasuredValue);
+                    node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaPreBER);
                 }
                 collectionRowIdentifier = new AmaAlarmVariable(node.Oid);
                 if (thresholdVal.Equals(""))
@@ -191,15 +190,15 @@ namespace solnelio.SNMPManager
                     float min = 0, max = 0;
                     if (chbSviMeasVal3Diff.Checked)
                     {
-                        String collectionRowVal = AmaAlarmFallingThreshold.CheckDiffVal(ref thresholdVal, DefaultThresholdElement.ThresholdTypes.PBER_FallEdge, measValsForDeltaEntries);
+                        String collectionRowVal = AmaAlarmFallingThreshold.CheckDiffVal(ref thresholdVal, DefaultThresholdElement.ThresholdTypes.PREBER, measValsForDeltaEntries);
                         GetMinMaxPreBER(ref min, ref max);
-                        collectionRow = new AmaAlarmFallingThreshold(collectionRowVal, DefaultThresholdElement.ThresholdTypes.PBER_RisEdge, min, max);
+                        collectionRow = new AmaAlarmFallingThreshold(collectionRowVal, DefaultThresholdElement.ThresholdTypes.BER, min, max);
                         txtSviMeasVal3FallEdge.Text = thresholdVal;
                     }
                     else
                     {
                         GetMinMaxPreBER(ref min, ref max);
-                        collectionRow = new AmaAlarmFallingThreshold(thresholdVal, DefaultThresholdElement.ThresholdTypes.PBER_RisEdge, min, max);
+                        collectionRow = new AmaAlarmFallingThreshold(thresholdVal, DefaultThresholdElement.ThresholdTypes.BER, min, max);
                         txtSviMeasVal3FallEdge.Text = collectionRow.Val;
                     }
                     alarms.AddCollectionEntry(collectionRowIdentifier, collectionRow);
@@ -256,11 +255,11 @@ namespace solnelio.SNMPManager
                 MibNode node;
                 if (lblSviMeasVal3.Text.Equals(m_ResourceManager.GetString("lblSviVBER_Text")))
                 {
-                    node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.saoModuleVBERMeasuredValue);
+                    node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaPostBER);
                 }
                 else
                 {
-                    node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.saoModulePBERMeasuredValue);
+                    node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaPreBER);
                 }
                 collectionRowIdentifier = new AmaAlarmVariable(node.Oid);
                 if (thresholdVal.Equals(""))
@@ -272,15 +271,15 @@ namespace solnelio.SNMPManager
                     float min = 0, max = 0;
                     if (chbSviMeasVal3Diff.Checked)
                     {
-                        String collectionRowVal = AmaAlarmRisingThreshold.CheckDiffVal(ref thresholdVal, DefaultThresholdElement.ThresholdTypes.PBER_FallEdge, measValsForDeltaEntries);
+                        String collectionRowVal = AmaAlarmRisingThreshold.CheckDiffVal(ref thresholdVal, DefaultThresholdElement.ThresholdTypes.PREBER, measValsForDeltaEntries);
                         GetMinMaxPreBER(ref min, ref max);
-                        collectionRow = new AmaAlarmRisingThreshold(collectionRowVal, DefaultThresholdElement.ThresholdTypes.PBER_RisEdge, min, max);
+                        collectionRow = new AmaAlarmRisingThreshold(collectionRowVal, DefaultThresholdElement.ThresholdTypes.BER, min, max);
                         txtSviMeasVal3RisEdge.Text = thresholdVal;
                     }
                     else
                     {
                         GetMinMaxPreBER(ref min, ref max);
-                        collectionRow = new AmaAlarmRisingThreshold(thresholdVal, DefaultThresholdElement.ThresholdTypes.PBER_RisEdge, min, max);
+                        collectionRow = new AmaAlarmRisingThreshold(thresholdVal, DefaultThresholdElement.ThresholdTypes.BER, min, max);
                         txtSviMeasVal3RisEdge.Text = collectionRow.Val;
                     }
                     alarms.AddCollectionEntry(collectionRowIdentifier, collectionRow);
@@ -368,7 +367,7 @@ namespace solnelio.SNMPManager
             }
             try
             {
-                MibNode node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.saoModuleVBERMeasuredValue);
+                MibNode node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaPostBER);
                 collectionRowIdentifier = new AmaAlarmVariable(node.Oid);
                 if (thresholdVal.Equals(""))
                 {
@@ -379,15 +378,15 @@ namespace solnelio.SNMPManager
                     float min = 0, max = 0;
                     if (chbSviMeasVal4Diff.Checked)
                     {
-                        String collectionRowVal = AmaAlarmFallingThreshold.CheckDiffVal(ref thresholdVal, DefaultThresholdElement.ThresholdTypes.Vit_FallEdge, measValsForDeltaEntries);
+                        String collectionRowVal = AmaAlarmFallingThreshold.CheckDiffVal(ref thresholdVal, DefaultThresholdElement.ThresholdTypes.POSTBER, measValsForDeltaEntries);
                         GetMinMaxPostBER(ref min, ref max);
-                        collectionRow = new AmaAlarmFallingThreshold(collectionRowVal, DefaultThresholdElement.ThresholdTypes.PBER_RisEdge, min, max);
+                        collectionRow = new AmaAlarmFallingThreshold(collectionRowVal, DefaultThresholdElement.ThresholdTypes.BER, min, max);
                         txtSviMeasVal4FallEdge.Text = thresholdVal;
                     }
                     else
                     {
                         GetMinMaxPostBER(ref min, ref max);
-                        collectionRow = new AmaAlarmFallingThreshold(thresholdVal, DefaultThresholdElement.ThresholdTypes.PBER_RisEdge, min, max);
+                        collectionRow = new AmaAlarmFallingThreshold(thresholdVal, DefaultThresholdElement.ThresholdTypes.BER, min, max);
                         txtSviMeasVal4FallEdge.Text = collectionRow.Val;
                     }
                     alarms.AddCollectionEntry(collectionRowIdentifier, collectionRow);
@@ -441,7 +440,7 @@ namespace solnelio.SNMPManager
             }
             try
             {
-                MibNode node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.saoModuleVBERMeasuredValue);
+                MibNode node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaPostBER);
                 collectionRowIdentifier = new AmaAlarmVariable(node.Oid);
                 if (thresholdVal.Equals(""))
                 {
@@ -452,15 +451,15 @@ namespace solnelio.SNMPManager
                     float min = 0, max = 0;
                     if (chbSviMeasVal4Diff.Checked)
                     {
-                        String collectionRowVal = AmaAlarmRisingThreshold.CheckDiffVal(ref thresholdVal, DefaultThresholdElement.ThresholdTypes.Vit_FallEdge, measValsForDeltaEntries);
+                        String collectionRowVal = AmaAlarmRisingThreshold.CheckDiffVal(ref thresholdVal, DefaultThresholdElement.ThresholdTypes.POSTBER, measValsForDeltaEntries);
                         GetMinMaxPostBER(ref min, ref max);
-                        collectionRow = new AmaAlarmRisingThreshold(collectionRowVal, DefaultThresholdElement.ThresholdTypes.PBER_RisEdge, min, max);
+                        collectionRow = new AmaAlarmRisingThreshold(collectionRowVal, DefaultThresholdElement.ThresholdTypes.BER, min, max);
                         txtSviMeasVal4RisEdge.Text = thresholdVal;
                     }
                     else
                     {
                         GetMinMaxPostBER(ref min, ref max);
-                        collectionRow = new AmaAlarmRisingThreshold(thresholdVal, DefaultThresholdElement.ThresholdTypes.PBER_RisEdge, min, max);
+                        collectionRow = new AmaAlarmRisingThreshold(thresholdVal, DefaultThresholdElement.ThresholdTypes.BER, min, max);
                         txtSviMeasVal4RisEdge.Text = collectionRow.Val;
                     }
                     alarms.AddCollectionEntry(collectionRowIdentifier, collectionRow);
@@ -490,13 +489,13 @@ namespace solnelio.SNMPManager
             {
                 alarms = new AlarmCollection();
             }
-            MibNode node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.saoModulePEStatus);
+            MibNode node = manager1.Mib.GetByNodeName(Mib.Mib.NodeName.amaPE);
             collectionRowIdentifier = new AmaAlarmVariable(node.Oid);
             if (chbSviSupervisePE.Checked)
             {
                 // PE supervision is stored as a rising threshold of "0" within the range -1 to 1,
                 // under the PE status OID. Unchecking the box removes it.
-                collectionRow = new AmaAlarmRisingThreshold("0", DefaultThresholdElement.ThresholdTypes.PBER_RisEdge, -1, 1);
+                collectionRow = new AmaAlarmRisingThreshold("0", DefaultThresholdElement.ThresholdTypes.BER, -1, 1);
                 alarms.AddCollectionEntry(collectionRowIdentifier, collectionRow);
             }
             else
@@ -623,10 +622,10 @@ namespace solnelio.SNMPManager
             try
             {
                 // The recall is registered with addControl before it is sent to the
-                // saoModuleRecall node.
+                // amaRecall node.
                 AmaRecall measRecall = new AmaRecall(recall);
                 addControl(measRecall);
-                sendControl(Mib.Mib.NodeName.saoModuleRecall, measRecall, false);
+                sendControl(Mib.Mib.NodeName.amaRecall, measRecall, false);
                 sbMngrStatus.Text = m_ResourceManager.GetString("State_GetVals");
                 AgentSettings agent = (AgentSettings)lbxAgents.SelectedItems[0];
             }

@@ -1,6 +1,4 @@
-using BLPMisc;
 using Dart.Snmp;
-using HWP.IDGen;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Resources;
@@ -10,21 +8,7 @@ using solnelio.AmaElements;
 using solnelio.AMAManagement;
 using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
-using DevExpress.XtraBars;
-using solnelio.AMAManagement.Commissioning;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Base;
-using solnelio.CrossPlatform.Snmp;
 using System.Windows.Forms.DataVisualization.Charting;
-using DevExpress.XtraGrid.Columns;
-using Telerik.WinControls.UI;
-using Telerik.WinControls.Data;
-using DevExpress.XtraGrid.Menu;
-using solnelio.AmaViewController;
-using solnelio.AmaEntities;
-using solnelio.AmaPresenters;
-using solnelio.BusinessRules.Base;
-using solnelio.Telerik.WinControls.UI;
 
 namespace solnelio.SNMPManager
 {

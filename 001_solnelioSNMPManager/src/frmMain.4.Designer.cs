@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 
 using solnelio.SNMPManager.Properties;
-using Jvc.Garmetro.Utils;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace solnelio.SNMPManager

@@ -4,8 +4,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Dart;
-using solnelio.SNMPManager.ConstantsNamespace;
 using UndoRedoBySeralization;
 #endregion
 

@@ -499,7 +499,7 @@ namespace solnelio.SNMPManager
       {
         GetMessage discoverRequest = new GetMessage();
         discoverRequest.Variables.Clear();
-        discoverRequest.Variables.Add(manager1.Mib.CreateVariable(NodeName.SystemName));
+        discoverRequest.Variables.Add(new Variable("1.3.6.1.2.1.1.5.0", null)); // sysName.0
 
         ((System.Net.Sockets.Socket)slave.Socket).ReceiveTimeout = discoverytimeout;
 

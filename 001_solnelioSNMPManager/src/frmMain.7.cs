@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using solnelio.utilities;
-using solnelio.utilities.SrcCode;
-using solnelio.Remote;
-using solnelio.Remote.IhbMems;
-using solnelio.Remote.Version;
 using Dart.Snmp;
 using solnelio.Mib;
-using solnelio.AmaElements.MeasuredValues;
-using solnelio.AmaElements.ReceivedParameters;
+using static solnelio.AmaElements.MeasuredValues;
+using static solnelio.AmaElements.ReceivedParameters;
 using solnelio.AmaElements;
 using System.Net.Sockets;
 
@@ -285,7 +280,7 @@ namespace solnelio.SNMPManager
             try
             {
                 Variable[] vars = new Variable[1];
-                vars[0] = manager1.Mib.CreateVariable(Mib.Mib.NodeName.trapApplicationMode);
+                vars[0] = manager1.Mib.CreateVariable(Mib.Mib.NodeName.amaDeviceMode);
                 ResponseMessage response = doGet(slave, (AgentSettings)state, vars);
                 manager1.Marshal(new ResponseMessage[] { response}, null, "get");
             }

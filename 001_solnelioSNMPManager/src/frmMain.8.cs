@@ -115,12 +115,12 @@ namespace solnelio.SNMPManager
 							// These checks use Contains with the enum names, so the label text
 							// must include "analog" or "digital" literally. A localized wording
 							// without those names matches neither branch.
-							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.analog.ToString()))
+							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
 							{
 								global::solnelio.SNMPManager.frmMain.displayState = frmMain.DisplayStates.State2;
 								this.sendTVARequest(agentSettings);
 							}
-							else if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.digital.ToString()))
+							else if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()))
 							{
 								global::solnelio.SNMPManager.frmMain.displayState = frmMain.DisplayStates.State2;
 								this.sendTVDRequest(agentSettings);
@@ -128,12 +128,12 @@ namespace solnelio.SNMPManager
 						}
 						else if (this.lblAmaRange.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaRange.Keys[0])))
 						{
-							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.analog.ToString()))
+							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
 							{
 								global::solnelio.SNMPManager.frmMain.displayState = frmMain.DisplayStates.State3;
 								this.sendSatARequest(agentSettings);
 							}
-							else if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.digital.ToString()))
+							else if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()))
 							{
 								global::solnelio.SNMPManager.frmMain.displayState = frmMain.DisplayStates.State2;
 								this.sendSatDRequest(agentSettings);
@@ -189,12 +189,12 @@ namespace solnelio.SNMPManager
 					case frmMain.DisplayStates.State2:
 						if (this.lblAmaRange.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaRange.Keys[1])))
 						{
-							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.analog.ToString()))
+							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
 							{
 								global::solnelio.SNMPManager.frmMain.displayState = frmMain.DisplayStates.State3;
 								this.sendTVARequest(agentSettings);
 							}
-							else if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.digital.ToString()))
+							else if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()))
 							{
 								// Here DVB-T standards are matched against localized resource
 								// strings. The cable branch below compares against
@@ -217,7 +217,7 @@ namespace solnelio.SNMPManager
 							// Satellite digital is split by standard: Keys[1] uses the DVB-S2
 							// requests and Keys[0] the DVB-S requests. Any other label falls
 							// through to the sound carrier check.
-							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.digital.ToString()) && this.lblAmaDVBStandard.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaDVBStandard.Keys[1])))
+							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()) && this.lblAmaDVBStandard.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaDVBStandard.Keys[1])))
 							{
 								global::solnelio.SNMPManager.frmMain.displayState = frmMain.DisplayStates.State3;
 								if (this.lblAmaState.Text.Equals("LOCK"))
@@ -237,7 +237,7 @@ namespace solnelio.SNMPManager
 									this.sendDVBS2Request(agentSettings);
 								}
 							}
-							else if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.digital.ToString()) && this.lblAmaDVBStandard.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaDVBStandard.Keys[0])))
+							else if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()) && this.lblAmaDVBStandard.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaDVBStandard.Keys[0])))
 							{
 								global::solnelio.SNMPManager.frmMain.displayState = frmMain.DisplayStates.State3;
 								if (this.lblAmaState.Text.Equals("LOCK"))
@@ -312,7 +312,7 @@ namespace solnelio.SNMPManager
 					case frmMain.DisplayStates.State3:
 						if (this.lblAmaRange.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaRange.Keys[1])))
 						{
-							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.analog.ToString()))
+							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
 							{
 								// For analog TV only sound carrier Keys[2] needs an extra NICAM
 								// request. Keys[0] and Keys[1] finish the cycle at once by
@@ -328,7 +328,7 @@ namespace solnelio.SNMPManager
 									this.updateDisplayRequest();
 								}
 							}
-							else if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.digital.ToString()))
+							else if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()))
 							{
 								if (this.lblAmaDVBStandard.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaDVBStandard.Keys[3])) || this.lblAmaDVBStandard.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaDVBStandard.Keys[6])))
 								{
@@ -465,7 +465,7 @@ namespace solnelio.SNMPManager
 					case frmMain.DisplayStates.State7:
 						if (this.lblAmaRange.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaRange.Keys[1])))
 						{
-							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.digital.ToString()))
+							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()))
 							{
 								if (this.lblAmaDVBStandard.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaDVBStandard.Keys[3])) || this.lblAmaDVBStandard.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaDVBStandard.Keys[6])))
 								{
@@ -562,7 +562,7 @@ namespace solnelio.SNMPManager
 						}
 						else if (this.lblAmaRange.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaRange.Keys[0])))
 						{
-							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.digital.ToString()) && this.lblAmaDVBStandard.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaDVBStandard.Keys[1])))
+							if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()) && this.lblAmaDVBStandard.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaDVBStandard.Keys[1])))
 							{
 								global::solnelio.SNMPManager.frmMain.displayState = frmMain.DisplayStates.StateDone;
 								if (this.lblAmaState.Text.Equals("LOCK"))
@@ -594,7 +594,7 @@ namespace solnelio.SNMPManager
 									this.sendDVBS2Request(agentSettings);
 								}
 							}
-							else if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.digital.ToString()) && this.lblAmaDVBStandard.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaDVBStandard.Keys[0])))
+							else if (this.lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()) && this.lblAmaDVBStandard.Text.Equals(global::solnelio.SNMPManager.frmMain.m_ResourceManager.GetString(AmaDVBStandard.Keys[0])))
 							{
 								global::solnelio.SNMPManager.frmMain.displayState = frmMain.DisplayStates.StateDone;
 								if (this.lblAmaState.Text.Equals("LOCK"))

@@ -1,13 +1,8 @@
 using UndoRedoBySeralization;
 using solnelio.AmaElements;
-using solnelio.AmaElements.MeasuredValues;
-using solnelio.AmaElements.ReceivedParameters;
-using solnelio.AmaElements.Board;
-using solnelio.AmaElements.Config;
-using solnelio.AmaElements.Presets;
+using static solnelio.AmaElements.MeasuredValues;
+using static solnelio.AmaElements.ReceivedParameters;
 using Dart.Snmp;
-using Dart.Snmp.Data;
-using Dart.Snmp.Responder;
 using System;
 using System.Windows.Forms;
 using System.Resources;
@@ -473,7 +468,7 @@ namespace solnelio.SNMPManager
                         {
                             // Contains is used, not Equals, so extra text around the analog or
                             // digital marker still matches.
-                            if(lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.amaAnalog.ToString()))
+                            if(lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
                             {
                                 // If the sound carrier matches none of keys 0 to 2, no request
                                 // starts and displayMeasState stays Start, so the next call tries
@@ -490,7 +485,7 @@ namespace solnelio.SNMPManager
                                     manager1.Start(new SlaveThreadStart(sendMeasTVARequest), settings);
                                 }
                             }
-                            else if(lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.amaDigital.ToString()))
+                            else if(lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()))
                             {
                                 displayMeasState = DisplayStates.StateDone;
                                 // displayState is set along with the digital request here, in the
@@ -501,12 +496,12 @@ namespace solnelio.SNMPManager
                         }
                         else if (lblAmaRange.Text.Equals(m_ResourceManager.GetString(AmaRange.Keys[0])))
                         {
-                            if (lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.amaAnalog.ToString()))
+                            if (lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.A.ToString()))
                             {
                                 displayMeasState = DisplayStates.StateDone;
                                 manager1.Start(new SlaveThreadStart(sendMeasSatARequest), settings);
                             }
-                            else if (lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.amaDigital.ToString()))
+                            else if (lblAmaAnaDig.Text.Contains(AmaAnaDig.amaAnaDigsDisplayed.D.ToString()))
                             {
                                 displayMeasState = DisplayStates.StateDone;
                                 displayState = DisplayStates.State7;

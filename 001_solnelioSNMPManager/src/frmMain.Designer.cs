@@ -6,10 +6,8 @@ namespace solnelio.SNMPManager
     using System.Drawing;
     using System.Windows.Forms;
 
-    using libu.Charting;
     using System.Windows.Forms.DataVisualization.Charting;
 
-    using solnelio.Layout;
 
     
     public partial class frmMain : System.Windows.Forms.Form, 

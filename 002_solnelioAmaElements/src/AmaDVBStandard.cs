@@ -80,7 +80,8 @@ namespace solnelio.AmaElements
         /// </summary>
         public enum amaDVBStds
         {
-            DVBS = 0, DVBS2, DVBC, DVBT, USDOC, EUDOC, DVBT2, J83B, MODOFF, PRBS, DOC31
+            DVBS = 0, DVBS2, DVBC, DVBT, USDOC, EUDOC, DVBT2, J83B, MODOFF, PRBS, DOC31,
+            DVBC2, ISDBC, ISDBS, ISDBT
         }
         /// <summary>
         /// Numbers the RC selection list, matching the item order of GetRCValuesText and

@@ -18,7 +18,7 @@ namespace solnelio.AmaElements
         public static List<string> Keys;
         public static List<string> Values;
 
-        public enum amaRanges { SAT, TV, FM, RC, EMI, DAB }
+        public enum amaRanges { SAT, TV, FM, RC, EMI, DAB, ANA, NOISE, MOSA }
 
         #region constructors
         public AmaRange(string key, string val) :

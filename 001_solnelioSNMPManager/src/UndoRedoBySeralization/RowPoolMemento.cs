@@ -1,6 +1,5 @@
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
-using solnelio.Card;
 using solnelio.SNMPManager;
 using UndoRedo;
 

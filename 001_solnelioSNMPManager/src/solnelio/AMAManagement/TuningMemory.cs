@@ -645,7 +645,7 @@ namespace solnelio.AMAManagement
                                 {
                                     // Low
                                     case 0:
-                                        if (lnbLayer == (int)AmaLNBLayer.Enumerator.B || (lnbLayer == (int)AmaLNBLayer.Enumerator.D))
+                                        if (lnbLayer == (int)AmaLNBLayer.amaLayers.VHi || (lnbLayer == (int)AmaLNBLayer.amaLayers.HHi))
                                         {
                                             universalLo = 10600000;
                                         }
@@ -1605,7 +1605,7 @@ namespace solnelio.AMAManagement
                                 {
                                     // Low
                                     case 0:
-                                        if ((lnblayer == (int)AmaLNBLayer.Enumerator.B || (lnblayer == (int)AmaLNBLayer.Enumerator.D)))
+                                        if ((lnblayer == (int)AmaLNBLayer.amaLayers.VHi || (lnblayer == (int)AmaLNBLayer.amaLayers.HHi)))
                                         {
                                             temptrunc = 10600000;
                                         }
