@@ -69,7 +69,7 @@ namespace solnelio.SNMPManager
             string firstLine = null;
             foreach (string fileName in files)
             {
-                string[] lines = File.ReadAllLines(fileName, Encoding.Default);
+                string[] lines = System.IO.File.ReadAllLines(fileName, Encoding.Default);
                 for (int i = 0; i < lines.Length; i++)
                 {
                     if (worker != null && worker.CancellationPending)

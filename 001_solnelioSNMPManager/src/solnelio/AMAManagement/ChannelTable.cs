@@ -44,7 +44,7 @@ namespace solnelio.AMAManagement
         public ChannelTable(FileInfo fileInfo)
         {
             int row = 0;
-            foreach (string line in File.ReadAllLines(fileInfo.FullName))
+            foreach (string line in System.IO.File.ReadAllLines(fileInfo.FullName))
             {
                 if (line.Trim().Length == 0)
                 {

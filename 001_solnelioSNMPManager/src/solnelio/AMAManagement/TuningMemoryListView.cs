@@ -255,7 +255,7 @@ namespace solnelio.AMAManagement
         /// <summary>
         /// A setting with a value list, shown as the list view shows it (tableElement).
         /// </summary>
-        private static Cell Enum<T>(List<string> values, Func<string, string> tableElement, Func<int, IAmaElement> create, params int[] offered) where T : IAmaElement
+        private static Cell Listed<T>(List<string> values, Func<string, string> tableElement, Func<int, IAmaElement> create, params int[] offered) where T : IAmaElement
         {
             return Choice<T>(values.Select(tableElement).ToArray(), create, offered);
         }
@@ -263,7 +263,7 @@ namespace solnelio.AMAManagement
         /// <summary>
         /// A value typed into a text box.
         /// </summary>
-        private static Cell Text<T>(Func<string, IAmaElement> create) where T : IAmaElement
+        private static Cell Typed<T>(Func<string, IAmaElement> create) where T : IAmaElement
         {
             Cell cell = new Cell();
             cell.Type = typeof(T);
@@ -284,37 +284,37 @@ namespace solnelio.AMAManagement
 
         private static Cell RangeCell()
         {
-            return Enum<AmaRange>(AmaRange.Values, AmaRange.TableElement, i => new AmaRange(i));
+            return Listed<AmaRange>(AmaRange.Values, AmaRange.TableElement, i => new AmaRange(i));
         }
 
         private static Cell InputSourceCell()
         {
-            return Enum<AmaInputSource>(AmaInputSource.Values, AmaInputSource.TableElement, i => new AmaInputSource(i));
+            return Listed<AmaInputSource>(AmaInputSource.Values, AmaInputSource.TableElement, i => new AmaInputSource(i));
         }
 
         private static Cell Frequency()
         {
-            return Text<AmaFrequency>(text => new AmaFrequency(text));
+            return Typed<AmaFrequency>(text => new AmaFrequency(text));
         }
 
         private static Cell SymbolRate()
         {
-            return Text<AmaSymbolRate>(text => new AmaSymbolRate(text));
+            return Typed<AmaSymbolRate>(text => new AmaSymbolRate(text));
         }
 
         private static Cell RemoteSupply()
         {
-            return Enum<AmaRemoteSupplyVoltage>(AmaRemoteSupplyVoltage.Values, AmaRemoteSupplyVoltage.TableElement, i => new AmaRemoteSupplyVoltage(i));
+            return Listed<AmaRemoteSupplyVoltage>(AmaRemoteSupplyVoltage.Values, AmaRemoteSupplyVoltage.TableElement, i => new AmaRemoteSupplyVoltage(i));
         }
 
         private static Cell Modulation()
         {
-            return Enum<AmaModulation>(AmaModulation.Values, DefaultAmaEnum.TableElement, i => new AmaModulation(i));
+            return Listed<AmaModulation>(AmaModulation.Values, DefaultAmaEnum.TableElement, i => new AmaModulation(i));
         }
 
         private static Cell CarrierRecovery()
         {
-            return Enum<AmaCRL>(AmaCRL.Values, AmaCRL.TableElement, i => new AmaCRL(i));
+            return Listed<AmaCRL>(AmaCRL.Values, AmaCRL.TableElement, i => new AmaCRL(i));
         }
 
         private static Cell Channel(IEnumerable<string> names)
@@ -363,7 +363,7 @@ namespace solnelio.AMAManagement
             cells.Add(InputSourceCell());
             if (Choose(row, cells) == 0)
             {
-                cells.Add(Enum<AmaOpticalLambda>(AmaOpticalLambda.Values, AmaOpticalLambda.TableElement, i => new AmaOpticalLambda(i)));
+                cells.Add(Listed<AmaOpticalLambda>(AmaOpticalLambda.Values, AmaOpticalLambda.TableElement, i => new AmaOpticalLambda(i)));
             }
             switch (range)
             {
@@ -374,7 +374,7 @@ namespace solnelio.AMAManagement
                     AddTvCells(row, cells);
                     break;
                 case 3:
-                    cells.Add(Enum<AmaDVBStandard>(AmaDVBStandard.Values,
+                    cells.Add(Listed<AmaDVBStandard>(AmaDVBStandard.Values,
                         data => AmaDVBStandard.RCUSDOCEquivalent(AmaDVBStandard.TableElement(data)), i => new AmaDVBStandard(i)));
                     int std = Choose(row, cells);
                     if (std < 0)
@@ -418,13 +418,13 @@ namespace solnelio.AMAManagement
 
         private static void AddSatCells(ListViewItem row, List<Cell> cells)
         {
-            cells.Add(Enum<AmaAnaDig>(AmaAnaDig.Values, AmaAnaDig.TableElement, i => new AmaAnaDig(i)));
+            cells.Add(Listed<AmaAnaDig>(AmaAnaDig.Values, AmaAnaDig.TableElement, i => new AmaAnaDig(i)));
             int anadig = Choose(row, cells);
             if (anadig < 0)
             {
                 return;
             }
-            cells.Add(Enum<AmaHfIf>(AmaHfIf.Values, AmaHfIf.TableElement, i => new AmaHfIf(i)));
+            cells.Add(Listed<AmaHfIf>(AmaHfIf.Values, AmaHfIf.TableElement, i => new AmaHfIf(i)));
             int hfif = Choose(row, cells);
             if (hfif < 0)
             {
@@ -432,23 +432,23 @@ namespace solnelio.AMAManagement
             }
             if (hfif == 1)
             {
-                cells.Add(Enum<AmaLOAlignment>(AmaLOAlignment.Values, AmaLOAlignment.TableElement, i => new AmaLOAlignment(i)));
+                cells.Add(Listed<AmaLOAlignment>(AmaLOAlignment.Values, AmaLOAlignment.TableElement, i => new AmaLOAlignment(i)));
             }
             cells.Add(Frequency());
             int std = -1;
             if (anadig == 1)
             {
-                cells.Add(Enum<AmaDVBStandard>(AmaDVBStandard.Values, AmaDVBStandard.TableElement, i => new AmaDVBStandard(i),
+                cells.Add(Listed<AmaDVBStandard>(AmaDVBStandard.Values, AmaDVBStandard.TableElement, i => new AmaDVBStandard(i),
                     (int)AmaDVBStandard.amaDVBStds.DVBS, (int)AmaDVBStandard.amaDVBStds.DVBS2));
                 std = Choose(row, cells);
                 cells.Add(SymbolRate());
             }
             else
             {
-                cells.Add(Text<AmaSoundCarrierSAT>(text => new AmaSoundCarrierSAT(text)));
-                cells.Add(Enum<AmaVideoPolarity>(AmaVideoPolarity.Values, AmaVideoPolarity.TableElement, i => new AmaVideoPolarity(i)));
+                cells.Add(Typed<AmaSoundCarrierSAT>(text => new AmaSoundCarrierSAT(text)));
+                cells.Add(Listed<AmaVideoPolarity>(AmaVideoPolarity.Values, AmaVideoPolarity.TableElement, i => new AmaVideoPolarity(i)));
             }
-            cells.Add(Enum<AmaLNBDiseqcVersion>(AmaLNBDiseqcVersion.Values, AmaLNBDiseqcVersion.TableElement, i => new AmaLNBDiseqcVersion(i)));
+            cells.Add(Listed<AmaLNBDiseqcVersion>(AmaLNBDiseqcVersion.Values, AmaLNBDiseqcVersion.TableElement, i => new AmaLNBDiseqcVersion(i)));
             int diseqc = Choose(row, cells);
             if (diseqc < 0)
             {
@@ -456,16 +456,16 @@ namespace solnelio.AMAManagement
             }
             if (diseqc == 0)
             {
-                cells.Add(Enum<AmaLNBLayer>(AmaLNBLayer.Values,
+                cells.Add(Listed<AmaLNBLayer>(AmaLNBLayer.Values,
                     data => AmaLNBLayer.DiseqcOffEquivalent(AmaLNBLayer.TableElement(data)), i => new AmaLNBLayer(i)));
             }
             else
             {
-                cells.Add(Enum<AmaLNBLayer>(AmaLNBLayer.Values, AmaLNBLayer.TableElement, i => new AmaLNBLayer(i)));
+                cells.Add(Listed<AmaLNBLayer>(AmaLNBLayer.Values, AmaLNBLayer.TableElement, i => new AmaLNBLayer(i)));
             }
-            Cell position = Enum<AmaLNBDiseqcPosition>(AmaLNBDiseqcPosition.Values, AmaLNBDiseqcPosition.TableElement, i => new AmaLNBDiseqcPosition(i));
-            Cell unicableMode = Enum<AmaLNBUnicableMode>(AmaLNBUnicableMode.Values, AmaLNBUnicableMode.TableElement, i => new AmaLNBUnicableMode(i));
-            Cell unicableLO = Enum<AmaLNBUnicableLO>(AmaLNBUnicableLO.Values, AmaLNBUnicableLO.TableElement, i => new AmaLNBUnicableLO(i));
+            Cell position = Listed<AmaLNBDiseqcPosition>(AmaLNBDiseqcPosition.Values, AmaLNBDiseqcPosition.TableElement, i => new AmaLNBDiseqcPosition(i));
+            Cell unicableMode = Listed<AmaLNBUnicableMode>(AmaLNBUnicableMode.Values, AmaLNBUnicableMode.TableElement, i => new AmaLNBUnicableMode(i));
+            Cell unicableLO = Listed<AmaLNBUnicableLO>(AmaLNBUnicableLO.Values, AmaLNBUnicableLO.TableElement, i => new AmaLNBUnicableLO(i));
             switch (diseqc)
             {
                 case 1:
@@ -476,7 +476,7 @@ namespace solnelio.AMAManagement
                     cells.Add(position);
                     string[] switches = AmaLNBDiseqcUncommSwitchCombined.GetValuesString();
                     cells.Add(Choice<AmaLNBDiseqcUncommSwitchCombined>(switches, i => new AmaLNBDiseqcUncommSwitchCombined(switches[i])));
-                    cells.Add(Enum<AmaLNBDiseqcRepeats>(AmaLNBDiseqcRepeats.Values, AmaLNBDiseqcRepeats.TableElement, i => new AmaLNBDiseqcRepeats(i)));
+                    cells.Add(Listed<AmaLNBDiseqcRepeats>(AmaLNBDiseqcRepeats.Values, AmaLNBDiseqcRepeats.TableElement, i => new AmaLNBDiseqcRepeats(i)));
                     break;
                 case 3:
                     string[] recalls = new string[AmaLNBDiseqcRecall.diseqcrecallmax + 1];
@@ -488,8 +488,8 @@ namespace solnelio.AMAManagement
                     break;
                 case 5:
                     cells.Add(position);
-                    cells.Add(Enum<AmaLNBUnicableBank>(AmaLNBUnicableBank.Values, AmaLNBUnicableBank.TableElement, i => new AmaLNBUnicableBank(i)));
-                    cells.Add(Enum<AmaLNBUnicableSCRAdd>(AmaLNBUnicableSCRAdd.Values, AmaLNBUnicableSCRAdd.TableElement, i => new AmaLNBUnicableSCRAdd(i)));
+                    cells.Add(Listed<AmaLNBUnicableBank>(AmaLNBUnicableBank.Values, AmaLNBUnicableBank.TableElement, i => new AmaLNBUnicableBank(i)));
+                    cells.Add(Listed<AmaLNBUnicableSCRAdd>(AmaLNBUnicableSCRAdd.Values, AmaLNBUnicableSCRAdd.TableElement, i => new AmaLNBUnicableSCRAdd(i)));
                     cells.Add(unicableMode);
                     if (Choose(row, cells) == 1)
                     {
@@ -498,7 +498,7 @@ namespace solnelio.AMAManagement
                     break;
                 case 6:
                     cells.Add(position);
-                    cells.Add(Enum<AmaLNBJessBank>(AmaLNBJessBank.Values, AmaLNBJessBank.TableElement, i => new AmaLNBJessBank(i)));
+                    cells.Add(Listed<AmaLNBJessBank>(AmaLNBJessBank.Values, AmaLNBJessBank.TableElement, i => new AmaLNBJessBank(i)));
                     cells.Add(unicableMode);
                     if (Choose(row, cells) == 1)
                     {
@@ -509,45 +509,45 @@ namespace solnelio.AMAManagement
             // PLS and MIS belong to DVB-S2 only.
             if (std == (int)AmaDVBStandard.amaDVBStds.DVBS2)
             {
-                cells.Add(Enum<AmaLNBPls>(AmaLNBPls.Values, AmaLNBPls.TableElement, i => new AmaLNBPls(i)));
-                cells.Add(Text<AmaLNBPlsCode>(text => new AmaLNBPlsCode(text)));
-                cells.Add(Enum<AmaLNBMis>(AmaLNBMis.Values, AmaLNBMis.TableElement, i => new AmaLNBMis(i)));
-                cells.Add(Text<AmaLNBMisId>(text => new AmaLNBMisId(text)));
+                cells.Add(Listed<AmaLNBPls>(AmaLNBPls.Values, AmaLNBPls.TableElement, i => new AmaLNBPls(i)));
+                cells.Add(Typed<AmaLNBPlsCode>(text => new AmaLNBPlsCode(text)));
+                cells.Add(Listed<AmaLNBMis>(AmaLNBMis.Values, AmaLNBMis.TableElement, i => new AmaLNBMis(i)));
+                cells.Add(Typed<AmaLNBMisId>(text => new AmaLNBMisId(text)));
             }
         }
 
         private static void AddTvCells(ListViewItem row, List<Cell> cells)
         {
-            cells.Add(Enum<AmaAnaDig>(AmaAnaDig.Values, AmaAnaDig.TableElement, i => new AmaAnaDig(i)));
+            cells.Add(Listed<AmaAnaDig>(AmaAnaDig.Values, AmaAnaDig.TableElement, i => new AmaAnaDig(i)));
             int anadig = Choose(row, cells);
             if (anadig < 0)
             {
                 return;
             }
-            cells.Add(Enum<AmaNorm>(AmaNorm.Values, DefaultAmaEnum.TableElement, i => new AmaNorm(i)));
+            cells.Add(Listed<AmaNorm>(AmaNorm.Values, DefaultAmaEnum.TableElement, i => new AmaNorm(i)));
             int norm = Choose(row, cells);
-            cells.Add(Enum<AmaChannelTable>(AmaChannelTable.Values, AmaChannelTable.TableElement, i => new AmaChannelTable(i)));
+            cells.Add(Listed<AmaChannelTable>(AmaChannelTable.Values, AmaChannelTable.TableElement, i => new AmaChannelTable(i)));
             int chantab = Choose(row, cells);
             cells.Add(Channel(TvChannelNames(anadig, norm, chantab)));
             cells.Add(Frequency());
             if (anadig == 0)
             {
-                cells.Add(Enum<AmaSoundCarrierTV>(AmaSoundCarrierTV.Values, AmaSoundCarrierTV.TableElement, i => new AmaSoundCarrierTV(i)));
+                cells.Add(Listed<AmaSoundCarrierTV>(AmaSoundCarrierTV.Values, AmaSoundCarrierTV.TableElement, i => new AmaSoundCarrierTV(i)));
                 cells.Add(RemoteSupply());
                 return;
             }
-            cells.Add(Enum<AmaDVBStandard>(AmaDVBStandard.Values, AmaDVBStandard.TableElement, i => new AmaDVBStandard(i),
+            cells.Add(Listed<AmaDVBStandard>(AmaDVBStandard.Values, AmaDVBStandard.TableElement, i => new AmaDVBStandard(i),
                 (int)AmaDVBStandard.amaDVBStds.DVBC, (int)AmaDVBStandard.amaDVBStds.DVBT, (int)AmaDVBStandard.amaDVBStds.USDOC,
                 (int)AmaDVBStandard.amaDVBStds.EUDOC, (int)AmaDVBStandard.amaDVBStds.DVBT2, (int)AmaDVBStandard.amaDVBStds.J83B,
                 (int)AmaDVBStandard.amaDVBStds.DOC31));
-            Cell upstream = Enum<AmaDocsisUSAnalysis>(AmaDocsisUSAnalysis.Values, AmaDocsisUSAnalysis.TableElement, i => new AmaDocsisUSAnalysis(i));
+            Cell upstream = Listed<AmaDocsisUSAnalysis>(AmaDocsisUSAnalysis.Values, AmaDocsisUSAnalysis.TableElement, i => new AmaDocsisUSAnalysis(i));
             switch (Choose(row, cells))
             {
                 case -1:
                     break;
                 case (int)AmaDVBStandard.amaDVBStds.DVBT:
                 case (int)AmaDVBStandard.amaDVBStds.DVBT2:
-                    cells.Add(Enum<AmaDVBTChannelBandwidth>(AmaDVBTChannelBandwidth.Values, AmaDVBTChannelBandwidth.TableElement, i => new AmaDVBTChannelBandwidth(i)));
+                    cells.Add(Listed<AmaDVBTChannelBandwidth>(AmaDVBTChannelBandwidth.Values, AmaDVBTChannelBandwidth.TableElement, i => new AmaDVBTChannelBandwidth(i)));
                     cells.Add(RemoteSupply());
                     break;
                 case (int)AmaDVBStandard.amaDVBStds.DVBC:
@@ -558,9 +558,9 @@ namespace solnelio.AMAManagement
                     break;
                 case (int)AmaDVBStandard.amaDVBStds.DOC31:
                     cells.Add(upstream);
-                    cells.Add(Enum<AmaDocsis31Bandwidth>(AmaDocsis31Bandwidth.Values, AmaDocsis31Bandwidth.TableElement, i => new AmaDocsis31Bandwidth(i)));
-                    cells.Add(Text<AmaPLCFrequency>(text => new AmaPLCFrequency(text)));
-                    cells.Add(Enum<AmaDocsis31Diplexer>(AmaDocsis31Diplexer.Values, AmaDocsis31Diplexer.TableElement, i => new AmaDocsis31Diplexer(i)));
+                    cells.Add(Listed<AmaDocsis31Bandwidth>(AmaDocsis31Bandwidth.Values, AmaDocsis31Bandwidth.TableElement, i => new AmaDocsis31Bandwidth(i)));
+                    cells.Add(Typed<AmaPLCFrequency>(text => new AmaPLCFrequency(text)));
+                    cells.Add(Listed<AmaDocsis31Diplexer>(AmaDocsis31Diplexer.Values, AmaDocsis31Diplexer.TableElement, i => new AmaDocsis31Diplexer(i)));
                     break;
                 default:
                     cells.Add(upstream);
