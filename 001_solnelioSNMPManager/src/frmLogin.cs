@@ -47,7 +47,7 @@ namespace solnelio.SNMPManager
             InitializeComponent();
             InitializeComponentTexts();
 
-            if (!File.Exists(Path.Combine(Application.UserAppDataPath, "users.xml")))
+            if (!System.IO.File.Exists(Path.Combine(Application.UserAppDataPath, "users.xml")))
             {
                 // First start: write a users file holding only the default administrator.
                 Logins logins = new Logins();

@@ -12,6 +12,7 @@ using solnelio.AmaElements;
 using static solnelio.AmaElements.MeasuredValues;
 using static solnelio.AmaElements.ReceivedParameters;
 using solnelio.AMAManagement;
+using solnelio.ChaTabElements;
 
 namespace solnelio.SNMPManager
 {
@@ -22,7 +23,7 @@ namespace solnelio.SNMPManager
     /// </summary>
     public partial class frmMain : Form, UndoRedoBySeralization.IRowPoolOwner
     {
-        private solnelio.ChaTabElements.ResHandlerChaTabElements chatabelreshandler;
+        private ResHandlerChaTabElements chatabelreshandler;
 
         private void ClearStatusText()
         {
@@ -465,12 +466,12 @@ namespace solnelio.SNMPManager
                 }
                 else if (viewState == ViewStates.DataLogViewer)
                 {
-                    solnelio.AmaCommunication.File.SaveListView(lvwDataLogViewer, fi.FullName);
+                    solnelio.SNMPManager.File.SaveListView(lvwDataLogViewer, fi.FullName);
                 }
                 else if (viewState == ViewStates.Monitoring)
                 {
                     // Supervision: the received-trap list (btSviLogSupervisionSave_Click).
-                    solnelio.AmaCommunication.File.SaveMonitoringTable(lvwReceivedTrapMessages, fi.FullName);
+                    solnelio.SNMPManager.File.SaveMonitoringTable(lvwReceivedTrapMessages, fi.FullName);
                 }
             }
             catch (Exception ex)
@@ -491,7 +492,7 @@ namespace solnelio.SNMPManager
                 FileInfo fi = new FileInfo(ofdSave.FileName);
                 if (viewState == ViewStates.RemoteControl)
                 {
-                    solnelio.AmaCommunication.File.SaveNewRemoteData(displayedValues, fi.FullName);
+                    solnelio.SNMPManager.File.SaveNewRemoteData(displayedValues, fi.FullName);
                     saveFilenameRemoteControl = fi.FullName;
                     sbSepBeforeSaveToFile.Visible = true;
                     sbFileToSaveTolbl.Visible = true;
@@ -563,6 +564,63 @@ namespace solnelio.SNMPManager
                 byte[] memory = TuningMemory.TuningMemBuffer;
                 fs.Write(memory, 0, memory.Length);
             }
+        }
+
+        /// <summary>
+        /// Shows a .cha file (see ChannelTable) in the editor, which keeps an empty last row. The
+        /// file is read through ChannelTable first, which refuses a file that breaks its rules.
+        /// </summary>
+        private void importChannelTable(FileInfo fi)
+        {
+            new ChannelTable(fi);
+            channelTableNew_Click(this, EventArgs.Empty);
+            int row = 0;
+            foreach (string line in System.IO.File.ReadAllLines(fi.FullName))
+            {
+                if (line.Trim().Length == 0)
+                {
+                    continue;
+                }
+                string[] cells = line.Split(';');
+                if (row > 0)
+                {
+                    lvwChannelTable.AddEmptyRow(row);
+                }
+                ListViewItem item = lvwChannelTable.Items[row];
+                item.SubItems[1].Text = cells[1].Trim();
+                item.SubItems[2].Text = ChaTabPictureCarrier.TableElement(cells[2].Trim());
+                item.SubItems[3].Text = ChaTabCenterFrequency.TableElement(cells[3].Trim());
+                item.SubItems[4].Text = ChaTabChannelBandwidth.TableElement(cells[4].Trim());
+                row++;
+            }
+            lvwChannelTable.AddEmptyRow(row);
+            lvwChannelTable.UpdateIDsLvw();
+            history.Clear();
+            rowpool.Clear();
+            UpdateRowPool();
+            lvwChannelTable.ContentChanged = false;
+        }
+
+        /// <summary>
+        /// Writes the rows that have a channel name as a .cha file (see ChannelTable).
+        /// </summary>
+        private void exportChannelTable(FileInfo fi)
+        {
+            List<string> lines = new List<string>();
+            foreach (ListViewItem item in lvwChannelTable.Items)
+            {
+                if (item.SubItems.Count < 5 || item.SubItems[1].Text.Length == 0)
+                {
+                    continue;
+                }
+                if (item.SubItems[2].Text.Length == 0 || item.SubItems[3].Text.Length == 0 || item.SubItems[4].Text.Length == 0)
+                {
+                    throw new ArgumentException(m_ResourceManager.GetString("Exception_ValueMissingInRow") + (item.Index + 1));
+                }
+                lines.Add((lines.Count + 1) + ";" + item.SubItems[1].Text + ";" + ChaTabPictureCarrier.ToChannelTabVal(item.SubItems[2].Text) + ";" +
+                    ChaTabCenterFrequency.ToChannelTabVal(item.SubItems[3].Text) + ";" + ChaTabChannelBandwidth.ToChannelTabVal(item.SubItems[4].Text));
+            }
+            System.IO.File.WriteAllLines(fi.FullName, lines.ToArray());
         }
 
         /// <summary>
