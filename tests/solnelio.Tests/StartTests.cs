@@ -44,7 +44,7 @@ namespace solnelio.Tests
         public void MainShowsSplashLoginAndMainWindowAndTheLoginRefusesAWrongPassword()
         {
             WriteUsers("tester", "secret123");
-            File.Delete(AppDataFile("amaremote.ini"));
+            System.IO.File.Delete(AppDataFile("amaremote.ini"));
             var boxes = new List<string>();
             string loginCaption = null;
             bool refused = false, mainShown = false, agentListShown = false;
@@ -103,7 +103,7 @@ namespace solnelio.Tests
         [Fact]
         public void FirstStartWritesTheDefaultAdministrator()
         {
-            File.Delete(AppDataFile("users.xml"));
+            System.IO.File.Delete(AppDataFile("users.xml"));
             using (new frmLogin()) { }
 
             Logins logins = null;
