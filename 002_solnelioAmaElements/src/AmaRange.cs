@@ -18,11 +18,11 @@ namespace solnelio.AmaElements
         public static List<string> Keys;
         public static List<string> Values;
 
-        public enum amaRanges { SAT, TV, FM, RC, EMI, DAB }
+        public enum amaRanges { SAT, TV, FM, RC, EMI, DAB, ANA, NOISE, MOSA }
 
         #region constructors
         public AmaRange(string key, string val) :
-            base(Mib.Mib.NodeName.Range)
+            base(Mib.Mib.NodeName.amaRange)
         {
             if (!Keys.Contains(key) || !Values.Contains(val))
             {
@@ -37,7 +37,7 @@ namespace solnelio.AmaElements
             this.Val = val;
         }
 
-        public AmaRange(int indx) : base(Mib.Mib.NodeName.Range)
+        public AmaRange(int indx) : base(Mib.Mib.NodeName.amaRange)
         {
             if ((indx < Keys.Count) && (indx < Values.Count) && indx >= 0)
             {
@@ -46,7 +46,7 @@ namespace solnelio.AmaElements
             }
         }
 
-        public AmaRange() : base(Mib.Mib.NodeName.Range)
+        public AmaRange() : base(Mib.Mib.NodeName.amaRange)
         {
             Key = "";
             Val = "";
