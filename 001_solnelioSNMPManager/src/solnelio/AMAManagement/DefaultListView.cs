@@ -591,7 +591,7 @@ namespace solnelio.AMAManagement
             bool headers = false;
             for (int i = 0; i < Columns.Count; i++)
             {
-                widths[i] = Columns[i].Width * 100f / 96f;
+                widths[i] = Math.Max(0, Columns[i].Width) * 100f / 96f;
                 listWidth += widths[i];
                 headers |= HeaderStyle != ColumnHeaderStyle.None && Columns[i].Text.Trim().Length > 0;
             }

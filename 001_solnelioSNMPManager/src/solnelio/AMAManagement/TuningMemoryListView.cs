@@ -41,7 +41,7 @@ namespace solnelio.AMAManagement
         /// </summary>
         public int getCELLoffset()
         {
-            ListViewItem row = EditRow >= 0 ? Items[EditRow] : (SelectedItems.Count > 0 ? SelectedItems[0] : controlsRow);
+            ListViewItem row = (EditRow >= 0 && EditRow < Items.Count) ? Items[EditRow] : (SelectedItems.Count > 0 ? SelectedItems[0] : controlsRow);
             if (row != null && row.SubItems.Count > 3 && InputSourceCell().Index(row.SubItems[3].Text) == 0)
             {
                 return 1;
