@@ -1,0 +1,306 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using File = System.IO.File;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using solnelio.AmaElements;
+using solnelio.AMAManagement;
+using solnelio.SNMPManager;
+using UndoRedo;
+using UndoRedoBySeralization;
+using Xunit;
+
+namespace solnelio.Tests
+{
+    public class ProgramClassesTests
+    {
+        class Owner : IRowPoolOwner
+        {
+            public RowPool RowPool { get; set; } = new RowPool();
+        }
+
+        public ProgramClassesTests()
+        {
+            ResHandlerAmaElements.resourceMgr ??= new AmaElementsTests.KeyNames();
+        }
+
+        static string TempFile(string name, params string[] lines)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "classes-tests");
+            Directory.CreateDirectory(dir);
+            string path = Path.Combine(dir, name);
+            File.WriteAllLines(path, lines);
+            return path;
+        }
+
+        static string Message(string key) => frmMain.m_ResourceManager.GetString(key);
+
+        /// <summary>
+        /// The steps of frmMain.UpdateRowPool after each edit, then undo and redo walk back and
+        /// forth through the recorded states; a new step drops what was undone.
+        /// </summary>
+        [Fact]
+        public void UndoAndRedoRestoreTheRowsInOrder()
+        {
+            var owner = new Owner();
+            var history = new UndoRedoHistory<IRowPoolOwner>(owner);
+            var view = new ListView();
+            view.Items.Add(new ListViewItem(new[] { "1", "a" }));
+            Action update = () =>
+            {
+                history.Do(new RowPoolMemento(owner.RowPool));
+                owner.RowPool.Clear();
+                foreach (ListViewItem it in view.Items)
+                    owner.RowPool.Add(it);
+            };
+            update();
+            view.Items[0].SubItems[1].Text = "b";
+            update();
+            view.Items[0].SubItems[1].Text = "c";
+            update();
+
+            Func<string> cell = () => owner.RowPool[0].SubItems[1].Text;
+            history.Undo();
+            Assert.Equal("b", cell());
+            history.Undo();
+            Assert.Equal("a", cell());
+            history.Redo();
+            Assert.Equal("b", cell());
+            history.Redo();
+            Assert.Equal("c", cell());
+            Assert.False(history.CanRedo);
+
+            history.Undo();
+            update();
+            Assert.False(history.CanRedo);
+        }
+
+        /// <summary>
+        /// A station written by ConvertTuningMemoryToStream lands in its bit fields (empty flag,
+        /// range, frequency) and reads back from a .mem file unchanged.
+        /// </summary>
+        [Fact]
+        public void TuningMemoryStationKeepsItsBitFieldsThroughAMemFile()
+        {
+            var memory = new TuningMemory();
+            TuningMemory.SetElement(0, 1, new AmaMemCellNotProtected(1));
+            TuningMemory.SetElement(0, 2, new AmaRange((int)AmaRange.amaRanges.FM));
+            TuningMemory.SetElement(0, 3, new AmaInputSource(1));
+            TuningMemory.SetElement(0, 4, new AmaFrequency(98500, AmaFrequency.FreqUnits[0]));
+            TuningMemory.SetElement(0, 5, new AmaRemoteSupplyVoltage(0));
+            for (int i = 1; i < TuningMemory.MAXSTATIONS; i++)
+                TuningMemory.SetElement(i, 1, new AmaMemCellNotProtected(1));
+            memory.ConvertTuningMemoryToStream();
+            byte[] station = memory.GetTuningMemFromTable(0);
+
+            Assert.Equal(0, station[0] & 1);
+            Assert.Equal((int)AmaRange.amaRanges.FM, (station[0] >> 4) & 7);
+            Assert.Equal(98500, (station[1] | station[2] << 8 | station[3] << 16) & 0x7FFFFF);
+
+            string path = Path.Combine(Path.GetTempPath(), "classes-tests.mem");
+            using (var fs = File.Create(path))
+            {
+                fs.Write(new byte[] { (byte)'A', (byte)'M', (byte)'A', (byte)'3', (byte)'1', (byte)'0' }, 0, 6);
+                fs.Write(TuningMemory.TuningMemBuffer, 0, TuningMemory.TuningMemBuffer.Length);
+            }
+            var loaded = new TuningMemory(new FileInfo(path));
+            loaded.ConvertTuningMemoryToStream();
+            Assert.Equal(station, loaded.GetTuningMemFromTable(0));
+        }
+
+        /// <summary>
+        /// A .cha file gives the user channel lists by type (prefix C, S, D): picture carriers for
+        /// analog, centre frequencies for digital, in hundredths of a MHz like the built-in tables.
+        /// </summary>
+        [Fact]
+        public void ChannelTableFileFeedsTheUserChannelLists()
+        {
+            string path = TempFile("user.cha", "1;S11;231.25;234.00;7", "2;C21;471.25;474.00;8", "3;C22;479.25;482.00;8");
+            var table = new ChannelTable(new FileInfo(path));
+            typeof(frmMain).GetField("channelTab", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, table);
+            try
+            {
+                ChannelTables.BuildChannels(1, 5, 0);
+                Assert.Equal(new[] { "C21", "C22" }, AmaChannel.AmaChannelNames);
+                Assert.Equal(new[] { "47400", "48200" }, AmaChannel.AmaChannelFrequencies);
+                ChannelTables.BuildChannels(0, 5, 1);
+                Assert.Equal(new[] { "S11" }, AmaChannel.AmaChannelNames);
+                Assert.Equal(new[] { "23125" }, AmaChannel.AmaChannelFrequencies);
+            }
+            finally
+            {
+                typeof(frmMain).GetField("channelTab", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
+        }
+
+        [Theory]
+        [InlineData("Error_NoCHAFile", "1;C21;471.25;474.00")]
+        [InlineData("Exception_ValueMissingInRow", "1;C21;471.25;;8")]
+        [InlineData("Exception_ProblemDataConvertion", "1;C21;471,25x;474.00;8")]
+        [InlineData("Exception_ChaNameExistsAlready", "1;C21;471.25;474.00;8", "2;C21;479.25;482.00;8")]
+        [InlineData("Exception_NoRisingFrequs", "1;C21;471.25;482.00;8", "2;C22;479.25;474.00;8")]
+        public void ChannelTableFileBreakingARuleIsRefused(string key, params string[] lines)
+        {
+            string path = TempFile("bad.cha", lines);
+            var ex = Assert.Throws<Exception>(() => new ChannelTable(new FileInfo(path)));
+            Assert.StartsWith(Message(key), ex.Message);
+        }
+
+        /// <summary>
+        /// The files are merged in name order, the shared first line once; the merge can be
+        /// cancelled and refuses other files than .csv and too many files.
+        /// </summary>
+        [Fact]
+        public void DataLogMergesTheFilesInNameOrder()
+        {
+            string b = TempFile("log2.csv", "Time;Level", "10:01;57.0");
+            string a = TempFile("log1.csv", "Time;Level", "10:00;56.8", "");
+            var log = new DataLog(new[] { b, a });
+            var worker = new BackgroundWorker { WorkerSupportsCancellation = true };
+            log.Merge(worker, new DoWorkEventArgs(null), new[] { b, a });
+
+            Assert.Equal(new[] { "Time", "Level" }, log.GetChannelTableFromFile(0));
+            Assert.Equal(new[] { "10:00", "56.8" }, log.GetChannelTableFromFile(1));
+            Assert.Empty(log.GetChannelTableFromFile(2));
+            Assert.Equal(new[] { "10:01", "57.0" }, log.GetChannelTableFromFile(3));
+            Assert.Null(log.GetChannelTableFromFile(4));
+
+            worker.CancelAsync();
+            var args = new DoWorkEventArgs(null);
+            log.Merge(worker, args, new[] { a, b });
+            Assert.True(args.Cancel);
+            Assert.Null(log.GetChannelTableFromFile(0));
+
+            string txt = TempFile("log.txt", "x");
+            var ex = Assert.Throws<Exception>(() => log.Merge(null, null, new[] { a, txt }));
+            Assert.StartsWith(Message("Error_NoCsvFile"), ex.Message);
+            ex = Assert.Throws<Exception>(() => log.Merge(null, null, Enumerable.Repeat(a, DataLog.MAXFILES + 1).ToArray()));
+            Assert.StartsWith(Message("Error_TooManyFilesSelected_1"), ex.Message);
+        }
+        /// <summary>
+        /// The users and their hashed passwords come back from users.xml; the user list of the
+        /// user dialog shows their login names.
+        /// </summary>
+        [Fact]
+        public void UsersFileKeepsTheUsersAndTheUserListShowsTheirNames()
+        {
+            var logins = new Logins();
+            logins.admin = new AMAUser { loginname = "admin", chilli = "5", password = DefaultLogin.CreateHash("adminpass", 5) };
+            logins.user.Add(new AMAUser { loginname = "anna", chilli = "7", password = DefaultLogin.CreateHash("annapass1", 7) });
+            logins.user.Add(new AMAUser { loginname = "ben", chilli = "9", password = DefaultLogin.CreateHash("benpass12", 9) });
+            using (var login = new DefaultLogin())
+            {
+                login.CreateNewUsersFile(logins);
+                Logins read = null;
+                login.GetCurrentLoginData(ref read);
+                Assert.Equal(DefaultLogin.CreateHash("benpass12", short.Parse(read.user[1].chilli)), read.user[1].password);
+            }
+            using (var form = new frmEditUser())
+            {
+                var list = (ListBox)form.Controls.Find("lbxUsers", true)[0];
+                Assert.Equal(new[] { "anna", "ben" }, list.Items.Cast<object>().Select(o => o.ToString()));
+            }
+        }
+
+        /// <summary>
+        /// Rows of the tuning memory editor become stations of the tuning memory: a complete FM row
+        /// is encoded with its range and frequency, an empty row as empty, a TV row with only
+        /// analog/digital chosen is incomplete.
+        /// </summary>
+        [Fact]
+        public void TuningMemoryEditorRowsGoIntoTheTuningMemory()
+        {
+            var view = new TuningMemoryListView();
+            for (int i = 0; i < 22; i++)
+                view.Columns.Add("", 60);
+            view.ClearLvwTuningMem();
+            view.Items[0].SubItems.AddRange(new[] { " ", AmaRange.TableElement("FM"), AmaInputSource.TableElement("COAX"), "98.500MHz",
+                AmaRemoteSupplyVoltage.TableElement(AmaRemoteSupplyVoltage.Values[0]) });
+            view.Items[2].SubItems.AddRange(new[] { "*", AmaRange.TableElement("TV"), AmaInputSource.TableElement("COAX"), AmaAnaDig.TableElement("DIG") });
+
+            var memory = new TuningMemory();
+            TuningMemory.ClearAll();
+            view.GetLvwTuningMemData();
+            memory.ConvertTuningMemoryToStream();
+            byte[] fm = memory.GetTuningMemFromTable(0);
+            Assert.Equal((int)AmaRange.amaRanges.FM, (fm[0] >> 4) & 7);
+            Assert.Equal(98500, (fm[1] | fm[2] << 8 | fm[3] << 16) & 0x7FFFFF);
+            Assert.Equal(1, memory.GetTuningMemFromTable(1)[0] & 1);
+            int row = -1, col = -1;
+            Assert.True(memory.CheckDataCompleteRow(0, ref row, ref col));
+            Assert.False(memory.CheckDataCompleteRow(2, ref row, ref col));
+        }
+
+        /// <summary>
+        /// A click on a cell opens its editor; what is entered is checked by
+        /// frmMain.validateTextBox and left out when refused, or taken and recorded through
+        /// frmMain.updateRowPool; Tab replays a click on the next cell through
+        /// frmMain.tabStopClicked.
+        /// </summary>
+        [Fact]
+        public void CellEditIsCheckedBeforeItIsTakenAndRecordedForUndo()
+        {
+            var view = new ChannelTableListView { View = View.Details, Dock = DockStyle.Fill };
+            for (int i = 0; i < 5; i++)
+                view.Columns.Add("", 80);
+            view.ClearLvwChannelTab();
+            view.Items[0].SubItems.AddRange(new[] { "", "", "", "" });
+            view.AddEditableCell(-1, 1);
+            view.AddEditableCell(-1, 2);
+            int recorded = 0;
+            MouseEventArgs tab = null;
+            try
+            {
+                frmMain.updateRowPool = () => recorded++;
+                frmMain.tabStopClicked = (sender, e) => tab = e;
+                using (var form = new Form())
+                {
+                    form.Controls.Add(view);
+                    form.Show();
+                    Application.DoEvents();
+                    Rectangle row = view.Items[0].GetBounds(ItemBoundsPortion.Entire);
+                    var click = new MouseEventArgs(MouseButtons.Left, 1, 100, row.Top + row.Height / 2, 0);
+                    TextBox box = view.Controls.OfType<TextBox>().Single();
+                    Action edit = () =>
+                    {
+                        view.OnChannelTabMouseDown(click);
+                        view.OnChannelTabMouseUp(click, view.Items[0]);
+                        Application.DoEvents();
+                        Assert.True(box.Visible);
+                    };
+
+                    edit();
+                    box.Text = "X1";
+                    frmMain.validateTextBox = (r, c, text) => false;
+                    view.HideControls();
+                    Assert.Equal("", view.Items[0].SubItems[1].Text);
+                    Assert.Equal(0, recorded);
+
+                    edit();
+                    box.Text = "C21";
+                    frmMain.validateTextBox = (r, c, text) => r == 0 && c == 1 && view.Items[0].SubItems[1].Text == text;
+                    view.HideControls();
+                    Assert.Equal("C21", view.Items[0].SubItems[1].Text);
+                    Assert.Equal(1, recorded);
+                    Assert.True(view.ContentChanged);
+                    Assert.Equal(2, view.Items.Count);
+
+                    edit();
+                    typeof(DefaultListView).GetMethod("editor_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(view, new object[] { box, new KeyEventArgs(Keys.Tab) });
+                    Assert.NotNull(tab);
+                    Assert.InRange(tab.X, 160, 239);
+                }
+            }
+            finally
+            {
+                frmMain.updateRowPool = null;
+                frmMain.validateTextBox = null;
+                frmMain.tabStopClicked = null;
+            }
+        }
+    }
+}
