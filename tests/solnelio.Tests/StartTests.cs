@@ -89,9 +89,15 @@ namespace solnelio.Tests
                 typeof(frmMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
                 timer.Dispose();
             });
+            // The main window sets the libraries' resources; the other tests' key names come back after.
+            var amaResources = solnelio.AmaElements.ResHandlerAmaElements.resourceMgr;
+            var chaTabResources = solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(90)), "Main did not return");
+            bool returned = thread.Join(TimeSpan.FromSeconds(90));
+            solnelio.AmaElements.ResHandlerAmaElements.resourceMgr = amaResources;
+            solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr = chaTabResources;
+            Assert.True(returned, "Main did not return");
 
             string seen = string.Join(" | ", boxes);
             Assert.True(refused, "no refusal of the wrong password: " + seen);
