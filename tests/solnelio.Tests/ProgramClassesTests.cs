@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -9,19 +10,12 @@ using System.Windows.Forms;
 using solnelio.AmaElements;
 using solnelio.AMAManagement;
 using solnelio.SNMPManager;
-using UndoRedo;
-using UndoRedoBySeralization;
 using Xunit;
 
 namespace solnelio.Tests
 {
     public class ProgramClassesTests
     {
-        class Owner : IRowPoolOwner
-        {
-            public RowPool RowPool { get; set; } = new RowPool();
-        }
-
         public ProgramClassesTests()
         {
             ResHandlerAmaElements.resourceMgr ??= new AmaElementsTests.KeyNames();
@@ -37,46 +31,6 @@ namespace solnelio.Tests
         }
 
         static string Message(string key) => frmMain.m_ResourceManager.GetString(key);
-
-        /// <summary>
-        /// The steps of frmMain.UpdateRowPool after each edit, then undo and redo walk back and
-        /// forth through the recorded states; a new step drops what was undone.
-        /// </summary>
-        [Fact]
-        public void UndoAndRedoRestoreTheRowsInOrder()
-        {
-            var owner = new Owner();
-            var history = new UndoRedoHistory<IRowPoolOwner>(owner);
-            var view = new ListView();
-            view.Items.Add(new ListViewItem(new[] { "1", "a" }));
-            Action update = () =>
-            {
-                history.Do(new RowPoolMemento(owner.RowPool));
-                owner.RowPool.Clear();
-                foreach (ListViewItem it in view.Items)
-                    owner.RowPool.Add(it);
-            };
-            update();
-            view.Items[0].SubItems[1].Text = "b";
-            update();
-            view.Items[0].SubItems[1].Text = "c";
-            update();
-
-            Func<string> cell = () => owner.RowPool[0].SubItems[1].Text;
-            history.Undo();
-            Assert.Equal("b", cell());
-            history.Undo();
-            Assert.Equal("a", cell());
-            history.Redo();
-            Assert.Equal("b", cell());
-            history.Redo();
-            Assert.Equal("c", cell());
-            Assert.False(history.CanRedo);
-
-            history.Undo();
-            update();
-            Assert.False(history.CanRedo);
-        }
 
         /// <summary>
         /// A station written by ConvertTuningMemoryToStream lands in its bit fields (empty flag,
@@ -234,72 +188,89 @@ namespace solnelio.Tests
             Assert.False(memory.CheckDataCompleteRow(2, ref row, ref col));
         }
 
+        static object Call(Type type, object target, string name, params object[] args) =>
+            type.GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+
         /// <summary>
-        /// A click on a cell opens its editor; what is entered is checked by
-        /// frmMain.validateTextBox and left out when refused, or taken and recorded through
-        /// frmMain.updateRowPool; Tab replays a click on the next cell through
-        /// frmMain.tabStopClicked.
+        /// The tuning memory job through the main window: a click opens a cell's editor, a range
+        /// and input chosen build the row's columns, Tab moves on to the frequency; a frequency is
+        /// checked (refused or taken and formatted), undone and redone; the check finds the row
+        /// complete.
         /// </summary>
         [Fact]
-        public void CellEditIsCheckedBeforeItIsTakenAndRecordedForUndo()
+        public void TuningMemoryIsEditedInPlaceCheckedAndUndone()
         {
-            var view = new ChannelTableListView { View = View.Details, Dock = DockStyle.Fill };
-            for (int i = 0; i < 5; i++)
-                view.Columns.Add("", 80);
-            view.ClearLvwChannelTab();
-            view.Items[0].SubItems.AddRange(new[] { "", "", "", "" });
-            view.AddEditableCell(-1, 1);
-            view.AddEditableCell(-1, 2);
-            int recorded = 0;
-            MouseEventArgs tab = null;
+            var texts = ResHandlerAmaElements.resourceMgr;
+            var chaTabTexts = solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr;
+            var boxes = new List<string>();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is frmMain)).ToList())
+                {
+                    boxes.Add(box.Text);
+                    box.Close();
+                }
+            };
+            timer.Start();
             try
             {
-                frmMain.updateRowPool = () => recorded++;
-                frmMain.tabStopClicked = (sender, e) => tab = e;
-                using (var form = new Form())
+                using (var main = new frmMain())
                 {
-                    form.Controls.Add(view);
-                    form.Show();
-                    Application.DoEvents();
-                    Rectangle row = view.Items[0].GetBounds(ItemBoundsPortion.Entire);
-                    var click = new MouseEventArgs(MouseButtons.Left, 1, 100, row.Top + row.Height / 2, 0);
-                    TextBox box = view.Controls.OfType<TextBox>().Single();
-                    Action edit = () =>
+                    main.Show();
+                    Call(typeof(frmMain), main, "tuningMemoryToolStripMenuItem_Click", main, EventArgs.Empty);
+                    var view = (TuningMemoryListView)typeof(frmMain).GetField("lvwTuningMemory", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                    var combo = view.Controls.OfType<ComboBox>().Single();
+                    var box = view.Controls.OfType<TextBox>().Single();
+                    Func<string> frequency = () => view.Items[0].SubItems[4].Text;
+                    Action<int> click = col =>
                     {
-                        view.OnChannelTabMouseDown(click);
-                        view.OnChannelTabMouseUp(click, view.Items[0]);
+                        Rectangle row = view.Items[0].GetBounds(ItemBoundsPortion.Entire);
+                        int x = row.Left + view.Columns.Cast<ColumnHeader>().Take(col).Sum(c => c.Width) + 5;
+                        var e = new MouseEventArgs(MouseButtons.Left, 1, x, row.Top + row.Height / 2, 0);
+                        Call(typeof(frmMain), main, "lvwTuningMemory_MouseDown", view, e);
+                        Call(typeof(frmMain), main, "lvwTuningMemory_MouseUp", view, e);
                         Application.DoEvents();
-                        Assert.True(box.Visible);
                     };
 
-                    edit();
-                    box.Text = "X1";
-                    frmMain.validateTextBox = (r, c, text) => false;
+                    click(2);
+                    combo.SelectedIndex = combo.Items.IndexOf(AmaRange.TableElement("FM"));
                     view.HideControls();
-                    Assert.Equal("", view.Items[0].SubItems[1].Text);
-                    Assert.Equal(0, recorded);
+                    click(3);
+                    combo.SelectedIndex = combo.Items.IndexOf(AmaInputSource.TableElement("COAX"));
+                    Call(typeof(DefaultListView), view, "editor_KeyDown", combo, new KeyEventArgs(Keys.Tab));
+                    Application.DoEvents();
+                    Assert.True(box.Visible);
+                    Assert.Equal(AmaInputSource.TableElement("COAX"), view.Items[0].SubItems[3].Text);
 
-                    edit();
-                    box.Text = "C21";
-                    frmMain.validateTextBox = (r, c, text) => r == 0 && c == 1 && view.Items[0].SubItems[1].Text == text;
+                    box.Text = "abc";
                     view.HideControls();
-                    Assert.Equal("C21", view.Items[0].SubItems[1].Text);
-                    Assert.Equal(1, recorded);
-                    Assert.True(view.ContentChanged);
-                    Assert.Equal(2, view.Items.Count);
+                    Assert.Equal("", frequency());
+                    Assert.Single(boxes);
+                    click(4);
+                    box.Text = "98.5MHz";
+                    view.HideControls();
+                    Assert.Equal("98.500MHz", frequency());
 
-                    edit();
-                    typeof(DefaultListView).GetMethod("editor_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(view, new object[] { box, new KeyEventArgs(Keys.Tab) });
-                    Assert.NotNull(tab);
-                    Assert.InRange(tab.X, 160, 239);
+                    Call(typeof(frmMain), main, "cmUndo_Click", main, EventArgs.Empty);
+                    Assert.Equal("", frequency());
+                    Call(typeof(frmMain), main, "cmRedo_Click", main, EventArgs.Empty);
+                    Assert.Equal("98.500MHz", frequency());
+
+                    Call(typeof(frmMain), main, "tuningMemoryCheck_Click", main, EventArgs.Empty);
+                    Assert.Equal(frmMain.m_ResourceManager.GetString("Information_TuningMemDataCompleteCaption"), boxes.Last());
+                    view.ContentChanged = false;
+                    main.Close();
                 }
             }
             finally
             {
+                timer.Dispose();
                 frmMain.updateRowPool = null;
                 frmMain.validateTextBox = null;
                 frmMain.tabStopClicked = null;
+                ResHandlerAmaElements.resourceMgr = texts;
+                solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr = chaTabTexts;
             }
         }
     }
