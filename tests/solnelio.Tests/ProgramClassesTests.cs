@@ -30,6 +30,27 @@ namespace solnelio.Tests
             return path;
         }
 
+        static object Call(Type type, object target, string name, params object[] args) =>
+            type.GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+
+        /// <summary>
+        /// Closes the message boxes the main window shows, noting their captions.
+        /// </summary>
+        static Timer CloseMessageBoxes(List<string> captions)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is frmMain)).ToList())
+                {
+                    captions.Add(box.Text);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         static string Message(string key) => frmMain.m_ResourceManager.GetString(key);
 
         /// <summary>
@@ -66,27 +87,47 @@ namespace solnelio.Tests
         }
 
         /// <summary>
-        /// A .cha file gives the user channel lists by type (prefix C, S, D): picture carriers for
-        /// analog, centre frequencies for digital, in hundredths of a MHz like the built-in tables.
+        /// A channel table exported by the editor as a .cha file and loaded for tuning gives the
+        /// user channel lists by type (prefix C, S, D): picture carriers for analog, centre
+        /// frequencies for digital, in hundredths of a MHz like the built-in tables.
         /// </summary>
         [Fact]
-        public void ChannelTableFileFeedsTheUserChannelLists()
+        public void ChannelTableExportedByTheEditorIsLoadedForTuning()
         {
-            string path = TempFile("user.cha", "1;S11;231.25;234.00;7", "2;C21;471.25;474.00;8", "3;C22;479.25;482.00;8");
-            var table = new ChannelTable(new FileInfo(path));
-            typeof(frmMain).GetField("channelTab", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, table);
+            var texts = ResHandlerAmaElements.resourceMgr;
+            var chaTabTexts = solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr;
+            var boxes = new List<string>();
+            var timer = CloseMessageBoxes(boxes);
             try
             {
-                ChannelTables.BuildChannels(1, 5, 0);
-                Assert.Equal(new[] { "C21", "C22" }, AmaChannel.AmaChannelNames);
-                Assert.Equal(new[] { "47400", "48200" }, AmaChannel.AmaChannelFrequencies);
-                ChannelTables.BuildChannels(0, 5, 1);
-                Assert.Equal(new[] { "S11" }, AmaChannel.AmaChannelNames);
-                Assert.Equal(new[] { "23125" }, AmaChannel.AmaChannelFrequencies);
+                using (var main = new frmMain())
+                {
+                    var view = (ChannelTableListView)typeof(frmMain).GetField("lvwChannelTable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                    view.Items.Clear();
+                    view.Items.Add(new ListViewItem(new[] { "1", "S11", "231.25MHz", "234.00MHz", "7MHz" }));
+                    view.Items.Add(new ListViewItem(new[] { "2", "C21", "471.25MHz", "474.00MHz", "8MHz" }));
+                    view.Items.Add(new ListViewItem(new[] { "3", "", "", "", "" }));
+                    string path = TempFile("user.cha");
+                    Call(typeof(frmMain), main, "exportChannelTable", new FileInfo(path));
+                    var load = (OpenFileDialog)typeof(frmMain).GetField("ofdLoad", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                    load.FileName = path;
+                    Call(typeof(frmMain), main, "ofdLoad_FileOk", load, new CancelEventArgs());
+
+                    ChannelTables.BuildChannels(1, 5, 0);
+                    Assert.Equal(new[] { "C21" }, AmaChannel.AmaChannelNames);
+                    Assert.Equal(new[] { "47400" }, AmaChannel.AmaChannelFrequencies);
+                    ChannelTables.BuildChannels(0, 5, 1);
+                    Assert.Equal(new[] { "S11" }, AmaChannel.AmaChannelNames);
+                    Assert.Equal(new[] { "23125" }, AmaChannel.AmaChannelFrequencies);
+                    Assert.Empty(boxes);
+                }
             }
             finally
             {
+                timer.Dispose();
                 typeof(frmMain).GetField("channelTab", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                ResHandlerAmaElements.resourceMgr = texts;
+                solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr = chaTabTexts;
             }
         }
 
@@ -188,9 +229,6 @@ namespace solnelio.Tests
             Assert.False(memory.CheckDataCompleteRow(2, ref row, ref col));
         }
 
-        static object Call(Type type, object target, string name, params object[] args) =>
-            type.GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-
         /// <summary>
         /// The tuning memory job through the main window: a click opens a cell's editor, a range
         /// and input chosen build the row's columns, Tab moves on to the frequency; a frequency is
@@ -203,16 +241,7 @@ namespace solnelio.Tests
             var texts = ResHandlerAmaElements.resourceMgr;
             var chaTabTexts = solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr;
             var boxes = new List<string>();
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is frmMain)).ToList())
-                {
-                    boxes.Add(box.Text);
-                    box.Close();
-                }
-            };
-            timer.Start();
+            var timer = CloseMessageBoxes(boxes);
             try
             {
                 using (var main = new frmMain())
