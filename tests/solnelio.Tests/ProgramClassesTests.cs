@@ -30,28 +30,141 @@ namespace solnelio.Tests
             return path;
         }
 
+        static string Message(string key) => frmMain.m_ResourceManager.GetString(key);
+
         static object Call(Type type, object target, string name, params object[] args) =>
             type.GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 
+        static T Field<T>(frmMain main, string name) =>
+            (T)typeof(frmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+
         /// <summary>
-        /// Closes the message boxes the main window shows, noting their captions.
+        /// Runs body with a main window; the captions of the message boxes it shows are noted and
+        /// the boxes closed. The library texts and frmMain's statics are put back afterwards.
         /// </summary>
-        static Timer CloseMessageBoxes(List<string> captions)
+        static void WithMainWindow(Action<frmMain, List<string>> body)
         {
+            var texts = ResHandlerAmaElements.resourceMgr;
+            var chaTabTexts = solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr;
+            var boxes = new List<string>();
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is frmMain)).ToList())
                 {
-                    captions.Add(box.Text);
+                    boxes.Add(box.Text);
                     box.Close();
                 }
             };
             timer.Start();
-            return timer;
+            try
+            {
+                using (var main = new frmMain())
+                {
+                    body(main, boxes);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                typeof(frmMain).GetField("channelTab", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                frmMain.updateRowPool = null;
+                frmMain.validateTextBox = null;
+                frmMain.tabStopClicked = null;
+                ResHandlerAmaElements.resourceMgr = texts;
+                solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr = chaTabTexts;
+            }
         }
 
-        static string Message(string key) => frmMain.m_ResourceManager.GetString(key);
+        /// <summary>
+        /// The tuning memory job through the main window: a click opens a cell's editor, a range
+        /// and input chosen build the row's columns, Tab moves on to the frequency; a frequency is
+        /// checked (refused or taken and formatted); the changes are undone and redone in order;
+        /// the check finds the row complete.
+        /// </summary>
+        [Fact]
+        public void TuningMemoryIsEditedInPlaceCheckedAndUndone()
+        {
+            WithMainWindow((main, boxes) =>
+            {
+                main.Show();
+                Call(typeof(frmMain), main, "tuningMemoryToolStripMenuItem_Click", main, EventArgs.Empty);
+                var view = Field<TuningMemoryListView>(main, "lvwTuningMemory");
+                var combo = view.Controls.OfType<ComboBox>().Single();
+                var box = view.Controls.OfType<TextBox>().Single();
+                Func<string> frequency = () => view.Items[0].SubItems[4].Text;
+                Action<int> click = col =>
+                {
+                    Rectangle row = view.Items[0].GetBounds(ItemBoundsPortion.Entire);
+                    int x = row.Left + view.Columns.Cast<ColumnHeader>().Take(col).Sum(c => c.Width) + 5;
+                    var e = new MouseEventArgs(MouseButtons.Left, 1, x, row.Top + row.Height / 2, 0);
+                    Call(typeof(frmMain), main, "lvwTuningMemory_MouseDown", view, e);
+                    Call(typeof(frmMain), main, "lvwTuningMemory_MouseUp", view, e);
+                    Application.DoEvents();
+                };
+
+                click(2);
+                combo.SelectedIndex = combo.Items.IndexOf(AmaRange.TableElement("FM"));
+                view.HideControls();
+                click(3);
+                combo.SelectedIndex = combo.Items.IndexOf(AmaInputSource.TableElement("COAX"));
+                Call(typeof(DefaultListView), view, "editor_KeyDown", combo, new KeyEventArgs(Keys.Tab));
+                Application.DoEvents();
+                Assert.True(box.Visible);
+                Assert.Equal(AmaInputSource.TableElement("COAX"), view.Items[0].SubItems[3].Text);
+
+                box.Text = "abc";
+                view.HideControls();
+                Assert.Equal("", frequency());
+                Assert.Single(boxes);
+                click(4);
+                box.Text = "98.5MHz";
+                view.HideControls();
+                Assert.Equal("98.500MHz", frequency());
+
+                Call(typeof(frmMain), main, "cmUndo_Click", main, EventArgs.Empty);
+                Assert.Equal("", frequency());
+                Call(typeof(frmMain), main, "cmUndo_Click", main, EventArgs.Empty);
+                Assert.Equal("", view.Items[0].SubItems[3].Text);
+                Call(typeof(frmMain), main, "cmRedo_Click", main, EventArgs.Empty);
+                Call(typeof(frmMain), main, "cmRedo_Click", main, EventArgs.Empty);
+                Assert.Equal("98.500MHz", frequency());
+
+                Call(typeof(frmMain), main, "tuningMemoryCheck_Click", main, EventArgs.Empty);
+                Assert.Equal(Message("Information_TuningMemDataCompleteCaption"), boxes.Last());
+                view.ContentChanged = false;
+                main.Close();
+            });
+        }
+
+        /// <summary>
+        /// Rows of the tuning memory editor become stations of the tuning memory: a complete FM row
+        /// is encoded with its range and frequency, an empty row as empty, a TV row with only
+        /// analog/digital chosen is incomplete.
+        /// </summary>
+        [Fact]
+        public void TuningMemoryEditorRowsGoIntoTheTuningMemory()
+        {
+            var view = new TuningMemoryListView();
+            for (int i = 0; i < 22; i++)
+                view.Columns.Add("", 60);
+            view.ClearLvwTuningMem();
+            view.Items[0].SubItems.AddRange(new[] { " ", AmaRange.TableElement("FM"), AmaInputSource.TableElement("COAX"), "98.500MHz",
+                AmaRemoteSupplyVoltage.TableElement(AmaRemoteSupplyVoltage.Values[0]) });
+            view.Items[2].SubItems.AddRange(new[] { "*", AmaRange.TableElement("TV"), AmaInputSource.TableElement("COAX"), AmaAnaDig.TableElement("DIG") });
+
+            var memory = new TuningMemory();
+            TuningMemory.ClearAll();
+            view.GetLvwTuningMemData();
+            memory.ConvertTuningMemoryToStream();
+            byte[] fm = memory.GetTuningMemFromTable(0);
+            Assert.Equal((int)AmaRange.amaRanges.FM, (fm[0] >> 4) & 7);
+            Assert.Equal(98500, (fm[1] | fm[2] << 8 | fm[3] << 16) & 0x7FFFFF);
+            Assert.Equal(1, memory.GetTuningMemFromTable(1)[0] & 1);
+            int row = -1, col = -1;
+            Assert.True(memory.CheckDataCompleteRow(0, ref row, ref col));
+            Assert.False(memory.CheckDataCompleteRow(2, ref row, ref col));
+        }
 
         /// <summary>
         /// A station written by ConvertTuningMemoryToStream lands in its bit fields (empty flag,
@@ -94,41 +207,27 @@ namespace solnelio.Tests
         [Fact]
         public void ChannelTableExportedByTheEditorIsLoadedForTuning()
         {
-            var texts = ResHandlerAmaElements.resourceMgr;
-            var chaTabTexts = solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr;
-            var boxes = new List<string>();
-            var timer = CloseMessageBoxes(boxes);
-            try
+            WithMainWindow((main, boxes) =>
             {
-                using (var main = new frmMain())
-                {
-                    var view = (ChannelTableListView)typeof(frmMain).GetField("lvwChannelTable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-                    view.Items.Clear();
-                    view.Items.Add(new ListViewItem(new[] { "1", "S11", "231.25MHz", "234.00MHz", "7MHz" }));
-                    view.Items.Add(new ListViewItem(new[] { "2", "C21", "471.25MHz", "474.00MHz", "8MHz" }));
-                    view.Items.Add(new ListViewItem(new[] { "3", "", "", "", "" }));
-                    string path = TempFile("user.cha");
-                    Call(typeof(frmMain), main, "exportChannelTable", new FileInfo(path));
-                    var load = (OpenFileDialog)typeof(frmMain).GetField("ofdLoad", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-                    load.FileName = path;
-                    Call(typeof(frmMain), main, "ofdLoad_FileOk", load, new CancelEventArgs());
+                var view = Field<ChannelTableListView>(main, "lvwChannelTable");
+                view.Items.Clear();
+                view.Items.Add(new ListViewItem(new[] { "1", "S11", "231.25MHz", "234.00MHz", "7MHz" }));
+                view.Items.Add(new ListViewItem(new[] { "2", "C21", "471.25MHz", "474.00MHz", "8MHz" }));
+                view.Items.Add(new ListViewItem(new[] { "3", "", "", "", "" }));
+                string path = TempFile("user.cha");
+                Call(typeof(frmMain), main, "exportChannelTable", new FileInfo(path));
+                var load = Field<OpenFileDialog>(main, "ofdLoad");
+                load.FileName = path;
+                Call(typeof(frmMain), main, "ofdLoad_FileOk", load, new CancelEventArgs());
 
-                    ChannelTables.BuildChannels(1, 5, 0);
-                    Assert.Equal(new[] { "C21" }, AmaChannel.AmaChannelNames);
-                    Assert.Equal(new[] { "47400" }, AmaChannel.AmaChannelFrequencies);
-                    ChannelTables.BuildChannels(0, 5, 1);
-                    Assert.Equal(new[] { "S11" }, AmaChannel.AmaChannelNames);
-                    Assert.Equal(new[] { "23125" }, AmaChannel.AmaChannelFrequencies);
-                    Assert.Empty(boxes);
-                }
-            }
-            finally
-            {
-                timer.Dispose();
-                typeof(frmMain).GetField("channelTab", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-                ResHandlerAmaElements.resourceMgr = texts;
-                solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr = chaTabTexts;
-            }
+                ChannelTables.BuildChannels(1, 5, 0);
+                Assert.Equal(new[] { "C21" }, AmaChannel.AmaChannelNames);
+                Assert.Equal(new[] { "47400" }, AmaChannel.AmaChannelFrequencies);
+                ChannelTables.BuildChannels(0, 5, 1);
+                Assert.Equal(new[] { "S11" }, AmaChannel.AmaChannelNames);
+                Assert.Equal(new[] { "23125" }, AmaChannel.AmaChannelFrequencies);
+                Assert.Empty(boxes);
+            });
         }
 
         [Theory]
@@ -145,27 +244,39 @@ namespace solnelio.Tests
         }
 
         /// <summary>
-        /// The files are merged in name order, the shared first line once; the merge can be
-        /// cancelled and refuses other files than .csv and too many files.
+        /// The data log viewer shows the files merged in name order, their shared first line once,
+        /// without empty lines.
         /// </summary>
         [Fact]
-        public void DataLogMergesTheFilesInNameOrder()
+        public void DataLogViewerShowsTheFilesMergedInNameOrder()
         {
             string b = TempFile("log2.csv", "Time;Level", "10:01;57.0");
             string a = TempFile("log1.csv", "Time;Level", "10:00;56.8", "");
-            var log = new DataLog(new[] { b, a });
+            WithMainWindow((main, boxes) =>
+            {
+                var worker = new BackgroundWorker();
+                Call(typeof(frmMain), main, "bgwDataLogMerger_DoWork", worker, new DoWorkEventArgs(new[] { b, a }));
+                Call(typeof(frmMain), main, "bgwDataLogMerger_RunWorkerCompleted", worker, new RunWorkerCompletedEventArgs(null, null, false));
+                var rows = Field<DataLogViewerListView>(main, "lvwDataLogViewer").Items.Cast<ListViewItem>()
+                    .Select(item => string.Join(";", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text)));
+                Assert.Equal(new[] { "Time;Level", "10:00;56.8", "10:01;57.0" }, rows);
+                Assert.Empty(boxes);
+            });
+        }
+
+        /// <summary>
+        /// A merge asked to stop ends with nothing merged; other files than .csv and too many files
+        /// are refused.
+        /// </summary>
+        [Fact]
+        public void DataLogMergeStopsOnRequestAndRefusesWrongFiles()
+        {
+            string a = TempFile("log1.csv", "Time;Level", "10:00;56.8");
+            var log = new DataLog(new[] { a });
             var worker = new BackgroundWorker { WorkerSupportsCancellation = true };
-            log.Merge(worker, new DoWorkEventArgs(null), new[] { b, a });
-
-            Assert.Equal(new[] { "Time", "Level" }, log.GetChannelTableFromFile(0));
-            Assert.Equal(new[] { "10:00", "56.8" }, log.GetChannelTableFromFile(1));
-            Assert.Empty(log.GetChannelTableFromFile(2));
-            Assert.Equal(new[] { "10:01", "57.0" }, log.GetChannelTableFromFile(3));
-            Assert.Null(log.GetChannelTableFromFile(4));
-
             worker.CancelAsync();
             var args = new DoWorkEventArgs(null);
-            log.Merge(worker, args, new[] { a, b });
+            log.Merge(worker, args, new[] { a });
             Assert.True(args.Cancel);
             Assert.Null(log.GetChannelTableFromFile(0));
 
@@ -175,6 +286,7 @@ namespace solnelio.Tests
             ex = Assert.Throws<Exception>(() => log.Merge(null, null, Enumerable.Repeat(a, DataLog.MAXFILES + 1).ToArray()));
             Assert.StartsWith(Message("Error_TooManyFilesSelected_1"), ex.Message);
         }
+
         /// <summary>
         /// The users and their hashed passwords come back from users.xml; the user list of the
         /// user dialog shows their login names.
@@ -197,109 +309,6 @@ namespace solnelio.Tests
             {
                 var list = (ListBox)form.Controls.Find("lbxUsers", true)[0];
                 Assert.Equal(new[] { "anna", "ben" }, list.Items.Cast<object>().Select(o => o.ToString()));
-            }
-        }
-
-        /// <summary>
-        /// Rows of the tuning memory editor become stations of the tuning memory: a complete FM row
-        /// is encoded with its range and frequency, an empty row as empty, a TV row with only
-        /// analog/digital chosen is incomplete.
-        /// </summary>
-        [Fact]
-        public void TuningMemoryEditorRowsGoIntoTheTuningMemory()
-        {
-            var view = new TuningMemoryListView();
-            for (int i = 0; i < 22; i++)
-                view.Columns.Add("", 60);
-            view.ClearLvwTuningMem();
-            view.Items[0].SubItems.AddRange(new[] { " ", AmaRange.TableElement("FM"), AmaInputSource.TableElement("COAX"), "98.500MHz",
-                AmaRemoteSupplyVoltage.TableElement(AmaRemoteSupplyVoltage.Values[0]) });
-            view.Items[2].SubItems.AddRange(new[] { "*", AmaRange.TableElement("TV"), AmaInputSource.TableElement("COAX"), AmaAnaDig.TableElement("DIG") });
-
-            var memory = new TuningMemory();
-            TuningMemory.ClearAll();
-            view.GetLvwTuningMemData();
-            memory.ConvertTuningMemoryToStream();
-            byte[] fm = memory.GetTuningMemFromTable(0);
-            Assert.Equal((int)AmaRange.amaRanges.FM, (fm[0] >> 4) & 7);
-            Assert.Equal(98500, (fm[1] | fm[2] << 8 | fm[3] << 16) & 0x7FFFFF);
-            Assert.Equal(1, memory.GetTuningMemFromTable(1)[0] & 1);
-            int row = -1, col = -1;
-            Assert.True(memory.CheckDataCompleteRow(0, ref row, ref col));
-            Assert.False(memory.CheckDataCompleteRow(2, ref row, ref col));
-        }
-
-        /// <summary>
-        /// The tuning memory job through the main window: a click opens a cell's editor, a range
-        /// and input chosen build the row's columns, Tab moves on to the frequency; a frequency is
-        /// checked (refused or taken and formatted), undone and redone; the check finds the row
-        /// complete.
-        /// </summary>
-        [Fact]
-        public void TuningMemoryIsEditedInPlaceCheckedAndUndone()
-        {
-            var texts = ResHandlerAmaElements.resourceMgr;
-            var chaTabTexts = solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr;
-            var boxes = new List<string>();
-            var timer = CloseMessageBoxes(boxes);
-            try
-            {
-                using (var main = new frmMain())
-                {
-                    main.Show();
-                    Call(typeof(frmMain), main, "tuningMemoryToolStripMenuItem_Click", main, EventArgs.Empty);
-                    var view = (TuningMemoryListView)typeof(frmMain).GetField("lvwTuningMemory", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-                    var combo = view.Controls.OfType<ComboBox>().Single();
-                    var box = view.Controls.OfType<TextBox>().Single();
-                    Func<string> frequency = () => view.Items[0].SubItems[4].Text;
-                    Action<int> click = col =>
-                    {
-                        Rectangle row = view.Items[0].GetBounds(ItemBoundsPortion.Entire);
-                        int x = row.Left + view.Columns.Cast<ColumnHeader>().Take(col).Sum(c => c.Width) + 5;
-                        var e = new MouseEventArgs(MouseButtons.Left, 1, x, row.Top + row.Height / 2, 0);
-                        Call(typeof(frmMain), main, "lvwTuningMemory_MouseDown", view, e);
-                        Call(typeof(frmMain), main, "lvwTuningMemory_MouseUp", view, e);
-                        Application.DoEvents();
-                    };
-
-                    click(2);
-                    combo.SelectedIndex = combo.Items.IndexOf(AmaRange.TableElement("FM"));
-                    view.HideControls();
-                    click(3);
-                    combo.SelectedIndex = combo.Items.IndexOf(AmaInputSource.TableElement("COAX"));
-                    Call(typeof(DefaultListView), view, "editor_KeyDown", combo, new KeyEventArgs(Keys.Tab));
-                    Application.DoEvents();
-                    Assert.True(box.Visible);
-                    Assert.Equal(AmaInputSource.TableElement("COAX"), view.Items[0].SubItems[3].Text);
-
-                    box.Text = "abc";
-                    view.HideControls();
-                    Assert.Equal("", frequency());
-                    Assert.Single(boxes);
-                    click(4);
-                    box.Text = "98.5MHz";
-                    view.HideControls();
-                    Assert.Equal("98.500MHz", frequency());
-
-                    Call(typeof(frmMain), main, "cmUndo_Click", main, EventArgs.Empty);
-                    Assert.Equal("", frequency());
-                    Call(typeof(frmMain), main, "cmRedo_Click", main, EventArgs.Empty);
-                    Assert.Equal("98.500MHz", frequency());
-
-                    Call(typeof(frmMain), main, "tuningMemoryCheck_Click", main, EventArgs.Empty);
-                    Assert.Equal(frmMain.m_ResourceManager.GetString("Information_TuningMemDataCompleteCaption"), boxes.Last());
-                    view.ContentChanged = false;
-                    main.Close();
-                }
-            }
-            finally
-            {
-                timer.Dispose();
-                frmMain.updateRowPool = null;
-                frmMain.validateTextBox = null;
-                frmMain.tabStopClicked = null;
-                ResHandlerAmaElements.resourceMgr = texts;
-                solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr = chaTabTexts;
             }
         }
     }
