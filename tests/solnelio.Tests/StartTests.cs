@@ -15,26 +15,11 @@ namespace solnelio.Tests
 {
     public class StartTests
     {
-        static string AppDataFile(string name) => Path.Combine(Application.UserAppDataPath, name);
+        static string AppDataFile(string name) => ProgramSession.AppDataFile(name);
 
-        static void WriteUsers(string admin, string password)
-        {
-            using (var login = new DefaultLogin())
-            {
-                short chilli = login.CreateChilli();
-                var logins = new Logins();
-                logins.admin = new AMAUser { loginname = admin, chilli = chilli.ToString(), password = DefaultLogin.CreateHash(password, chilli) };
-                login.CreateNewUsersFile(logins);
-            }
-        }
+        static void WriteUsers(string admin, string password) => ProgramSession.WriteUsers(admin, password);
 
-        static void Login(Form login, string name, string password)
-        {
-            login.Controls.Find("txtLogin", true)[0].Text = name;
-            login.Controls.Find("txtPassword", true)[0].Text = password;
-            // Posted, so a message box of the click runs its loop outside the timer's tick.
-            login.BeginInvoke((Action)(() => ((Button)login.Controls.Find("cmdLogin", true)[0]).PerformClick()));
-        }
+        static void Login(Form login, string name, string password) => ProgramSession.Login(login, name, password);
 
         /// <summary>
         /// Runs Main (splash, login, main window) on its own thread; a timer on that thread plays
@@ -62,7 +47,7 @@ namespace solnelio.Tests
                         forms.ForEach(f => f.Close());
                     else if (box != null)
                     {
-                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box);
+                        var text = ProgramSession.MessageBoxText(box);
                         boxes.Add(box.Text + ": " + text);
                         refused |= step == 1 && login != null && box.Text == login.Text;
                         box.Close();
