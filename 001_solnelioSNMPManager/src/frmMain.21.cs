@@ -513,9 +513,7 @@ namespace solnelio.SNMPManager
                 FileInfo fi = new FileInfo(selectedFile);
                 if (fi.Extension.Equals(DEFAULTFILEEXTENTIONCHA, StringComparison.OrdinalIgnoreCase))
                 {
-                    // The multiselect count is taken from ofdImport, not from ofdLoad, the dialog
-                    // that raised this event.
-                    if (ofdImport.SafeFileNames.Length > 1)
+                    if (ofdLoad.SafeFileNames.Length > 1)
                     {
                         ClearStatusText();
                         throw new System.Exception(m_ResourceManager.GetString("Error_NoMultiselect"));

@@ -195,6 +195,7 @@ namespace solnelio.SNMPManager
                             lvwChannelTable.Items[row].SubItems[3].Text = string.Format("{0:F2}",
                                 solnelio.ChaTabElements.ChaTabCenterFrequency.GetMhzValue(
                                 new solnelio.ChaTabElements.ChaTabCenterFrequency(lvwChannelTable.Items[row].SubItems[3].Text))) + "MHz";
+                            lvwChannelTable.CheckChannelOverlap(row);
                         }
                         break;
                     case 4:
@@ -208,6 +209,7 @@ namespace solnelio.SNMPManager
                             lvwChannelTable.Items[row].SubItems[4].Text = string.Format("{0:F0}",
                                 solnelio.ChaTabElements.ChaTabChannelBandwidth.GetMhzValue(
                                 new solnelio.ChaTabElements.ChaTabChannelBandwidth(lvwChannelTable.Items[row].SubItems[4].Text))) + "MHz";
+                            lvwChannelTable.CheckChannelOverlap(row);
                         }
                         break;
                     // Columns other than 1 to 4 are always accepted and stored here, and the

@@ -84,6 +84,14 @@ namespace solnelio.Tests
             });
         }
 
+        /// <summary>The message box a step shows ("caption: text"), null when none.</summary>
+        string Box(Action step)
+        {
+            int seen = p.Boxes.Count;
+            step();
+            return p.BoxesSince(seen).Distinct().SingleOrDefault();
+        }
+
         /// <summary>Right click on a row, then the context menu's item.</summary>
         void Menu(int row, string handler)
         {
@@ -92,6 +100,49 @@ namespace solnelio.Tests
             p.Call("cmListView_Opening", null, cancel);
             Assert.False(cancel.Cancel);
             p.Call(handler, null, EventArgs.Empty);
+        }
+
+        /// <summary>Remote control with the device stand-in selected (found by discovery if not listed) and held by this user.</summary>
+        void Connect()
+        {
+            p.Call("remoteControlToolStripMenuItem_Click", null, EventArgs.Empty);
+            var agents = p.Control<ListBox>("lbxAgents");
+            Func<frmMain, int> index = m => agents.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("127.0.0.1 ");
+            if (p.Get(index) < 0)
+            {
+                p.Answers.Enqueue(DialogResult.Yes);
+                p.Call("lnkRefreshAgents_LinkClicked", null, null);
+                Assert.True(p.WaitUntil(m => index(m) >= 0, 20), "stand-in not found");
+            }
+            p.Run(m => { if (agents.SelectedIndex != index(m)) agents.SelectedIndex = index(m); });
+            Assert.True(Settled() && p.WaitUntil(m => m.Controls.Find("lblAmaCurrentRemoteUser", true)[0].Text == ProgramSession.User), "not connected");
+        }
+
+        bool Settled() => p.WaitUntil(m => p.Field<System.Collections.Generic.List<string>>("toBeReceived").Count == 0 && p.Field<object>("displayState").ToString() == "StateDone");
+
+        /// <summary>Picks an entry of a remote-control combo box, as the user does, and waits for the device's answer.</summary>
+        void Choose(string combo, int index)
+        {
+            p.Run(m => p.Control<ComboBox>(combo).SelectedIndex = index);
+            Assert.True(Settled(), combo + " not settled");
+        }
+
+        string[] Items(string combo) => p.Get(m => p.Control<ComboBox>(combo).Items.Cast<object>().Select(i => i.ToString()).ToArray());
+
+        /// <summary>A value of the device stand-in, read by an SNMP GET.</summary>
+        static string DeviceValue(string oid)
+        {
+            var get = new Dart.Snmp.GetMessage();
+            get.Variables.Add(new Dart.Snmp.Variable(oid, null));
+            using (var udp = new System.Net.Sockets.UdpClient("127.0.0.1", 161))
+            {
+                udp.Client.ReceiveTimeout = 5000;
+                byte[] request = get.Encode();
+                udp.Send(request, request.Length);
+                var from = new System.Net.IPEndPoint(System.Net.IPAddress.Any, 0);
+                byte[] answer = udp.Receive(ref from);
+                return Dart.Snmp.MessageBase.Decode(answer, answer.Length, from, null).Variables[0].Value.ToString();
+            }
         }
 
         void NewTable(params string[][] rows)
@@ -147,6 +198,130 @@ namespace solnelio.Tests
             p.Call("importToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal(rows, Rows(Table));
             Assert.Empty(p.BoxesSince(seen));
+        }
+
+        /// <summary>
+        /// Entries that break a rule are refused with a message and the cell keeps its text: a
+        /// band overlapping the row before, a frequency below the row before, too many digits;
+        /// a file that is no .cha table is refused by the editor's import and by the load for
+        /// tuning, which then unloads the table loaded before.
+        /// </summary>
+        [Fact]
+        public void ChannelTableRefusesWrongEntriesAndFiles()
+        {
+            NewTable(new[] { "C21", "471.25", "474", "8MHz" });
+            Enter(1, 1, "C22");
+            Enter(1, 4, "8MHz");
+            string caption = "Error During Entry In Channel Table: ";
+            Assert.Equal(caption + Text("Exception_ChannelOverlap1") + "474MHz" + Text("Exception_ChannelOverlap2") + "478MHz" + Text("Exception_ChannelOverlap3"),
+                Box(() => Enter(1, 3, "478")));
+            Assert.Equal(caption + Text("Exception_NoRisingFrequs"), Box(() => Enter(1, 3, "470")));
+            Assert.Equal(caption + Text("Exception_TooManyDigits"), Box(() => Enter(1, 1, "C00022")));
+            Assert.Equal("2;C22;;;8MHz", Rows(Table)[1]);
+            Assert.Null(Box(() => Enter(1, 3, "482")));
+            Assert.Equal("2;C22;;482.00MHz;8MHz", Rows(Table)[1]);
+
+            string[] rows = Rows(Table);
+            string bad = TempFile("bad.cha", "1;C21;471.25;474.00"), good = TempFile("good.cha", "1;C21;471.25;474.00;8"), text = TempFile("good.txt", "1;C21;471.25;474.00;8");
+            Func<string, string, string> open = (file, handler) => Box(() => { FileDialog(file); p.Call(handler, null, EventArgs.Empty); });
+            Assert.Equal("Error During Import: " + Text("Error_NoCHAFile"), open(bad, "importToolStripMenuItem_Click"));
+            Assert.Equal(rows, Rows(Table));
+
+            p.Call("remoteControlToolStripMenuItem_Click", null, EventArgs.Empty);
+            Func<string> loaded = () => p.Get(m => p.Field<ToolStripStatusLabel>("sbLoadedChaTable").Text);
+            Assert.Null(open(good, "loadChannelTableToolStripMenuItem_Click"));
+            Assert.Equal("Error During Import: " + Text("Error_WrongFileType"), open(text, "loadChannelTableToolStripMenuItem_Click"));
+            Assert.Null(open(good, "loadChannelTableToolStripMenuItem_Click"));
+            Assert.Equal("good.cha", loaded());
+            Assert.Equal("Error During Import: " + Text("Error_NoCHAFile"), open(bad, "loadChannelTableToolStripMenuItem_Click"));
+            Assert.Equal("", loaded());
+            Assert.False(p.Get(m => frmMain.ChaTabIsLoaded()));
+        }
+
+        [Fact]
+        public void ChannelTableLoadedForTuningListsItsChannelsAndTunesTheDevice()
+        {
+            string path = TempFile("tuning.cha", "1;S11;231.25;234.00;7", "2;C21;471.25;474.00;8", "3;C23;487.25;490.00;8");
+            // Several data-log files imported before do not count as several tables chosen.
+            ImportDataLogs(TempFile("log-a.csv", "Time"), TempFile("log-b.csv", "Time"));
+            Assert.True(MergeDone());
+            Connect();
+            int seen = p.Boxes.Count;
+            FileDialog(path);
+            p.Call("loadChannelTableToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal("tuning.cha", p.Get(m => p.Field<ToolStripStatusLabel>("sbLoadedChaTable").Text));
+            Assert.Equal(new[] { Text("ChannelTable_STD"), Text("ChannelTable_USR") }, Items("cbChannelTable"));
+
+            Choose("cbRange", 1);
+            Choose("cbAnaDig", 1);
+            Choose("cbChannelTable", 1);
+            Choose("cbChannelType", 0);
+            Assert.Equal(new[] { "C21", "C23" }, Items("cbChannel"));
+            Choose("cbChannel", 1);
+            Assert.Equal("490.00MHz", p.Get(m => p.Control<TextBox>("txtFrequency").Text));
+            Assert.Equal("C23", DeviceValue("1.3.6.1.4.1.35128.1.1.7.0"));
+            Assert.Empty(p.BoxesSince(seen));
+        }
+
+        DataLogViewerListView Viewer => p.Field<DataLogViewerListView>("lvwDataLogViewer");
+
+        /// <summary>Data log viewer, File > Import of the files (several names quoted in the dialog's name box).</summary>
+        void ImportDataLogs(params string[] files)
+        {
+            p.Call("dataLogViewerToolStripMenuItem_Click", null, EventArgs.Empty);
+            FileDialog(string.Join(" ", files.Select(f => "\"" + f + "\"")));
+            p.Call("importToolStripMenuItem_Click", null, EventArgs.Empty);
+        }
+
+        bool MergeDone(int seconds = 30) => p.WaitUntil(m => !p.Field<System.ComponentModel.BackgroundWorker>("bgwDataLogMerger").IsBusy, seconds);
+
+        [Fact]
+        public void DataLogViewerShowsTheImportedFilesMerged()
+        {
+            string b = TempFile("log-b.csv", "Time;Level;MER", "10:01;57.0;31.2"), a = TempFile("log-a.csv", "Time;Level;MER", "10:00;56.8;31.0");
+            int seen = p.Boxes.Count;
+            ImportDataLogs(b, a);
+            Assert.True(MergeDone());
+            Assert.Equal(new[] { "Time;Level;MER", "10:00;56.8;31.0", "10:01;57.0;31.2" }, Rows(Viewer));
+            Assert.Empty(p.BoxesSince(seen));
+        }
+
+        [Fact]
+        public void DataLogViewerRefusesWrongFiles()
+        {
+            string a = TempFile("log-a.csv", "Time;Level", "10:00;56.8"), txt = TempFile("log.txt", "Time;Level");
+            string big = TempFile("big.csv", Enumerable.Repeat("10:00;56.8;31.0;1.0E-8", 60000).ToArray());
+            string[] many = Enumerable.Range(0, DataLog.MAXFILES + 1).Select(i => TempFile("many" + i + ".csv", "Time;Level")).ToArray();
+            Assert.Equal("Error During Import: " + Text("Error_NoCsvFile"), Box(() => ImportDataLogs(a, txt)));
+            Assert.Equal("Error During Import: " + Text("Error_TooManyFilesSelected_1") + DataLog.MAXFILES + Text("Error_TooManyFilesSelected_2"),
+                Box(() => { ImportDataLogs(many); Assert.True(MergeDone()); }));
+            Assert.Equal("Error During Import: " + Text("Error_FileTooBig") + "big.csv", Box(() => { ImportDataLogs(a, big); Assert.True(MergeDone()); }));
+            Assert.Empty(Rows(Viewer));
+        }
+
+        /// <summary>Closing the program while files are merged stops the merge: the viewer stays empty.</summary>
+        [Fact]
+        public void ClosingDuringADataLogMergeCancelsIt()
+        {
+            string line = "10:00;" + new string('0', 9994);
+            string[] files = Enumerable.Range(0, DataLog.MAXFILES).Select(i => TempFile("long" + i + ".csv", Enumerable.Repeat(line, 100).ToArray())).ToArray();
+            var agents = p.Control<ListBox>("lbxAgents");
+            int agent = p.Get(m => agents.SelectedIndex);
+            var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            p.Run(m =>
+            {
+                ImportDataLogs(files);
+                p.Call("frmMain_FormClosing", null, closing);
+            });
+            Assert.True(MergeDone());
+            Assert.False(closing.Cancel);
+            Assert.Empty(Rows(Viewer));
+            // The program stays open for the other tests: the device that closing released is taken again.
+            if (agent >= 0)
+            {
+                p.Run(m => { agents.SelectedIndex = -1; agents.SelectedIndex = agent; });
+                Assert.True(Settled() && p.WaitUntil(m => m.Controls.Find("lblAmaCurrentRemoteUser", true)[0].Text == ProgramSession.User));
+            }
         }
     }
 }

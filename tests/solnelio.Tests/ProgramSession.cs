@@ -115,6 +115,7 @@ namespace solnelio.Tests
                 }
             };
             timer.Start();
+            PostCallbacksToThisThread();
             typeof(frmMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             timer.Dispose();
         }
@@ -185,6 +186,18 @@ namespace solnelio.Tests
                 agent.Kill();
             solnelio.AmaElements.ResHandlerAmaElements.resourceMgr = (System.Resources.ResourceManager)amaResources;
             solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr = (System.Resources.ResourceManager)chaTabResources;
+        }
+
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts every callback (a BackgroundWorker's
+        /// completion) to one control made on the first thread that used it, in this test process
+        /// not the program's thread: the control is made anew on this thread.
+        /// </summary>
+        private static void PostCallbacksToThisThread()
+        {
+            var control = new Control();
+            control.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, control);
         }
     }
 }

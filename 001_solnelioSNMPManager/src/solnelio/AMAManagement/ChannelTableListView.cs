@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using solnelio.ChaTabElements;
 using solnelio.SNMPManager;
 
 namespace solnelio.AMAManagement
@@ -34,6 +35,27 @@ namespace solnelio.AMAManagement
             if (count > 1)
             {
                 throw new Exception(frmMain.m_ResourceManager.GetString("Exception_ChaNameExistsAlready") + name);
+            }
+        }
+
+        /// <summary>
+        /// Refuses a channel whose band (centre frequency and bandwidth) overlaps the band of the
+        /// row before it; rows without both values are not checked.
+        /// </summary>
+        public void CheckChannelOverlap(int row)
+        {
+            if (row == 0 || Items[row].SubItems.Count < 5 || Items[row - 1].SubItems.Count < 5 || Items[row].SubItems[3].Text.Length == 0
+                || Items[row].SubItems[4].Text.Length == 0 || Items[row - 1].SubItems[3].Text.Length == 0 || Items[row - 1].SubItems[4].Text.Length == 0)
+            {
+                return;
+            }
+            float centre = ChaTabCenterFrequency.GetMhzValue(new ChaTabCenterFrequency(Items[row].SubItems[3].Text));
+            float lastCentre = ChaTabCenterFrequency.GetMhzValue(new ChaTabCenterFrequency(Items[row - 1].SubItems[3].Text));
+            float bandwidth = ChaTabChannelBandwidth.GetMhzValue(new ChaTabChannelBandwidth(Items[row].SubItems[4].Text));
+            float lastBandwidth = ChaTabChannelBandwidth.GetMhzValue(new ChaTabChannelBandwidth(Items[row - 1].SubItems[4].Text));
+            if (centre - bandwidth / 2 < lastCentre + lastBandwidth / 2)
+            {
+                ChaTabChannelBandwidth.overlapError(centre, lastCentre, true);
             }
         }
 
