@@ -382,10 +382,6 @@ namespace solnelio.SNMPManager
         {
             try
             {
-                // The row pool is taken before the rows are cleared, so it holds the state before
-                // the delete.
-                UpdateRowPool();
-                lvwTuningMemory.ContentChanged = true;
                 ListViewItem current;
                 if (lvwTuningMemory.SelectedItems.Count <= 1)
                 {
@@ -420,6 +416,10 @@ namespace solnelio.SNMPManager
                         }
                     }
                 }
+                // The row pool is taken after the rows are cleared, so undo goes back to the state
+                // before the delete and redo deletes again.
+                UpdateRowPool();
+                lvwTuningMemory.ContentChanged = true;
             }
             catch (Exception ex)
             {
@@ -430,8 +430,6 @@ namespace solnelio.SNMPManager
         {
             try
             {
-                UpdateRowPool();
-                lvwTuningMemory.ContentChanged = true;
                 if (lvwTuningMemory.SelectedItems.Count <= 1)
                 {
                     if (lvwTuningMemory.FocusedItem != null)
@@ -479,6 +477,8 @@ namespace solnelio.SNMPManager
                         }
                     }
                 }
+                UpdateRowPool();
+                lvwTuningMemory.ContentChanged = true;
             }
             catch (Exception ex)
             {

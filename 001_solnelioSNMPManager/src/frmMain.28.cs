@@ -217,7 +217,7 @@ namespace solnelio.SNMPManager
             {
                 foreach (ListViewItem item in rowsToBeCopied)
                 {
-                    DefaultListView.rowsToCopy.Add((ListViewItem)item.Clone());
+                    DefaultListView.rowsToCopy.Add(DefaultListView.CopyRow(item));
                 }
             }
         }

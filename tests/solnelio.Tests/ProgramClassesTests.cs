@@ -90,8 +90,8 @@ namespace solnelio.Tests
                 main.Show();
                 Call(typeof(frmMain), main, "tuningMemoryToolStripMenuItem_Click", main, EventArgs.Empty);
                 var view = Field<TuningMemoryListView>(main, "lvwTuningMemory");
-                var combo = view.Controls.OfType<ComboBox>().Single();
-                var box = view.Controls.OfType<TextBox>().Single();
+                var combo = view.Parent.Controls.OfType<ComboBox>().Single();
+                var box = view.Parent.Controls.OfType<TextBox>().Single();
                 Func<string> frequency = () => view.Items[0].SubItems[4].Text;
                 Action<int> click = col =>
                 {

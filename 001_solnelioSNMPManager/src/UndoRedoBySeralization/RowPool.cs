@@ -14,7 +14,7 @@ namespace UndoRedoBySeralization
     {
         public new void Add(ListViewItem item)
         {
-            base.Add((ListViewItem)item.Clone());
+            base.Add(solnelio.AMAManagement.DefaultListView.CopyRow(item));
         }
 
         public new ListViewItem this[int index]
@@ -22,7 +22,7 @@ namespace UndoRedoBySeralization
             get
             {
                 ListViewItem item = base[index];
-                return item == null ? null : (ListViewItem)item.Clone();
+                return item == null ? null : solnelio.AMAManagement.DefaultListView.CopyRow(item);
             }
             set { base[index] = value; }
         }

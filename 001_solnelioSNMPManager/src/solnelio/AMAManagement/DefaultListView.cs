@@ -127,7 +127,7 @@ namespace solnelio.AMAManagement
                 marker.Visible = false;
                 return;
             }
-            marker.Bounds = new Rectangle(0, y - 1, ClientSize.Width, 2);
+            marker.Bounds = OnParent(new Rectangle(0, y - 1, ClientSize.Width, 2));
             marker.Visible = true;
             marker.BringToFront();
         }
@@ -201,6 +201,27 @@ namespace solnelio.AMAManagement
             return -1;
         }
 
+        /// <summary>
+        /// The editors and the drag marker lie on the list view's parent, over the list view:
+        /// under Mono a control added to a list view stays below the list view's own item area
+        /// and is never seen.
+        /// </summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null)
+            {
+                Parent.Controls.Add(textBox);
+                Parent.Controls.Add(comboBox);
+                Parent.Controls.Add(marker);
+            }
+        }
+
+        private Rectangle OnParent(Rectangle r)
+        {
+            return Parent == null ? r : Parent.RectangleToClient(RectangleToScreen(r));
+        }
+
         private Rectangle CellBounds(int row, int col)
         {
             Rectangle r = Items[row].GetBounds(ItemBoundsPortion.Entire);
@@ -259,7 +280,7 @@ namespace solnelio.AMAManagement
             }
             editRow = row;
             editCol = col;
-            editor.Bounds = CellBounds(row, col);
+            editor.Bounds = OnParent(CellBounds(row, col));
             editor.Visible = true;
             editor.BringToFront();
             editor.Focus();
@@ -496,8 +517,22 @@ namespace solnelio.AMAManagement
             EndEdit();
             for (int i = 0; i < rowsToCopy.Count && index + i < Items.Count; i++)
             {
-                Items[index + i] = (ListViewItem)rowsToCopy[i].Clone();
+                Items[index + i] = CopyRow(rowsToCopy[i]);
             }
+        }
+
+        /// <summary>
+        /// A copy of the row's texts with cells of its own: the cells of a row copied by Mono's
+        /// ListViewItem.Clone still belong to the original row, and the list view does not draw them.
+        /// </summary>
+        public static ListViewItem CopyRow(ListViewItem row)
+        {
+            ListViewItem copy = new ListViewItem(row.Text);
+            for (int i = 1; i < row.SubItems.Count; i++)
+            {
+                copy.SubItems.Add(row.SubItems[i].Text);
+            }
+            return copy;
         }
 
         #endregion
