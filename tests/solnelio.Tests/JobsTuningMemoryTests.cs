@@ -17,7 +17,7 @@ namespace solnelio.Tests
     /// menu, in the run of the program that all job tests share.
     /// </summary>
     [Collection("Program")]
-    public class JobsTuningMemoryTests
+    public class JobsTuningMemoryTests : IDisposable
     {
         readonly ProgramSession session;
 
@@ -25,6 +25,9 @@ namespace solnelio.Tests
         {
             this.session = session;
         }
+
+        /// <summary>Leaves no unsaved edits behind, which would make closing the program ask to save them.</summary>
+        public void Dispose() => session.Run(m => View.ContentChanged = false);
 
         static string Text(string key) => frmMain.m_ResourceManager.GetString(key);
 
@@ -166,7 +169,6 @@ namespace solnelio.Tests
             Assert.Equal(new[] { "*", "*", " " }, session.Get(m => new[] { 0, 1, 4 }.Select(i => View.Items[i].SubItems[1].Text).ToArray()));
             session.Call("tuningMemoryRemoveProtection_Click", null, EventArgs.Empty);
             Assert.DoesNotContain(session.Get(m => View.Items.Cast<ListViewItem>().ToList()), i => i.SubItems[1].Text == "*");
-            session.Run(m => View.ContentChanged = false);
         }
 
         /// <summary>
@@ -191,7 +193,6 @@ namespace solnelio.Tests
             session.Call("cmDeleteRow_Click", null, EventArgs.Empty);
             session.Call("tuningMemoryCheck_Click", null, EventArgs.Empty);
             Assert.Equal(Text("Information_TuningMemDataCompleteCaption") + ": " + Text("Information_TuningMemDataComplete"), session.BoxesSince(boxes).Last());
-            session.Run(m => View.ContentChanged = false);
         }
 
         /// <summary>
@@ -249,7 +250,6 @@ namespace solnelio.Tests
             Assert.Equal(new[] { "Error During Import: " + Text("Error_NoMemFile"), "Error During Import: " + Text("Error_DefectiveFile") },
                 session.BoxesSince(boxes + 1));
             Assert.Equal(fm, Row(0));
-            session.Run(m => View.ContentChanged = false);
         }
     }
 }
