@@ -36,6 +36,7 @@ namespace solnelio.Tests
         private Process agent;
         private readonly object amaResources = solnelio.AmaElements.ResHandlerAmaElements.resourceMgr;
         private readonly object chaTabResources = solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr;
+        private readonly object recordingResources = solnelio.Recording.ResHandlerRecording.resourceMgr;
 
         public static string AppDataFile(string name) => Path.Combine(Application.UserAppDataPath, name);
 
@@ -185,6 +186,7 @@ namespace solnelio.Tests
                 agent.Kill();
             solnelio.AmaElements.ResHandlerAmaElements.resourceMgr = (System.Resources.ResourceManager)amaResources;
             solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr = (System.Resources.ResourceManager)chaTabResources;
+            solnelio.Recording.ResHandlerRecording.resourceMgr = (System.Resources.ResourceManager)recordingResources;
         }
     }
 }
