@@ -653,6 +653,7 @@ namespace solnelio.SNMPManager
             }
             recordingView.ltrInitializeCharts(measindex);
             recordingView.ltrUpdateBinding(measindex);
+            recordingView.pnlLtrChartsUpdate(measindex);
             string name = Path.GetFileName(fileName);
             tbcLongtermRecording.TabPages[measindex + 1].Text = (name.Length > 15) ? name.Substring(0, 15) + "..." : name;
             tbcLongtermRecording.SelectedIndex = measindex + 1;

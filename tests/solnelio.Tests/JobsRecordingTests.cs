@@ -214,6 +214,10 @@ namespace solnelio.Tests
                 Charts(View).Select(c => c.ChartAreas[0].CursorX.Position).Distinct().Count() == 1, 5), "cursors not on one sample");
             p.Run(m => { Mouse(Charts(View)[0], "OnMouseDown", 0.3); Mouse(Charts(View)[0], "OnMouseMove", 0.7); Mouse(Charts(View)[0], "OnMouseUp", 0.7); });
             Assert.All(p.Get(m => Charts(View).Select(c => c.ChartAreas[0].AxisX.ScaleView.IsZoomed).ToArray()), z => Assert.True(z));
+            // zoomed plots are a little lower (room for the zoom button), all the same
+            float[] heights = p.Get(m => Charts(View).Select(c => c.ChartAreas[0].InnerPlotPosition.Height).ToArray());
+            Assert.InRange(heights[0], 10, 100);
+            Assert.All(heights, h => Assert.Equal(heights[0], h));
 
             // "..." of the level chart: a bad limit is refused, a good one selects below/above it
             p.Run(m => m.btLtrMeas4Chart1Det.PerformClick());
