@@ -171,7 +171,7 @@ namespace solnelio.SNMPManager
             GetMessage message = new GetMessage();
             Variable basevar = manager1.Mib.CreateVariable(nodename);
             string oid = basevar.Id;
-            string sid = oid + "." + iid.ToString();
+            string sid = oid.Substring(0, oid.LastIndexOf('.')) + "." + iid.ToString();
             Variable iidvar = new Variable(sid, basevar.Value);
             message.Version = agent.Version;
             message.Community = agent.Community;
@@ -307,10 +307,9 @@ namespace solnelio.SNMPManager
                         string value = var.Value.ToString();
                         if (var.Definition.Name.Equals("amaEventOwner"))
                         {
-                            // The owner is compared with the manager socket's local endpoint
-                            // string, so a match needs the same address and the same port. A
-                            // restart on another port counts as a foreign owner.
-                            if (value.Equals(manager1.Socket.LocalEndPoint.ToString()))
+                            // The owner is compared with the owner address this manager writes
+                            // (frmManagerOptions.EventOwner).
+                            if (value.Equals(eventOwner))
                             {
                                 eventtableindexinuse[eventtableindex] = true;
                                 if (chbSviSuperviseState.Checked) monConfigState = MonitoringConfigurationStates.Trap;

@@ -154,9 +154,9 @@ namespace solnelio.SNMPManager
             }
             catch (System.Net.Sockets.SocketException socketEx)
             {
-                // 10013 is the Winsock access-denied error. For it, a resource hint about the port
+                // 10013 (access denied) or 10048 (address in use): a resource hint about the port
                 // being in use is added to the message.
-                if (socketEx.ErrorCode == 10013)
+                if (socketEx.ErrorCode == 10013 || socketEx.SocketErrorCode == System.Net.Sockets.SocketError.AddressAlreadyInUse)
                 {
                     showError(socketEx.Message + ".\r\n\r\n" + m_ResourceManager.GetString("Error_SocketAlreadyInUse1"),
                                "Error Starting Manager");
