@@ -178,7 +178,12 @@ namespace solnelio.Tests
         public void Dispose()
         {
             if (Main != null && ui.IsAlive)
+            {
+                // Unsaved tuning memory or channel table edits are not saved at the end.
+                Answers.Clear();
+                Answers.Enqueue(DialogResult.No);
                 Main.BeginInvoke((Action)(() => Main.Close()));
+            }
             if (ui.IsAlive)
                 ui.Join(TimeSpan.FromSeconds(30));
             if (agent != null && !agent.HasExited)
