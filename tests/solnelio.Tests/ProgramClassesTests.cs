@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -9,19 +10,12 @@ using System.Windows.Forms;
 using solnelio.AmaElements;
 using solnelio.AMAManagement;
 using solnelio.SNMPManager;
-using UndoRedo;
-using UndoRedoBySeralization;
 using Xunit;
 
 namespace solnelio.Tests
 {
     public class ProgramClassesTests
     {
-        class Owner : IRowPoolOwner
-        {
-            public RowPool RowPool { get; set; } = new RowPool();
-        }
-
         public ProgramClassesTests()
         {
             ResHandlerAmaElements.resourceMgr ??= new AmaElementsTests.KeyNames();
@@ -38,44 +32,138 @@ namespace solnelio.Tests
 
         static string Message(string key) => frmMain.m_ResourceManager.GetString(key);
 
+        static object Call(Type type, object target, string name, params object[] args) =>
+            type.GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+
+        static T Field<T>(frmMain main, string name) =>
+            (T)typeof(frmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+
         /// <summary>
-        /// The steps of frmMain.UpdateRowPool after each edit, then undo and redo walk back and
-        /// forth through the recorded states; a new step drops what was undone.
+        /// Runs body with a main window; the captions of the message boxes it shows are noted and
+        /// the boxes closed. The library texts and frmMain's statics are put back afterwards.
+        /// </summary>
+        static void WithMainWindow(Action<frmMain, List<string>> body)
+        {
+            var texts = ResHandlerAmaElements.resourceMgr;
+            var chaTabTexts = solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr;
+            var boxes = new List<string>();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is frmMain)).ToList())
+                {
+                    boxes.Add(box.Text);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                using (var main = new frmMain())
+                {
+                    body(main, boxes);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                typeof(frmMain).GetField("channelTab", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                frmMain.updateRowPool = null;
+                frmMain.validateTextBox = null;
+                frmMain.tabStopClicked = null;
+                ResHandlerAmaElements.resourceMgr = texts;
+                solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr = chaTabTexts;
+            }
+        }
+
+        /// <summary>
+        /// The tuning memory job through the main window: a click opens a cell's editor, a range
+        /// and input chosen build the row's columns, Tab moves on to the frequency; a frequency is
+        /// checked (refused or taken and formatted); the changes are undone and redone in order;
+        /// the check finds the row complete.
         /// </summary>
         [Fact]
-        public void UndoAndRedoRestoreTheRowsInOrder()
+        public void TuningMemoryIsEditedInPlaceCheckedAndUndone()
         {
-            var owner = new Owner();
-            var history = new UndoRedoHistory<IRowPoolOwner>(owner);
-            var view = new ListView();
-            view.Items.Add(new ListViewItem(new[] { "1", "a" }));
-            Action update = () =>
+            WithMainWindow((main, boxes) =>
             {
-                history.Do(new RowPoolMemento(owner.RowPool));
-                owner.RowPool.Clear();
-                foreach (ListViewItem it in view.Items)
-                    owner.RowPool.Add(it);
-            };
-            update();
-            view.Items[0].SubItems[1].Text = "b";
-            update();
-            view.Items[0].SubItems[1].Text = "c";
-            update();
+                main.Show();
+                Call(typeof(frmMain), main, "tuningMemoryToolStripMenuItem_Click", main, EventArgs.Empty);
+                var view = Field<TuningMemoryListView>(main, "lvwTuningMemory");
+                var combo = view.Controls.OfType<ComboBox>().Single();
+                var box = view.Controls.OfType<TextBox>().Single();
+                Func<string> frequency = () => view.Items[0].SubItems[4].Text;
+                Action<int> click = col =>
+                {
+                    Rectangle row = view.Items[0].GetBounds(ItemBoundsPortion.Entire);
+                    int x = row.Left + view.Columns.Cast<ColumnHeader>().Take(col).Sum(c => c.Width) + 5;
+                    var e = new MouseEventArgs(MouseButtons.Left, 1, x, row.Top + row.Height / 2, 0);
+                    Call(typeof(frmMain), main, "lvwTuningMemory_MouseDown", view, e);
+                    Call(typeof(frmMain), main, "lvwTuningMemory_MouseUp", view, e);
+                    Application.DoEvents();
+                };
 
-            Func<string> cell = () => owner.RowPool[0].SubItems[1].Text;
-            history.Undo();
-            Assert.Equal("b", cell());
-            history.Undo();
-            Assert.Equal("a", cell());
-            history.Redo();
-            Assert.Equal("b", cell());
-            history.Redo();
-            Assert.Equal("c", cell());
-            Assert.False(history.CanRedo);
+                click(2);
+                combo.SelectedIndex = combo.Items.IndexOf(AmaRange.TableElement("FM"));
+                view.HideControls();
+                click(3);
+                combo.SelectedIndex = combo.Items.IndexOf(AmaInputSource.TableElement("COAX"));
+                Call(typeof(DefaultListView), view, "editor_KeyDown", combo, new KeyEventArgs(Keys.Tab));
+                Application.DoEvents();
+                Assert.True(box.Visible);
+                Assert.Equal(AmaInputSource.TableElement("COAX"), view.Items[0].SubItems[3].Text);
 
-            history.Undo();
-            update();
-            Assert.False(history.CanRedo);
+                box.Text = "abc";
+                view.HideControls();
+                Assert.Equal("", frequency());
+                Assert.Single(boxes);
+                click(4);
+                box.Text = "98.5MHz";
+                view.HideControls();
+                Assert.Equal("98.500MHz", frequency());
+
+                Call(typeof(frmMain), main, "cmUndo_Click", main, EventArgs.Empty);
+                Assert.Equal("", frequency());
+                Call(typeof(frmMain), main, "cmUndo_Click", main, EventArgs.Empty);
+                Assert.Equal("", view.Items[0].SubItems[3].Text);
+                Call(typeof(frmMain), main, "cmRedo_Click", main, EventArgs.Empty);
+                Call(typeof(frmMain), main, "cmRedo_Click", main, EventArgs.Empty);
+                Assert.Equal("98.500MHz", frequency());
+
+                Call(typeof(frmMain), main, "tuningMemoryCheck_Click", main, EventArgs.Empty);
+                Assert.Equal(Message("Information_TuningMemDataCompleteCaption"), boxes.Last());
+                view.ContentChanged = false;
+                main.Close();
+            });
+        }
+
+        /// <summary>
+        /// Rows of the tuning memory editor become stations of the tuning memory: a complete FM row
+        /// is encoded with its range and frequency, an empty row as empty, a TV row with only
+        /// analog/digital chosen is incomplete.
+        /// </summary>
+        [Fact]
+        public void TuningMemoryEditorRowsGoIntoTheTuningMemory()
+        {
+            var view = new TuningMemoryListView();
+            for (int i = 0; i < 22; i++)
+                view.Columns.Add("", 60);
+            view.ClearLvwTuningMem();
+            view.Items[0].SubItems.AddRange(new[] { " ", AmaRange.TableElement("FM"), AmaInputSource.TableElement("COAX"), "98.500MHz",
+                AmaRemoteSupplyVoltage.TableElement(AmaRemoteSupplyVoltage.Values[0]) });
+            view.Items[2].SubItems.AddRange(new[] { "*", AmaRange.TableElement("TV"), AmaInputSource.TableElement("COAX"), AmaAnaDig.TableElement("DIG") });
+
+            var memory = new TuningMemory();
+            TuningMemory.ClearAll();
+            view.GetLvwTuningMemData();
+            memory.ConvertTuningMemoryToStream();
+            byte[] fm = memory.GetTuningMemFromTable(0);
+            Assert.Equal((int)AmaRange.amaRanges.FM, (fm[0] >> 4) & 7);
+            Assert.Equal(98500, (fm[1] | fm[2] << 8 | fm[3] << 16) & 0x7FFFFF);
+            Assert.Equal(1, memory.GetTuningMemFromTable(1)[0] & 1);
+            int row = -1, col = -1;
+            Assert.True(memory.CheckDataCompleteRow(0, ref row, ref col));
+            Assert.False(memory.CheckDataCompleteRow(2, ref row, ref col));
         }
 
         /// <summary>
@@ -112,28 +200,34 @@ namespace solnelio.Tests
         }
 
         /// <summary>
-        /// A .cha file gives the user channel lists by type (prefix C, S, D): picture carriers for
-        /// analog, centre frequencies for digital, in hundredths of a MHz like the built-in tables.
+        /// A channel table exported by the editor as a .cha file and loaded for tuning gives the
+        /// user channel lists by type (prefix C, S, D): picture carriers for analog, centre
+        /// frequencies for digital, in hundredths of a MHz like the built-in tables.
         /// </summary>
         [Fact]
-        public void ChannelTableFileFeedsTheUserChannelLists()
+        public void ChannelTableExportedByTheEditorIsLoadedForTuning()
         {
-            string path = TempFile("user.cha", "1;S11;231.25;234.00;7", "2;C21;471.25;474.00;8", "3;C22;479.25;482.00;8");
-            var table = new ChannelTable(new FileInfo(path));
-            typeof(frmMain).GetField("channelTab", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, table);
-            try
+            WithMainWindow((main, boxes) =>
             {
+                var view = Field<ChannelTableListView>(main, "lvwChannelTable");
+                view.Items.Clear();
+                view.Items.Add(new ListViewItem(new[] { "1", "S11", "231.25MHz", "234.00MHz", "7MHz" }));
+                view.Items.Add(new ListViewItem(new[] { "2", "C21", "471.25MHz", "474.00MHz", "8MHz" }));
+                view.Items.Add(new ListViewItem(new[] { "3", "", "", "", "" }));
+                string path = TempFile("user.cha");
+                Call(typeof(frmMain), main, "exportChannelTable", new FileInfo(path));
+                var load = Field<OpenFileDialog>(main, "ofdLoad");
+                load.FileName = path;
+                Call(typeof(frmMain), main, "ofdLoad_FileOk", load, new CancelEventArgs());
+
                 ChannelTables.BuildChannels(1, 5, 0);
-                Assert.Equal(new[] { "C21", "C22" }, AmaChannel.AmaChannelNames);
-                Assert.Equal(new[] { "47400", "48200" }, AmaChannel.AmaChannelFrequencies);
+                Assert.Equal(new[] { "C21" }, AmaChannel.AmaChannelNames);
+                Assert.Equal(new[] { "47400" }, AmaChannel.AmaChannelFrequencies);
                 ChannelTables.BuildChannels(0, 5, 1);
                 Assert.Equal(new[] { "S11" }, AmaChannel.AmaChannelNames);
                 Assert.Equal(new[] { "23125" }, AmaChannel.AmaChannelFrequencies);
-            }
-            finally
-            {
-                typeof(frmMain).GetField("channelTab", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            }
+                Assert.Empty(boxes);
+            });
         }
 
         [Theory]
@@ -150,27 +244,39 @@ namespace solnelio.Tests
         }
 
         /// <summary>
-        /// The files are merged in name order, the shared first line once; the merge can be
-        /// cancelled and refuses other files than .csv and too many files.
+        /// The data log viewer shows the files merged in name order, their shared first line once,
+        /// without empty lines.
         /// </summary>
         [Fact]
-        public void DataLogMergesTheFilesInNameOrder()
+        public void DataLogViewerShowsTheFilesMergedInNameOrder()
         {
             string b = TempFile("log2.csv", "Time;Level", "10:01;57.0");
             string a = TempFile("log1.csv", "Time;Level", "10:00;56.8", "");
-            var log = new DataLog(new[] { b, a });
+            WithMainWindow((main, boxes) =>
+            {
+                var worker = new BackgroundWorker();
+                Call(typeof(frmMain), main, "bgwDataLogMerger_DoWork", worker, new DoWorkEventArgs(new[] { b, a }));
+                Call(typeof(frmMain), main, "bgwDataLogMerger_RunWorkerCompleted", worker, new RunWorkerCompletedEventArgs(null, null, false));
+                var rows = Field<DataLogViewerListView>(main, "lvwDataLogViewer").Items.Cast<ListViewItem>()
+                    .Select(item => string.Join(";", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text)));
+                Assert.Equal(new[] { "Time;Level", "10:00;56.8", "10:01;57.0" }, rows);
+                Assert.Empty(boxes);
+            });
+        }
+
+        /// <summary>
+        /// A merge asked to stop ends with nothing merged; other files than .csv and too many files
+        /// are refused.
+        /// </summary>
+        [Fact]
+        public void DataLogMergeStopsOnRequestAndRefusesWrongFiles()
+        {
+            string a = TempFile("log1.csv", "Time;Level", "10:00;56.8");
+            var log = new DataLog(new[] { a });
             var worker = new BackgroundWorker { WorkerSupportsCancellation = true };
-            log.Merge(worker, new DoWorkEventArgs(null), new[] { b, a });
-
-            Assert.Equal(new[] { "Time", "Level" }, log.GetChannelTableFromFile(0));
-            Assert.Equal(new[] { "10:00", "56.8" }, log.GetChannelTableFromFile(1));
-            Assert.Empty(log.GetChannelTableFromFile(2));
-            Assert.Equal(new[] { "10:01", "57.0" }, log.GetChannelTableFromFile(3));
-            Assert.Null(log.GetChannelTableFromFile(4));
-
             worker.CancelAsync();
             var args = new DoWorkEventArgs(null);
-            log.Merge(worker, args, new[] { a, b });
+            log.Merge(worker, args, new[] { a });
             Assert.True(args.Cancel);
             Assert.Null(log.GetChannelTableFromFile(0));
 
@@ -180,6 +286,7 @@ namespace solnelio.Tests
             ex = Assert.Throws<Exception>(() => log.Merge(null, null, Enumerable.Repeat(a, DataLog.MAXFILES + 1).ToArray()));
             Assert.StartsWith(Message("Error_TooManyFilesSelected_1"), ex.Message);
         }
+
         /// <summary>
         /// The users and their hashed passwords come back from users.xml; the user list of the
         /// user dialog shows their login names.
@@ -202,104 +309,6 @@ namespace solnelio.Tests
             {
                 var list = (ListBox)form.Controls.Find("lbxUsers", true)[0];
                 Assert.Equal(new[] { "anna", "ben" }, list.Items.Cast<object>().Select(o => o.ToString()));
-            }
-        }
-
-        /// <summary>
-        /// Rows of the tuning memory editor become stations of the tuning memory: a complete FM row
-        /// is encoded with its range and frequency, an empty row as empty, a TV row with only
-        /// analog/digital chosen is incomplete.
-        /// </summary>
-        [Fact]
-        public void TuningMemoryEditorRowsGoIntoTheTuningMemory()
-        {
-            var view = new TuningMemoryListView();
-            for (int i = 0; i < 22; i++)
-                view.Columns.Add("", 60);
-            view.ClearLvwTuningMem();
-            view.Items[0].SubItems.AddRange(new[] { " ", AmaRange.TableElement("FM"), AmaInputSource.TableElement("COAX"), "98.500MHz",
-                AmaRemoteSupplyVoltage.TableElement(AmaRemoteSupplyVoltage.Values[0]) });
-            view.Items[2].SubItems.AddRange(new[] { "*", AmaRange.TableElement("TV"), AmaInputSource.TableElement("COAX"), AmaAnaDig.TableElement("DIG") });
-
-            var memory = new TuningMemory();
-            TuningMemory.ClearAll();
-            view.GetLvwTuningMemData();
-            memory.ConvertTuningMemoryToStream();
-            byte[] fm = memory.GetTuningMemFromTable(0);
-            Assert.Equal((int)AmaRange.amaRanges.FM, (fm[0] >> 4) & 7);
-            Assert.Equal(98500, (fm[1] | fm[2] << 8 | fm[3] << 16) & 0x7FFFFF);
-            Assert.Equal(1, memory.GetTuningMemFromTable(1)[0] & 1);
-            int row = -1, col = -1;
-            Assert.True(memory.CheckDataCompleteRow(0, ref row, ref col));
-            Assert.False(memory.CheckDataCompleteRow(2, ref row, ref col));
-        }
-
-        /// <summary>
-        /// A click on a cell opens its editor; what is entered is checked by
-        /// frmMain.validateTextBox and left out when refused, or taken and recorded through
-        /// frmMain.updateRowPool; Tab replays a click on the next cell through
-        /// frmMain.tabStopClicked.
-        /// </summary>
-        [Fact]
-        public void CellEditIsCheckedBeforeItIsTakenAndRecordedForUndo()
-        {
-            var view = new ChannelTableListView { View = View.Details, Dock = DockStyle.Fill };
-            for (int i = 0; i < 5; i++)
-                view.Columns.Add("", 80);
-            view.ClearLvwChannelTab();
-            view.Items[0].SubItems.AddRange(new[] { "", "", "", "" });
-            view.AddEditableCell(-1, 1);
-            view.AddEditableCell(-1, 2);
-            int recorded = 0;
-            MouseEventArgs tab = null;
-            try
-            {
-                frmMain.updateRowPool = () => recorded++;
-                frmMain.tabStopClicked = (sender, e) => tab = e;
-                using (var form = new Form())
-                {
-                    form.Controls.Add(view);
-                    form.Show();
-                    Application.DoEvents();
-                    Rectangle row = view.Items[0].GetBounds(ItemBoundsPortion.Entire);
-                    var click = new MouseEventArgs(MouseButtons.Left, 1, 100, row.Top + row.Height / 2, 0);
-                    TextBox box = view.Controls.OfType<TextBox>().Single();
-                    Action edit = () =>
-                    {
-                        view.OnChannelTabMouseDown(click);
-                        view.OnChannelTabMouseUp(click, view.Items[0]);
-                        Application.DoEvents();
-                        Assert.True(box.Visible);
-                    };
-
-                    edit();
-                    box.Text = "X1";
-                    frmMain.validateTextBox = (r, c, text) => false;
-                    view.HideControls();
-                    Assert.Equal("", view.Items[0].SubItems[1].Text);
-                    Assert.Equal(0, recorded);
-
-                    edit();
-                    box.Text = "C21";
-                    frmMain.validateTextBox = (r, c, text) => r == 0 && c == 1 && view.Items[0].SubItems[1].Text == text;
-                    view.HideControls();
-                    Assert.Equal("C21", view.Items[0].SubItems[1].Text);
-                    Assert.Equal(1, recorded);
-                    Assert.True(view.ContentChanged);
-                    Assert.Equal(2, view.Items.Count);
-
-                    edit();
-                    typeof(DefaultListView).GetMethod("editor_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(view, new object[] { box, new KeyEventArgs(Keys.Tab) });
-                    Assert.NotNull(tab);
-                    Assert.InRange(tab.X, 160, 239);
-                }
-            }
-            finally
-            {
-                frmMain.updateRowPool = null;
-                frmMain.validateTextBox = null;
-                frmMain.tabStopClicked = null;
             }
         }
     }
