@@ -206,16 +206,17 @@ namespace solnelio.Tests
             Open(csv, 4);
             const int slot = 3;
             Chart[] Charts(RecordingView v) => new[] { v.charts1, v.charts2, v.charts3, v.charts4, v.charts5 }.Select(c => c[slot]).ToArray();
+            Chart[] Shown() => Charts(View).Where(c => c.Visible).ToArray(); // the charts of the recording's mode
 
-            // a click places the cursor on all five charts, a drag zooms all five
+            // a click places the cursor on the charts of the tab, each on the same sample; a drag zooms them all
             p.Run(m => { Charts(View)[0].Refresh(); Mouse(Charts(View)[0], "OnMouseDown", 0.5); Mouse(Charts(View)[0], "OnMouseUp", 0.5); });
             double[] times = p.Get(m => m.recordingHandler.GetMeasDataContext(slot).PointsMeasLevel.Select(pt => pt.DataPointX.ToOADate()).ToArray());
-            Assert.True(p.WaitUntil(m => Charts(View).All(c => times.Contains(c.ChartAreas[0].CursorX.Position)) &&
-                Charts(View).Select(c => c.ChartAreas[0].CursorX.Position).Distinct().Count() == 1, 5), "cursors not on one sample");
+            Assert.True(p.WaitUntil(m => Shown().All(c => times.Contains(c.ChartAreas[0].CursorX.Position)) &&
+                Shown().Select(c => c.ChartAreas[0].CursorX.Position).Distinct().Count() == 1, 5), "cursors not on one sample");
             p.Run(m => { Mouse(Charts(View)[0], "OnMouseDown", 0.3); Mouse(Charts(View)[0], "OnMouseMove", 0.7); Mouse(Charts(View)[0], "OnMouseUp", 0.7); });
             Assert.All(p.Get(m => Charts(View).Select(c => c.ChartAreas[0].AxisX.ScaleView.IsZoomed).ToArray()), z => Assert.True(z));
             // zoomed plots are a little lower (room for the zoom button), all the same
-            float[] heights = p.Get(m => Charts(View).Select(c => c.ChartAreas[0].InnerPlotPosition.Height).ToArray());
+            float[] heights = p.Get(m => Shown().Select(c => c.ChartAreas[0].InnerPlotPosition.Height).ToArray());
             Assert.InRange(heights[0], 10, 100);
             Assert.All(heights, h => Assert.Equal(heights[0], h));
 
