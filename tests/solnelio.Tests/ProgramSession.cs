@@ -36,6 +36,7 @@ namespace solnelio.Tests
         private Process agent;
         private readonly object amaResources = solnelio.AmaElements.ResHandlerAmaElements.resourceMgr;
         private readonly object chaTabResources = solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr;
+        private readonly object recordingResources = solnelio.Recording.ResHandlerRecording.resourceMgr;
 
         public static string AppDataFile(string name) => Path.Combine(Application.UserAppDataPath, name);
 
@@ -178,13 +179,19 @@ namespace solnelio.Tests
         public void Dispose()
         {
             if (Main != null && ui.IsAlive)
+            {
+                // Unsaved tuning memory or channel table edits are not saved at the end.
+                Answers.Clear();
+                Answers.Enqueue(DialogResult.No);
                 Main.BeginInvoke((Action)(() => Main.Close()));
+            }
             if (ui.IsAlive)
                 ui.Join(TimeSpan.FromSeconds(30));
             if (agent != null && !agent.HasExited)
                 agent.Kill();
             solnelio.AmaElements.ResHandlerAmaElements.resourceMgr = (System.Resources.ResourceManager)amaResources;
             solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr = (System.Resources.ResourceManager)chaTabResources;
+            solnelio.Recording.ResHandlerRecording.resourceMgr = (System.Resources.ResourceManager)recordingResources;
         }
     }
 }
