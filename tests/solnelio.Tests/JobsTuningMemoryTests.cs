@@ -167,8 +167,15 @@ namespace solnelio.Tests
 
             session.Call("tuningMemoryProtectWholeMemory_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "*", "*", " " }, session.Get(m => new[] { 0, 1, 4 }.Select(i => View.Items[i].SubItems[1].Text).ToArray()));
+            // a protected row opens no cell editor; without protection it does
+            Func<frmMain, bool> editorShown = m => View.Parent.Controls.OfType<TextBox>().Any(t => t.Visible);
+            Click(MouseButtons.Left, 0, 4);
+            Assert.False(session.WaitUntil(editorShown, 1));
             session.Call("tuningMemoryRemoveProtection_Click", null, EventArgs.Empty);
             Assert.DoesNotContain(session.Get(m => View.Items.Cast<ListViewItem>().ToList()), i => i.SubItems[1].Text == "*");
+            Click(MouseButtons.Left, 0, 4);
+            Assert.True(session.WaitUntil(editorShown, 5));
+            session.Run(m => View.HideControls());
         }
 
         /// <summary>

@@ -92,12 +92,14 @@ namespace solnelio.AMAManagement
         }
 
         /// <summary>
-        /// A click (press and release on the same cell) opens the cell's editor.
+        /// A click (press and release on the same cell) opens the cell's editor, unless the row is
+        /// protected ("*" in column 1).
         /// </summary>
         public void OnTuningMemMouseUp(MouseEventArgs e)
         {
             ListViewItem item = GetItemAt(e.X, e.Y);
-            if (item != null && item.Index == mouseDownRow && ColumnAt(e.X) == mouseDownCol)
+            if (item != null && item.Index == mouseDownRow && ColumnAt(e.X) == mouseDownCol
+                && !(item.SubItems.Count > 1 && item.SubItems[1].Text.Contains("*")))
             {
                 ShowEditorLater(mouseDownRow, mouseDownCol);
             }
