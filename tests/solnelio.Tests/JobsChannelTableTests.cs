@@ -74,7 +74,7 @@ namespace solnelio.Tests
             var view = Table;
             p.Run(m =>
             {
-                Control editor = view.Controls.Cast<Control>().Single(c => c.Visible && (c is TextBox || c is ComboBox));
+                Control editor = view.Parent.Controls.Cast<Control>().Single(c => c.Visible && (c is TextBox || c is ComboBox));
                 if (editor is ComboBox combo)
                     combo.SelectedIndex = combo.Items.IndexOf(text);
                 else
@@ -305,8 +305,10 @@ namespace solnelio.Tests
         {
             string line = "10:00;" + new string('0', 9994);
             string[] files = Enumerable.Range(0, DataLog.MAXFILES).Select(i => TempFile("long" + i + ".csv", Enumerable.Repeat(line, 100).ToArray())).ToArray();
+            // No device selected while closing, so the device stays held for the other tests.
             var agents = p.Control<ListBox>("lbxAgents");
             int agent = p.Get(m => agents.SelectedIndex);
+            p.Run(m => agents.SelectedIndex = -1);
             var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
             p.Run(m =>
             {
@@ -316,11 +318,11 @@ namespace solnelio.Tests
             Assert.True(MergeDone());
             Assert.False(closing.Cancel);
             Assert.Empty(Rows(Viewer));
-            // The program stays open for the other tests: the device that closing released is taken again.
             if (agent >= 0)
             {
-                p.Run(m => { agents.SelectedIndex = -1; agents.SelectedIndex = agent; });
-                Assert.True(Settled() && p.WaitUntil(m => m.Controls.Find("lblAmaCurrentRemoteUser", true)[0].Text == ProgramSession.User));
+                p.Call("remoteControlToolStripMenuItem_Click", null, EventArgs.Empty);
+                p.Run(m => agents.SelectedIndex = agent);
+                Assert.True(Settled());
             }
         }
     }
