@@ -90,7 +90,6 @@ namespace solnelio.SNMPManager
             // 
             // cmdAddUserOK
             // 
-            this.cmdAddUserOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.cmdAddUserOK.Location = new System.Drawing.Point(154, 143);
             this.cmdAddUserOK.Name = "cmdAddUserOK";
             this.cmdAddUserOK.Size = new System.Drawing.Size(75, 23);
@@ -355,8 +354,8 @@ namespace solnelio.SNMPManager
 
         /// <summary>
         /// Runs the three checks in order, and &amp;&amp; stops at the first failure, so only one
-        /// message appears. Because the OK button carries DialogResult.OK, setting None here is
-        /// what keeps the dialog open on failure. Each passing check stores its value again, so the
+        /// message appears. The OK button carries no DialogResult (Mono closes a modal form as soon as
+        /// one is set), so the dialog stays open on failure. Each passing check stores its value again, so the
         /// properties match the current text.
         /// </summary>
         private void cmdAddUserOK_Click(object sender, EventArgs e)

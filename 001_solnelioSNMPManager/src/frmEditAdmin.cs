@@ -424,7 +424,6 @@ namespace solnelio.SNMPManager
             // 
             // cmdEditAdminOK
             // 
-            this.cmdEditAdminOK.DialogResult = DialogResult.OK;
             this.cmdEditAdminOK.Location = new System.Drawing.Point(154, 196);
             this.cmdEditAdminOK.Name = "cmdEditAdminOK";
             this.cmdEditAdminOK.Size = new System.Drawing.Size(75, 23);

@@ -156,8 +156,8 @@ namespace solnelio.SNMPManager
             }
             else
             {
-                // The OK button's DialogResult is preset to OK, and the form takes it before this
-                // handler runs. Setting None here overrides it and keeps the dialog open.
+                // The OK button carries no DialogResult (Mono closes a modal form as soon as one
+                // is set), so the dialog stays open.
                 this.DialogResult = System.Windows.Forms.DialogResult.None;
             }
         }
@@ -240,7 +240,6 @@ namespace solnelio.SNMPManager
             // 
             // cmdEditExistingUserOK
             // 
-            this.cmdEditExistingUserOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.cmdEditExistingUserOK.Location = new System.Drawing.Point(154, 94);
             this.cmdEditExistingUserOK.Name = "cmdEditExistingUserOK";
             this.cmdEditExistingUserOK.Size = new System.Drawing.Size(75, 23);

@@ -178,8 +178,9 @@ namespace solnelio.SNMPManager{
                     // The agent list width is the remote control panel's width minus twice the
                     // refresh link's width and its horizontal padding. For example, 400 − 60 − 60
                     // − 3 − 3 gives 274. The link's font is set first so that its new width is
-                    // used.
-                    lbxAgents.Size = new System.Drawing.Size(pnlRemoteControl.Size.Width - lnkRefreshAgents.Size.Width - lnkRefreshAgents.Size.Width - lnkRefreshAgents.Padding.Right - lnkRefreshAgents.Padding.Left, lbxAgents.Size.Height);
+                    // used. Only the width is set: setting the height the list box has rounded to
+                    // its rows would make it shrink on every font change.
+                    lbxAgents.Width = pnlRemoteControl.Size.Width - lnkRefreshAgents.Size.Width - lnkRefreshAgents.Size.Width - lnkRefreshAgents.Padding.Right - lnkRefreshAgents.Padding.Left;
 
                     lvwTuningMemory.Font = new System.Drawing.Font(lvwTuningMemory.Font.Name, 8F);
                     // The item fonts are set one by one, because an item with its own font keeps
@@ -521,22 +522,24 @@ namespace solnelio.SNMPManager{
                     lblRecall.Font = new System.Drawing.Font(lblRecall.Font.Name, 12F);
                     txtRecall.Font = new System.Drawing.Font(txtRecall.Font.Name, 12F);
                     cbReceiverMode.Font = new System.Drawing.Font(cbReceiverMode.Font.Name, 12F);
-                    cbReceiverMode.Size = new System.Drawing.Size(cbReceiverMode.Size.Width + MAXMISSEDVALUESINAROW, cbReceiverMode.Size.Height);
+                    // These drop-downs were doubled in the loop above, so twice the width the
+                    // Normal branch takes off after its halving comes back here.
+                    cbReceiverMode.Size = new System.Drawing.Size(cbReceiverMode.Size.Width + 2 * MAXMISSEDVALUESINAROW, cbReceiverMode.Size.Height);
                     lblRefrValsTime.Font = new System.Drawing.Font(lblRefrValsTime.Font.Name, 12F);
                     lblRefrValsTimeH.Font = new System.Drawing.Font(lblRefrValsTimeH.Font.Name, 12F);
                     lblRefrValsTimeM.Font = new System.Drawing.Font(lblRefrValsTimeM.Font.Name, 12F);
                     lblRefrValsTimeS.Font = new System.Drawing.Font(lblRefrValsTimeS.Font.Name, 12F);
                     cbRefrValsTimeH.Font = new System.Drawing.Font(cbRefrValsTimeH.Font.Name, 12F);
-                    cbRefrValsTimeH.Size = new System.Drawing.Size(cbRefrValsTimeH.Size.Width + MAXMISSEDVALUESINAROW, cbRefrValsTimeH.Size.Height);
+                    cbRefrValsTimeH.Size = new System.Drawing.Size(cbRefrValsTimeH.Size.Width + 2 * MAXMISSEDVALUESINAROW, cbRefrValsTimeH.Size.Height);
                     cbRefrValsTimeM.Font = new System.Drawing.Font(cbRefrValsTimeM.Font.Name, 12F);
-                    cbRefrValsTimeM.Size = new System.Drawing.Size(cbRefrValsTimeM.Size.Width + MAXMISSEDVALUESINAROW, cbRefrValsTimeM.Size.Height);
+                    cbRefrValsTimeM.Size = new System.Drawing.Size(cbRefrValsTimeM.Size.Width + 2 * MAXMISSEDVALUESINAROW, cbRefrValsTimeM.Size.Height);
                     cbRefrValsTimeS.Font = new System.Drawing.Font(cbRefrValsTimeS.Font.Name, 12F);
-                    cbRefrValsTimeS.Size = new System.Drawing.Size(cbRefrValsTimeS.Size.Width + MAXMISSEDVALUESINAROW, cbRefrValsTimeS.Size.Height);
+                    cbRefrValsTimeS.Size = new System.Drawing.Size(cbRefrValsTimeS.Size.Width + 2 * MAXMISSEDVALUESINAROW, cbRefrValsTimeS.Size.Height);
                     // The agent list uses a 14-point bold font here, against 10 in the compact
                     // layout. Its width is recomputed after the refresh link's font grows.
                     lbxAgents.Font = new System.Drawing.Font(lbxAgents.Font.Name, 14F, FontStyle.Bold);
                     lnkRefreshAgents.Font = new System.Drawing.Font(lnkRefreshAgents.Font.Name, 12F);
-                    lbxAgents.Size = new System.Drawing.Size(pnlRemoteControl.Size.Width - lnkRefreshAgents.Size.Width - lnkRefreshAgents.Size.Width - lnkRefreshAgents.Padding.Right - lnkRefreshAgents.Padding.Left, lbxAgents.Size.Height);
+                    lbxAgents.Width = pnlRemoteControl.Size.Width - lnkRefreshAgents.Size.Width - lnkRefreshAgents.Size.Width - lnkRefreshAgents.Padding.Right - lnkRefreshAgents.Padding.Left;
 
                     lvwTuningMemory.Font = new System.Drawing.Font(lvwTuningMemory.Font.Name, 12F);
                     foreach (ListViewItem item in lvwTuningMemory.Items)
