@@ -871,12 +871,21 @@ namespace solnelio.SNMPManager
     /// </summary>
     private void allMouse_Click(object sender, System.EventArgs e)
     {
+      string address = "http://www.lornetix-electronic.de";
       try
       {
-        System.Diagnostics.Process.Start("http://www.lornetix-electronic.de");
+        System.Diagnostics.Process.Start(address);
       }
       catch
-      { }
+      {
+        // Mono's shell start finds no handler for a web address; the desktop's opener takes it.
+        try
+        {
+          System.Diagnostics.Process.Start("xdg-open", address);
+        }
+        catch
+        { }
+      }
     }
 
     /// <summary>

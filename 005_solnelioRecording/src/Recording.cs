@@ -25,6 +25,9 @@ namespace solnelio.Recording
         private RecordingMeasDataContext[] measdatacontext = new RecordingMeasDataContext[RECORDINGMEASTOTAL];
         private PageSetupDialog pageSetupDialog = null;
         private PrintDocument printDocument = null;
+        // The document's own controller; Mono's print preview leaves its preview controller in the
+        // document, so Print sets it back.
+        private PrintController printController = null;
         private PrintPreviewDialog printPreviewDialog = null;
         private PrintDialog printDialog = null;
 
@@ -168,6 +171,7 @@ namespace solnelio.Recording
 
             pageSetupDialog = new PageSetupDialog();
             printDocument = new PrintDocument();
+            printController = printDocument.PrintController;
             printPreviewDialog = new PrintPreviewDialog();
             printDialog = new PrintDialog();
 
@@ -1060,6 +1064,7 @@ namespace solnelio.Recording
                     lastPageToPrint = -1;
                 }
                 IsPrinting = true;
+                printDocument.PrintController = printController;
                 printDocument.Print();
             }
         }

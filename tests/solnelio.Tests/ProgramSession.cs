@@ -36,6 +36,8 @@ namespace solnelio.Tests
         private Process agent;
         private readonly object amaResources = solnelio.AmaElements.ResHandlerAmaElements.resourceMgr;
         private readonly object chaTabResources = solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr;
+        private readonly object recordingResources = solnelio.Recording.ResHandlerRecording.resourceMgr;
+        private readonly object trapResources = solnelio.TrapElements.ResHandlerTrapElements.resourceMgr;
 
         public static string AppDataFile(string name) => Path.Combine(Application.UserAppDataPath, name);
 
@@ -101,7 +103,8 @@ namespace solnelio.Tests
                         lock (Boxes) Boxes.Add(form.Text + ": " + text);
                         var buttons = form.Controls.OfType<Button>().ToList();
                         DialogResult answer = Answers.Count > 0 ? Answers.Dequeue() : buttons.First().DialogResult;
-                        form.BeginInvoke((Action)(() => buttons.First(b => b.DialogResult == answer).PerformClick()));
+                        // Mono's message box gives only its cancelling button a DialogResult; the others go by their text.
+                        form.BeginInvoke((Action)(() => buttons.First(b => b.DialogResult == answer || b.Text == answer.ToString()).PerformClick()));
                     }
                     else if (form is frmLogin && !loggedIn)
                     {
@@ -185,6 +188,8 @@ namespace solnelio.Tests
                 agent.Kill();
             solnelio.AmaElements.ResHandlerAmaElements.resourceMgr = (System.Resources.ResourceManager)amaResources;
             solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr = (System.Resources.ResourceManager)chaTabResources;
+            solnelio.Recording.ResHandlerRecording.resourceMgr = (System.Resources.ResourceManager)recordingResources;
+            solnelio.TrapElements.ResHandlerTrapElements.resourceMgr = (System.Resources.ResourceManager)trapResources;
         }
     }
 }

@@ -41,6 +41,9 @@ namespace solnelio.AMAManagement
         private int lineAfter = -1;
 
         private PrintDocument printDocument = null;
+        // The document's own controller; Mono's print preview leaves its preview controller in the
+        // document, so it is set back before each preview and print.
+        private PrintController printController = null;
         private int pageNumber;
         private int firstPageToPrint = -1;
         private int lastPageToPrint = -1;
@@ -513,6 +516,7 @@ namespace solnelio.AMAManagement
                     printDocument = new PrintDocument();
                     printDocument.BeginPrint += printDocument_BeginPrint;
                     printDocument.PrintPage += printDocument_PrintPage;
+                    printController = printDocument.PrintController;
                 }
                 return printDocument;
             }
@@ -529,6 +533,7 @@ namespace solnelio.AMAManagement
         public void PrintPreview()
         {
             EndEdit();
+            Document.PrintController = printController;
             Document.DocumentName = title;
             printSel = false;
             firstPageToPrint = -1;
@@ -559,6 +564,7 @@ namespace solnelio.AMAManagement
                     firstPageToPrint = -1;
                     lastPageToPrint = -1;
                 }
+                Document.PrintController = printController;
                 Document.Print();
             }
         }
