@@ -48,6 +48,9 @@ namespace AmaAgent
 
         public Device Device { get; } = new Device();
 
+        /// <summary>False: requests are dropped, as by a device that is switched off.</summary>
+        public volatile bool Answering = true;
+
         /// <summary>Answers requests until the process ends; samples the tables every second.</summary>
         public void Run()
         {
@@ -57,6 +60,7 @@ namespace AmaAgent
             {
                 EndPoint from = new IPEndPoint(IPAddress.Any, 0);
                 int length = socket.ReceiveFrom(buffer, ref from);
+                if (!Answering) continue;
                 try
                 {
                     MessageBase request = MessageBase.Decode(buffer, length, (IPEndPoint)from, mib);

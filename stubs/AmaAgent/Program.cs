@@ -1,7 +1,7 @@
 // Stand-in for the device (a TV/satellite signal analyzer, which is not rebuilt): a console SNMP
 // agent for the program to talk to. Start: mono AmaAgent.exe [--bind 127.0.0.1] [--port 161]
 // [--trap-port 162]. Lines on standard input force the receiver state and the level, so that
-// traps can be seen arriving.
+// traps can be seen arriving, and stop or resume answering, so that a silent device can be seen.
 using System;
 using System.Globalization;
 using System.Net;
@@ -11,7 +11,7 @@ namespace AmaAgent
 {
     internal static class Program
     {
-        private const string Help = "Commands: state LOCK|UNLK|SCAN|BOOT (forces amaState), level <dBuV> (forces the level)";
+        private const string Help = "Commands: state LOCK|UNLK|SCAN|BOOT (forces amaState), level <dBuV> (forces the level), answer off|on (stops or resumes answering)";
 
         private static int Main(string[] args)
         {
@@ -45,6 +45,8 @@ namespace AmaAgent
                         agent.Device.ForceState(words[1]);
                     else if (words.Length == 2 && words[0] == "level" && double.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double level))
                         agent.Device.ForceLevel(level);
+                    else if (words.Length == 2 && words[0] == "answer" && (words[1] == "on" || words[1] == "off"))
+                        agent.Answering = words[1] == "on";
                     else if (words.Length > 0)
                         Console.WriteLine(Help);
                 }

@@ -91,6 +91,10 @@ namespace solnelio.Tests
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             bool loggedIn = false;
+            // A box is seen (and its answer taken) once, then answered on every tick until it closes: Mono's
+            // message box buttons carry no DialogResult (their click handlers set the box's), and a click
+            // on its first tick can come before it takes clicks.
+            var answers = new Dictionary<Form, DialogResult?>();
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
@@ -98,10 +102,17 @@ namespace solnelio.Tests
                     string text = MessageBoxText(form);
                     if (text != null)
                     {
-                        lock (Boxes) Boxes.Add(form.Text + ": " + text);
                         var buttons = form.Controls.OfType<Button>().ToList();
-                        DialogResult answer = Answers.Count > 0 ? Answers.Dequeue() : buttons.First().DialogResult;
-                        form.BeginInvoke((Action)(() => buttons.First(b => b.DialogResult == answer).PerformClick()));
+                        if (!answers.TryGetValue(form, out DialogResult? answer))
+                        {
+                            lock (Boxes) Boxes.Add(form.Text + ": " + text);
+                            answers[form] = answer = Answers.Count > 0 ? Answers.Dequeue() : (DialogResult?)null;
+                        }
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            if (answer.HasValue) form.DialogResult = answer.Value;
+                            else buttons.First().PerformClick();
+                        }));
                     }
                     else if (form is frmLogin && !loggedIn)
                     {
