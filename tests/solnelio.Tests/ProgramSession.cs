@@ -128,6 +128,7 @@ namespace solnelio.Tests
                 }
             };
             timer.Start();
+            PostCallbacksToThisThread();
             typeof(frmMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             timer.Dispose();
         }
@@ -205,6 +206,18 @@ namespace solnelio.Tests
             solnelio.ChaTabElements.ResHandlerChaTabElements.resourceMgr = (System.Resources.ResourceManager)chaTabResources;
             solnelio.Recording.ResHandlerRecording.resourceMgr = (System.Resources.ResourceManager)recordingResources;
             solnelio.TrapElements.ResHandlerTrapElements.resourceMgr = (System.Resources.ResourceManager)trapResources;
+        }
+
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts every callback (a BackgroundWorker's
+        /// completion) to one control made on the first thread that used it, in this test process
+        /// not the program's thread: the control is made anew on this thread.
+        /// </summary>
+        private static void PostCallbacksToThisThread()
+        {
+            var control = new Control();
+            control.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, control);
         }
     }
 }
