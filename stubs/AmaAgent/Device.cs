@@ -123,11 +123,28 @@ namespace AmaAgent
             else
             {
                 values[name] = value;
+                if (name == "amaChannel" && values["amaRange"] == "TV")
+                    TuneToChannel(value);
                 if (name == "amaFrequency" || name == "amaChannel")
                     level = LevelAt(values["amaFrequency"] + values["amaChannel"]);
                 else if (name == "amaRestart" && value == "1")
                     Restart();
             }
+        }
+
+        /// <summary>
+        /// A TV channel of the European plan (C5-C12 at 7 MHz, C21-C69 at 8 MHz) tunes its frequency:
+        /// the centre when digital, the picture carrier when analog. Other channels leave it.
+        /// </summary>
+        private void TuneToChannel(string channel)
+        {
+            if (channel.Length < 2 || channel[0] != 'C' || !int.TryParse(channel.Substring(1), out int n))
+                return;
+            double centre = n >= 21 && n <= 69 ? 474 + 8 * (n - 21) : n >= 5 && n <= 12 ? 177.5 + 7 * (n - 5) : 0;
+            if (centre == 0)
+                return;
+            double frequency = values["amaAnaDig"] == "ANA" ? centre - (n >= 21 ? 2.75 : 2.25) : centre;
+            values["amaFrequency"] = frequency.ToString("F2", CultureInfo.InvariantCulture) + "MHz";
         }
 
         /// <summary>Forces amaState (LOCK, UNLK, SCAN, BOOT).</summary>

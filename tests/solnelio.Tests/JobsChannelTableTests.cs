@@ -260,6 +260,7 @@ namespace solnelio.Tests
             Choose("cbChannel", 1);
             Assert.Equal("490.00MHz", p.Get(m => p.Control<TextBox>("txtFrequency").Text));
             Assert.Equal("C23", DeviceValue("1.3.6.1.4.1.35128.1.1.7.0"));
+            Assert.Equal("490.00MHz", DeviceValue("1.3.6.1.4.1.35128.1.1.6.0"));
             Assert.Empty(p.BoxesSince(seen));
         }
 
