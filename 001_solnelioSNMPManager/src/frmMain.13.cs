@@ -131,13 +131,13 @@ namespace solnelio.SNMPManager
                                     break;
                                 case "amaSoundCarrier":
                                     // The sound carrier is decoded by comparing the range label
-                                    // with the enum name. A range other than TV or FM leaves the
+                                    // with the enum name. A range other than TV or SAT leaves the
                                     // label unchanged.
                                     if (lblAmaRange.Text.Equals(AmaRange.amaRanges.TV.ToString()))
                                     {
                                         lblAmaSoundCarrier.Text = AmaSoundCarrierTV.DisplayElement(value_string);
                                     }
-                                    else if (lblAmaRange.Text.Equals(AmaRange.amaRanges.FM.ToString()))
+                                    else if (lblAmaRange.Text.Equals(AmaRange.amaRanges.SAT.ToString()))
                                     {
                                         lblAmaSoundCarrier.Text = DefaultAmaValue<float>.DisplayElement(value_string);
                                     }

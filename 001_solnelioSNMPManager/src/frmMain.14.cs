@@ -41,8 +41,9 @@ namespace solnelio.SNMPManager
                 try
                 {
                     //when controlling the device while live recording, the current values should not be
-                    //updated, only the control node of the corresponding element should receive the new value
-                    if (viewState != ViewStates.LongtermRecording)
+                    //updated, only the control node of the corresponding element should receive the new value;
+                    //nor without a read-back, which alone would answer them (Home)
+                    if (viewState != ViewStates.LongtermRecording && sendRequest)
                     {
                         updateElements();
                     }

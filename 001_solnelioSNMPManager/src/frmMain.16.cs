@@ -703,7 +703,8 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 				}
 				catch (Exception err)
 				{
-					this.showError(m_ResourceManager.GetString (err.Message),"Error During Set SC Sat");
+					// Typed text is refused with a message, not a resource key.
+					this.showError(m_ResourceManager.GetString (err.Message) ?? err.Message,"Error During Set SC Sat");
 				}
 
 				this.updateControlsVisibility();
@@ -768,7 +769,9 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 
 	private void cbReceiverMode_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			int intVal = this.cbReceiverMode.SelectedIndex;
+			// The mode is that of the chosen text: the analog list leaves out the constellation, so
+			// its third entry is the scope (3), not position 2.
+			int intVal = AmaElements.AmaReceiverMode.Keys.FindIndex(k => AmaElements.ResHandlerAmaElements.resourceMgr.GetString(k).Equals(this.cbReceiverMode.SelectedItem));
 			AmaElements.IAmaElement Element = null;
 
 			try
@@ -879,7 +882,8 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 				}
 				catch (Exception err)
 				{
-					this.showError(m_ResourceManager.GetString (err.Message),"Error During Set Recall");
+					// A number outside 1..200 or no number is refused with a message, not a resource key.
+					this.showError(m_ResourceManager.GetString (err.Message) ?? err.Message,"Error During Set Recall");
 					this.txtRecall.Text = "";
 				}
 			}

@@ -160,7 +160,7 @@ namespace solnelio.AmaElements
         public static object[] GetTVValuesText()
         {
             // TV list order is DOC31, DVBC, DVBT, DVBT2, USDOC, EUDOC, which differs from both
-            // amaDVBStds and amaDVBStdsTV.
+            // amaDVBStds and amaDVBStdsTV; GetIndxFromTVList maps it back.
             object[] ret = new object[]
             {
                 ResHandlerAmaElements.resourceMgr.GetString(Keys[(int)amaDVBStds.DOC31]),
@@ -233,20 +233,20 @@ namespace solnelio.AmaElements
             }
         }
         /// <summary>
-        /// Maps an amaDVBStds index to an amaDVBStdsTV number, e.g. DVBT (3) gives 3 and DOC31 (10)
-        /// gives 1; any other input falls back to DVBC (2).
+        /// Maps a TV list position (the order of GetTVValuesText) to an amaDVBStds index, e.g. 3
+        /// gives 6 (DVBT2); any position outside 0..5 falls back to DVBC (2).
         /// </summary>
         public static int GetIndxFromTVList(int indx)
         {
             switch (indx)
             {
-                case (int)amaDVBStds.DVBC: return (int)amaDVBStdsTV.DVBC;
-                case (int)amaDVBStds.DVBT: return (int)amaDVBStdsTV.DVBT;
-                case (int)amaDVBStds.DVBT2: return (int)amaDVBStdsTV.DVBT2;
-                case (int)amaDVBStds.EUDOC: return (int)amaDVBStdsTV.EUDOC;
-                case (int)amaDVBStds.USDOC: return (int)amaDVBStdsTV.USDOC;
-                case (int)amaDVBStds.DOC31: return (int)amaDVBStdsTV.DOC31;
-                default: return (int)amaDVBStdsTV.DVBC;
+                case 0: return (int)amaDVBStds.DOC31;
+                case 1: return (int)amaDVBStds.DVBC;
+                case 2: return (int)amaDVBStds.DVBT;
+                case 3: return (int)amaDVBStds.DVBT2;
+                case 4: return (int)amaDVBStds.USDOC;
+                case 5: return (int)amaDVBStds.EUDOC;
+                default: return (int)amaDVBStds.DVBC;
             }
         }
         public static string TableElement(string data)

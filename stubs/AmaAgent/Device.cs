@@ -23,7 +23,7 @@ namespace AmaAgent
             ["amaCRL"] = "STD", ["amaRemoteSupplyVoltage"] = "OFF", ["amaState"] = "LOCK",
         };
 
-        /// <summary>The profile of each range (TVANA: the TV range with analog signals); a change of range loads it.
+        /// <summary>The profile of each range (TVANA, SATANA: the range with analog signals); a change of range loads it.
         /// A value "format|base" is measured: base with a little noise, formatted; base "@" is the level of the tuning.</summary>
         private static readonly Dictionary<string, Dictionary<string, string>> Profiles = new Dictionary<string, Dictionary<string, string>>
         {
@@ -52,6 +52,14 @@ namespace AmaAgent
                 ["amaLevel"] = "L={0,5:F1}dBuV|@", ["amaMER"] = "MER={0,5:F1}dB|14.5", ["amaPreBER"] = "BER={0:0.00e-0}|8.0e-5",
                 ["amaPostBER"] = "BER<1.00e-8", ["amaPE"] = "PE={0,6:F0}|0", ["amaRemoteSupplyCurrent"] = "I={0,4:F0}mA|180",
                 ["amaFEC"] = "FEC=3/4", ["amaPilots"] = "ON",
+            },
+            ["SATANA"] = new Dictionary<string, string>
+            {
+                ["amaRange"] = "SAT", ["amaAnaDig"] = "ANA", ["amaFrequency"] = "1234.00MHz", ["amaSoundCarrier"] = "7.02",
+                ["amaVideoPolarity"] = "STD", ["amaLNBLayer"] = "18V", ["amaLNBDiseqcVersion"] = "OFF", ["amaLNBDiseqcPosition"] = "P1",
+                ["amaLNBDiseqcUncommSwitch"] = "SW1=OFF", ["amaLNBDiseqcRepeats"] = "0x", ["amaLNBDiseqcRecall"] = "0",
+                ["amaLNBUnicableMode"] = "STD", ["amaLNBUnicableSCRAddress"] = "ADR0", ["amaLNBUnicableBank"] = "BANK0",
+                ["amaLNBUnicableLO"] = "10.000GHz", ["amaLevel"] = "L={0,5:F1}dBuV|@", ["amaSN"] = "SN={0,5:F1}dB|16.0",
             },
             ["FM"] = new Dictionary<string, string>
             {
@@ -118,8 +126,8 @@ namespace AmaAgent
             string name = node.Name;
             if (name == "amaRange" && Profiles.ContainsKey(value))
                 Load(value);
-            else if (name == "amaAnaDig" && values["amaRange"] == "TV" && values["amaAnaDig"] != value)
-                Load(value == "ANA" ? "TVANA" : "TV");
+            else if (name == "amaAnaDig" && (values["amaRange"] == "TV" || values["amaRange"] == "SAT") && values["amaAnaDig"] != value)
+                Load(values["amaRange"] + (value == "ANA" ? "ANA" : ""));
             else
             {
                 values[name] = value;

@@ -14,7 +14,6 @@ namespace solnelio.Tests
     public static class DeviceJobs
     {
         public const string Device = "127.0.0.1", Silent = "127.0.0.2";
-        const string RemoteUserOid = "1.3.6.1.4.1.35128.1.7.5.0";
 
         public static readonly string AppName = (string)typeof(frmMain).GetField("APP_NAME", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
 
@@ -35,9 +34,10 @@ namespace solnelio.Tests
 
         /// <summary>Waits until no answer is outstanding and the display cycle is done.</summary>
         public static bool Settled(this ProgramSession p, int seconds = 30) =>
-            p.WaitUntil(m => p.Field<List<string>>("toBeReceived").Count == 0 && p.Field<object>("displayState").ToString() == "StateDone", seconds);
+            p.WaitUntil(m => p.Field<List<string>>("toBeReceived").Count == 0 && p.Field<object>("displayState").ToString() == "StateDone"
+                && p.Field<ToolStripItem>("sbMngrStatus").Text == Text("State_Idle"), seconds);
 
-        /// <summary>The remote control view with the stand-in selected (found by discovery if not listed) and its values read.</summary>
+        /// <summary>The remote control view with the stand-in selected anew (found by discovery if not listed) and its values read.</summary>
         public static void Connect(this ProgramSession p)
         {
             p.Call("remoteControlToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -48,7 +48,7 @@ namespace solnelio.Tests
                 p.Call("lnkRefreshAgents_LinkClicked", null, null);
                 Assert.True(p.WaitUntil(m => p.Agents().Contains(Device + " "), 20), "stand-in not found");
             }
-            p.Run(m => p.Control<ListBox>("lbxAgents").SelectedIndex = Array.IndexOf(p.Agents(), Device + " "));
+            p.Select(Device + " ");
             Assert.True(p.Settled() && p.WaitUntil(m => p.Label("lblAmaCurrentRemoteUser") == ProgramSession.User), "not connected");
         }
 
@@ -95,14 +95,39 @@ namespace solnelio.Tests
         public static void SetRemoteUserOnDevice(string user)
         {
             var set = new SetMessage();
-            set.Variables.Add(new Variable(RemoteUserOid, new SimpleType.OctetString(user)));
+            set.Variables.Add(new Variable(Instance("amaCurrentRemoteUser"), new SimpleType.OctetString(user)));
+            Exchange(set);
+        }
+
+        private static readonly MibNodes Mib = ImportMib();
+
+        private static MibNodes ImportMib()
+        {
+            var mib = new MibNodes();
+            solnelio.Mib.Mib.Import(mib);
+            return mib;
+        }
+
+        /// <summary>The stand-in's value of a scalar (a GET of another manager), for values the program does not show.</summary>
+        public static string GetOnDevice(string node)
+        {
+            var get = new GetMessage();
+            get.Variables.Add(new Variable(Instance(node), null));
+            return Exchange(get).Variables[0].Value.ToString();
+        }
+
+        private static string Instance(string scalar) => Mib.MibNodesByOid.Values.First(n => n.Name == scalar).Oid + ".0";
+
+        private static ResponseMessage Exchange(MessageBase request)
+        {
             using (var udp = new UdpClient(Device, 161))
             {
                 udp.Client.ReceiveTimeout = 5000;
-                byte[] request = set.Encode();
-                udp.Send(request, request.Length);
+                byte[] bytes = request.Encode();
+                udp.Send(bytes, bytes.Length);
                 var from = new IPEndPoint(IPAddress.Any, 0);
-                udp.Receive(ref from);
+                byte[] answer = udp.Receive(ref from);
+                return (ResponseMessage)MessageBase.Decode(answer, answer.Length, from, Mib);
             }
         }
     }

@@ -81,10 +81,11 @@ namespace solnelio.Tests
             login.BeginInvoke((Action)(() => ((Button)login.Controls.Find("cmdLogin", true)[0]).PerformClick()));
         }
 
-        /// <summary>The text of a message box form (Mono's MessageBoxForm), or null for any other form.</summary>
+        /// <summary>The text of a message box form (Mono's MessageBoxForm; "" when shown without text), or null for any other form.</summary>
         public static string MessageBoxText(Form form)
         {
-            return form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string;
+            var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text == null ? null : text.GetValue(form) as string ?? "";
         }
 
         private void RunMain()
