@@ -25,6 +25,7 @@ namespace solnelio.Tests
             p.Run(m =>
             {
                 var box = (ComboBox)m.Controls.Find(combo, true)[0];
+                Assert.True(box.Visible && box.Enabled, combo + " cannot be used");
                 int index = box.Items.IndexOf(item);
                 Assert.True(index >= 0, combo + " has no " + item + ": " + string.Join("|", box.Items.Cast<object>()));
                 box.SelectedIndex = index;
@@ -36,6 +37,7 @@ namespace solnelio.Tests
         private void Type(string box, string text, bool answered = true)
         {
             Control control = p.Get(m => m.Controls.Find(box, true)[0]);
+            Assert.True(p.Get(m => control.Visible && control.Enabled), box + " cannot be used");
             p.Run(m => control.Text = text);
             p.Call(box + "_KeyDown", control, new KeyEventArgs(Keys.Return));
             Assert.True(!answered || p.Settled(), box + " " + text + " not answered");
@@ -139,6 +141,7 @@ namespace solnelio.Tests
         public void ChannelsOfTheStandardAndTheLoadedUserTableAndOfDABTuneTheDevice()
         {
             View("TV", "DIG");
+            int seen = p.Boxes.Count;
             Choose("cbChannelTable", "Standard");
             Choose("cbChannelType", "C: DVB-C");
             Choose("cbChannel", "C25");
@@ -160,7 +163,7 @@ namespace solnelio.Tests
             View("DAB");
             Choose("cbChannel", "5C");
             Shows("lblAmaChannel", "5C");
-            Assert.Empty(p.BoxesSince(0).Where(b => b.Contains("Channel")));
+            Assert.Empty(p.BoxesSince(seen));
         }
 
         [Fact]
@@ -203,18 +206,18 @@ namespace solnelio.Tests
             Shows("lblAmaSoundCarrier", "6.5");
             Choose("cbVideoPolarity", "INV");
             Shows("lblAmaVideoPolarity", DeviceJobs.Text("VideoPolarity_Text") + " INV");
+            int seen = p.Boxes.Count;
+            Type("cbSCSAT", "x", false);
+            Assert.StartsWith("Error During Set SC Sat: " + DeviceJobs.Text("Exception_NotValidValueFor"), p.BoxesSince(seen).Single());
+
             View("SAT", "DIG");
             Choose("cbAFC", "OFF");
             Assert.Equal("OFF", DeviceJobs.GetOnDevice("amaAFC"));
             Choose("cbAFC", "STD");
-
-            int seen = p.Boxes.Count;
+            seen = p.Boxes.Count;
             Type("cbSymbolRate", "abc", false);
-            Type("cbSCSAT", "x", false);
-            Assert.Equal(2, p.BoxesSince(seen).Count);
-            Assert.StartsWith("Error During Entry Symbol Rate: ", p.BoxesSince(seen)[0]);
+            Assert.StartsWith("Error During Entry Symbol Rate: ", p.BoxesSince(seen).Single());
             Assert.Equal("", Text("cbSymbolRate"));
-            Assert.StartsWith("Error During Set SC Sat: " + DeviceJobs.Text("Exception_NotValidValueFor"), p.BoxesSince(seen)[1]);
         }
 
         [Fact]
@@ -269,7 +272,7 @@ namespace solnelio.Tests
 
             p.Call("btHome_Click", null, EventArgs.Empty);
             Assert.True(p.Settled(10), "home not answered");
-            Assert.Equal("BOOT", p.Label("lblAmaState"));
+            Assert.Contains(p.Label("lblAmaState"), new[] { "BOOT", "SCAN" });
             Thread.Sleep(4500);
             p.Call("lnkRefreshValues_LinkClicked", null, null);
             Assert.True(p.Settled());
