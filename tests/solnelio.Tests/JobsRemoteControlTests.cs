@@ -109,7 +109,7 @@ namespace solnelio.Tests
             Choose("cbChannelTable", "Standard");
             Choose("cbChannelType", "C: DVB-C");
             Type("txtFrequency", "482.00MHz");
-            Shows("lblAmaFrequency", "482MHz");
+            Shows("lblAmaFrequency", "482.00MHz");
             Assert.Equal("C22", Text("cbChannel"));
             Type("txtFrequency", "490.0312");
             Assert.Equal("490.03MHz", Text("txtFrequency"));
