@@ -92,10 +92,13 @@ namespace solnelio.Tests
         }
 
         /// <summary>Another manager's SET of amaCurrentRemoteUser on the stand-in (another user taking or leaving the device).</summary>
-        public static void SetRemoteUserOnDevice(string user)
+        public static void SetRemoteUserOnDevice(string user) => SetOnDevice("amaCurrentRemoteUser", user);
+
+        /// <summary>Another manager's SET of a text scalar on the stand-in.</summary>
+        public static void SetOnDevice(string node, string value)
         {
             var set = new SetMessage();
-            set.Variables.Add(new Variable(Instance("amaCurrentRemoteUser"), new SimpleType.OctetString(user)));
+            set.Variables.Add(new Variable(Instance(node), new SimpleType.OctetString(value)));
             Exchange(set);
         }
 

@@ -34,10 +34,11 @@ namespace solnelio.Tests
 
         private RecordingView View => p.Field<RecordingView>("recordingView");
 
-        /// <summary>The long-term view with the stand-in selected and its values read.</summary>
+        /// <summary>The long-term view with the stand-in (locked, in its digital TV profile, whatever range earlier jobs left) selected and its values read.</summary>
         private void Enter()
         {
             p.Device("state LOCK");
+            DeviceJobs.SetOnDevice("amaRange", "TV");
             p.Call("longtimeMeasurementToolStripMenuItem_Click", null, EventArgs.Empty);
             int Index(frmMain m) => m.lbxAgents.Items.Cast<AgentSettings>().ToList().FindIndex(a => a.Address == "127.0.0.1");
             if (p.Get(Index) < 0)

@@ -276,6 +276,10 @@ namespace solnelio.Tests
             return null;
         }
 
+        /// <summary>Closes the status windows that Mono's print controller only hides after printing.</summary>
+        private void ClosePrintingWindows() => s.Run(m => Application.OpenForms.Cast<Form>()
+            .Where(f => f.GetType().DeclaringType == typeof(PrintControllerWithStatusDialog)).ToList().ForEach(f => f.Close()));
+
         [Fact]
         public void TuningMemoryPageSetupPreviewAndPrintGivePagesWithTheTitle()
         {
@@ -305,6 +309,7 @@ namespace solnelio.Tests
             finally
             {
                 document.PrintPage -= count;
+                ClosePrintingWindows();
                 s.Call("remoteControlToolStripMenuItem_Click", null, EventArgs.Empty);
             }
         }
@@ -354,6 +359,7 @@ namespace solnelio.Tests
             {
                 recording.PrintDocument.PrintPage -= count;
                 System.IO.File.Delete(context.Filepath);
+                ClosePrintingWindows();
                 s.Call("remoteControlToolStripMenuItem_Click", null, EventArgs.Empty);
             }
         }
@@ -415,6 +421,14 @@ namespace solnelio.Tests
         private static Dictionary<string, string> Layout(Control root)
         {
             var layout = new Dictionary<string, string>();
+            // Mono keeps a size set on a docked control until its parent lays out again; .NET lays out at once.
+            void Settle(Control c)
+            {
+                c.PerformLayout();
+                foreach (Control k in c.Controls)
+                    Settle(k);
+            }
+            Settle(root);
             void Walk(Control c, string path)
             {
                 foreach (Control k in c.Controls)
@@ -454,8 +468,11 @@ namespace solnelio.Tests
             }
             Assert.Equal(new[] { 12f, 8f, 12f, 8f }, fonts);
             for (int i = 2; i < 4; i++)
-                Assert.Empty(layouts[i].Where(c => layouts[i - 2].TryGetValue(c.Key, out var before) && before != c.Value)
-                    .Select(c => c.Key + ": " + layouts[i - 2][c.Key] + " -> " + c.Value));
+            {
+                var drift = layouts[i].Where(c => layouts[i - 2].TryGetValue(c.Key, out var before) && before != c.Value)
+                    .Select(c => c.Key + ": " + layouts[i - 2][c.Key] + " -> " + c.Value).ToList();
+                Assert.True(drift.Count == 0, string.Join("\n", drift));
+            }
         }
     }
 
