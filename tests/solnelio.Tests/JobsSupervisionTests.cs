@@ -137,7 +137,9 @@ namespace solnelio.Tests
         private void Stop()
         {
             s.Call("btSviSupervisionStop_Click", C<Button>("btSviSupervisionStop"), EventArgs.Empty);
-            Assert.True(s.WaitUntil(m => s.Field<ToolStripStatusLabel>("sbMngrStatus").Text == Res("sbMngrStopped_Text")));
+            // The status may still say stopped from an earlier stop: the reset of this one is waited for as well.
+            Assert.True(s.WaitUntil(m => s.Field<ToolStripStatusLabel>("sbMngrStatus").Text == Res("sbMngrStopped_Text")
+                && State("monResetState") == "Success" && s.Field<System.Collections.IList>("toBeReceivedForMonitoring").Count == 0));
         }
 
         /// <summary>Another SNMP manager (this test's), with the AMA-MIB.</summary>
@@ -414,7 +416,7 @@ namespace solnelio.Tests
         {
             int boxes = s.Boxes.Count;
             ClickStart();
-            Assert.True(s.WaitUntil(m => s.Boxes.Count > boxes), "no error");
+            Assert.True(s.WaitUntil(m => s.Boxes.Count > boxes), "no error: ms=" + State("monitoringState") + " mcs=" + State("monConfigState") + " ev=" + State("monEventConfigState") + " tr=" + State("monTrapConfigState") + " al=" + State("monAlarmConfigState") + " tbrm=" + string.Join(",", s.Field<System.Collections.Generic.List<string>>("toBeReceivedForMonitoring")) + " st=" + s.Field<ToolStripStatusLabel>("sbMngrStatus").Text + " boxes=" + string.Join("|", s.Boxes.Skip(s.Boxes.Count - 4)) + " forms=" + s.Get(m => string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible))));
             if (State("monitoringState") == "Running")
                 Stop();
             return s.BoxesSince(boxes).First();
