@@ -47,8 +47,14 @@ namespace solnelio.Tests
                 Assert.True(p.WaitUntil(m => Index(m) >= 0), "stand-in not found");
             }
             p.Run(m => m.lbxAgents.SelectedIndex = Index(m));
-            Assert.True(Settled(), "not settled: tbr=" + string.Join(",", p.Field<List<string>>("toBeReceived")) + " ds=" + frmMain.displayState + " drs=" + frmMain.displayRecState + " st=" + p.Get(m => m.sbMngrStatus.Text) + " timers=" + p.Get(m => m.timerRecordingInterval.Enabled + "/" + m.timerRecordingDuration.Enabled));
+            Assert.True(Settled(), "not settled: " + ProgramState());
         }
+
+        /// <summary>What the program still awaits and its display states, for a test that timed out.</summary>
+        private string ProgramState() =>
+            "tbr=" + string.Join(",", p.Field<List<string>>("toBeReceived")) + " ds=" + frmMain.displayState + " drs=" + frmMain.displayRecState
+            + " idx=" + frmMain.recordingMeasurementIndex + " st=" + p.Get(m => m.sbMngrStatus.Text)
+            + " timers=" + p.Get(m => m.timerRecordingInterval.Enabled + "/" + m.timerRecordingDuration.Enabled);
 
         private bool Settled() =>
             p.WaitUntil(m => p.Field<List<string>>("toBeReceived").Count == 0 && frmMain.displayState == frmMain.DisplayStates.StateDone);
@@ -128,7 +134,7 @@ namespace solnelio.Tests
             Assert.Contains(p.BoxesSince(seen), b => b == ": " + Text("Information_RecordingEnterPathFirst") || b.Contains(Text("Question_ReplaceFile")));
             Assert.True(p.Get(m => m.timerRecordingInterval.Enabled && m.timerRecordingInterval.Interval == 10000 && m.timerRecordingDuration.Interval == 3600000));
 
-            Assert.True(p.WaitUntil(m => DataLines(csv).Length == 1), "no first line: tbr=" + string.Join(",", p.Field<List<string>>("toBeReceived")) + " ds=" + frmMain.displayState + " drs=" + frmMain.displayRecState + " idx=" + frmMain.recordingMeasurementIndex + " st=" + p.Get(m => m.sbMngrStatus.Text) + " timers=" + p.Get(m => m.timerRecordingInterval.Enabled + "/" + m.timerRecordingDuration.Enabled) + " boxes=" + string.Join("|", p.Boxes.Skip(Math.Max(0, p.Boxes.Count - 3))) + " lines=" + System.IO.File.Exists(csv));
+            Assert.True(p.WaitUntil(m => DataLines(csv).Length == 1), "no first line: " + ProgramState() + " boxes=" + string.Join("|", p.Boxes.Skip(Math.Max(0, p.Boxes.Count - 3))) + " lines=" + System.IO.File.Exists(csv));
             p.Device("state UNLK");
             Assert.True(p.WaitUntil(m => DataLines(csv).Length == 2, 40), "no second line");
             p.Device("state LOCK");

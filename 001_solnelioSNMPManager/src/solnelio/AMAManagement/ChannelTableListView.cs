@@ -44,16 +44,16 @@ namespace solnelio.AMAManagement
         /// </summary>
         public void CheckChannelOverlap(int row)
         {
-            if (row == 0 || Items[row].SubItems.Count < 5 || Items[row - 1].SubItems.Count < 5 || Items[row].SubItems[3].Text.Length == 0
-                || Items[row].SubItems[4].Text.Length == 0 || Items[row - 1].SubItems[3].Text.Length == 0 || Items[row - 1].SubItems[4].Text.Length == 0)
+            bool Filled(ListViewItem item) => item.SubItems.Count >= 5 && item.SubItems[3].Text.Length > 0 && item.SubItems[4].Text.Length > 0;
+            if (row == 0 || !Filled(Items[row]) || !Filled(Items[row - 1]))
             {
                 return;
             }
-            float centre = ChaTabCenterFrequency.GetMhzValue(new ChaTabCenterFrequency(Items[row].SubItems[3].Text));
-            float lastCentre = ChaTabCenterFrequency.GetMhzValue(new ChaTabCenterFrequency(Items[row - 1].SubItems[3].Text));
-            float bandwidth = ChaTabChannelBandwidth.GetMhzValue(new ChaTabChannelBandwidth(Items[row].SubItems[4].Text));
-            float lastBandwidth = ChaTabChannelBandwidth.GetMhzValue(new ChaTabChannelBandwidth(Items[row - 1].SubItems[4].Text));
-            if (centre - bandwidth / 2 < lastCentre + lastBandwidth / 2)
+            float Centre(ListViewItem item) => ChaTabCenterFrequency.GetMhzValue(new ChaTabCenterFrequency(item.SubItems[3].Text));
+            float Bandwidth(ListViewItem item) => ChaTabChannelBandwidth.GetMhzValue(new ChaTabChannelBandwidth(item.SubItems[4].Text));
+            float centre = Centre(Items[row]);
+            float lastCentre = Centre(Items[row - 1]);
+            if (centre - Bandwidth(Items[row]) / 2 < lastCentre + Bandwidth(Items[row - 1]) / 2)
             {
                 ChaTabChannelBandwidth.overlapError(centre, lastCentre, true);
             }
