@@ -33,7 +33,7 @@ namespace solnelio.SNMPManager
 		{
 			try
 			{
-				frmAddUser theFrm = new frmAddUser();
+				using frmAddUser theFrm = new frmAddUser();
 				if (theFrm.ShowDialog() == DialogResult.OK)
 				{
 					// create new user instance and fill it
@@ -70,7 +70,7 @@ namespace solnelio.SNMPManager
 			{
 				// With no users SelectedIndex is -1, so this indexer throws and the catch below
 				// shows the message.
-				frmEditExistingUser theFrm = new frmEditExistingUser(editUserCurrentLogins.user[lbxUsers.SelectedIndex]);
+				using frmEditExistingUser theFrm = new frmEditExistingUser(editUserCurrentLogins.user[lbxUsers.SelectedIndex]);
 				if (theFrm.ShowDialog() == DialogResult.OK)
 				{
 					// create chilli password

@@ -624,7 +624,7 @@ namespace solnelio.SNMPManager
 					AgentSettings settings = (AgentSettings)lbxAgents.SelectedItems[0];
 
 					// The default discovery timeout is passed with the entry's own settings.
-					frmAgentSettings frmAgentSettings = new frmAgentSettings(settings.Address, settings.Timeout, settings.RepeatTime, discoverytimeout,
+					using frmAgentSettings frmAgentSettings = new frmAgentSettings(settings.Address, settings.Timeout, settings.RepeatTime, discoverytimeout,
                         settings.UseMultipleGetRequests, settings.UseDynDnsAddress, settings.Name);
 
 					if (frmAgentSettings.ShowDialog() == DialogResult.OK)
@@ -722,7 +722,7 @@ namespace solnelio.SNMPManager
 
 		private void tsmiAddAgent_Click(object sender, EventArgs e)
 		{
-			frmAgentSettings frmAgentSettings = new frmAgentSettings("", defaulttimeout, defaultrepeattime, discoverytimeout, defaultmultiplerequests, defaultusedyndns, defaultagentname);
+			using frmAgentSettings frmAgentSettings = new frmAgentSettings("", defaulttimeout, defaultrepeattime, discoverytimeout, defaultmultiplerequests, defaultusedyndns, defaultagentname);
 
 			DialogResult dialogResult = frmAgentSettings.ShowDialog();
 
@@ -771,7 +771,7 @@ namespace solnelio.SNMPManager
 				// The dialog starts from fixed defaults, but only the discovery timeout, timeout
 				// and repeat time are kept. The community, version and users entered are
 				// discarded.
-				frmMessageSettings frmMessageSettings = new frmMessageSettings("", "public", defaulttimeout, defaultrepeattime, discoverytimeout,
+				using frmMessageSettings frmMessageSettings = new frmMessageSettings("", "public", defaulttimeout, defaultrepeattime, discoverytimeout,
 					SnmpVersion.Ver1, false, manager1.AuthoritativeEngine.Users, "");
 
 				if (frmMessageSettings.ShowDialog() == DialogResult.OK)

@@ -138,7 +138,7 @@ namespace solnelio.SNMPManager
         private bool StartManager(object sender)
         {
 
-            frmManagerOptions frmMgrOptions = new frmManagerOptions();
+            using frmManagerOptions frmMgrOptions = new frmManagerOptions();
 
             if (frmMgrOptions.ShowDialog() == DialogResult.Cancel)
             {

@@ -855,7 +855,7 @@ namespace solnelio.SNMPManager
         {
             try
             {
-                frmEditAdmin frm = new frmEditAdmin();
+                using frmEditAdmin frm = new frmEditAdmin();
                 DialogResult dr = frm.ShowDialog();
                 // The user name is changed and sent to the device only when the dialog ends with
                 // OK.
@@ -875,7 +875,7 @@ namespace solnelio.SNMPManager
         {
             try
             {
-                frmEditUser frm = new frmEditUser();
+                using frmEditUser frm = new frmEditUser();
                 DialogResult dr = frm.ShowDialog();
             }
             catch (Exception f)
@@ -886,7 +886,7 @@ namespace solnelio.SNMPManager
 
         private void infoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AboutBox aboutbox = new AboutBox();
+            using AboutBox aboutbox = new AboutBox();
             DialogResult dr = aboutbox.ShowDialog();
         }
 

@@ -196,6 +196,8 @@ namespace solnelio.SNMPManager
           frmLogin.Close();
           Application.Run(new frmMain());
         }
+        else
+          frmLogin.Dispose();
       }
       catch (System.Exception ex)
       {

@@ -215,7 +215,7 @@ namespace Dart.Snmp
         }
     }
 
-    /// <summary>The request side of a worker thread: its own UDP socket.</summary>
+    /// <summary>The request side of a worker thread: its own UDP socket, on a port no other socket shares.</summary>
     public class ManagerSlave
     {
         /// <summary>appSettings key of the discovery target; without it, discovery goes to the limited broadcast.</summary>
@@ -228,6 +228,9 @@ namespace Dart.Snmp
         {
             this.manager = manager;
             Socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+            // Mono shares addresses by default, so port 0 could give a port that a live slave holds,
+            // which would then receive that slave's responses: each slave gets a port of its own.
+            Socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
             Socket.Bind(new IPEndPoint(IPAddress.Any, 0));
         }
 

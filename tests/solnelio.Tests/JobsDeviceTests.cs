@@ -255,6 +255,30 @@ namespace solnelio.Tests
             Assert.Equal(14, p.Field<int>("defaultrepeattime"));
         }
 
+        /// <summary>
+        /// Issue 20: each settings dialog is disposed by its handler, so that Mono's finalizer thread
+        /// never disposes one later (laying out a form whose font is freed ended the program).
+        /// </summary>
+        [Fact]
+        public void SettingsDialogsAreDisposedByTheirHandlersAndTheProgramLivesOn()
+        {
+            p.Connect();
+            var shown = new List<Form>();
+            p.Dialog(shown.Add, DeviceJobs.Press("cmdOK"));
+            p.Call("tsmiDefaultSettings_Click", null, EventArgs.Empty);
+            p.Dialog(shown.Add, DeviceJobs.Press("cmdCancel"));
+            p.Call("tsmiAddAgent_Click", null, EventArgs.Empty);
+            p.Dialog(shown.Add, DeviceJobs.Press("cmdCancel"));
+            p.Call("lbxAgents_DoubleClick", null, EventArgs.Empty);
+            Assert.Equal(new[] { true, true, true }, shown.Select(f => f.IsDisposed));
+
+            shown.Clear();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            p.Call("lnkRefreshValues_LinkClicked", null, null);
+            Assert.True(p.Settled(), "no answer after the collection");
+        }
+
         [Fact]
         public void SelectingTheAgentReadsItsStateClaimsItWhenFreeAndIsReadOnlyWhenHeld()
         {

@@ -17,7 +17,7 @@ namespace solnelio.Tests
     /// record into CSV files with charts, analyse the charts, reopen a recording.
     /// </summary>
     [Collection("Program")]
-    public class JobsRecordingTests
+    public class JobsRecordingTests : IDisposable
     {
         private static readonly string Dir = Path.Combine(Path.GetTempPath(), "solnelio-jobs-recording");
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
@@ -28,6 +28,14 @@ namespace solnelio.Tests
         public JobsRecordingTests(ProgramSession session)
         {
             p = session;
+        }
+
+        /// <summary>After each test, whatever its outcome: a recording still running is stopped and the stand-in locked again, so one failure stays one.</summary>
+        public void Dispose()
+        {
+            if (p.Get(m => m.timerRecordingInterval.Enabled || m.timerRecordingDuration.Enabled))
+                p.Call("btLtrRecordingStop_Click", null, EventArgs.Empty);
+            p.Device("state LOCK");
         }
 
         private static string Text(string key) => frmMain.m_ResourceManager.GetString(key);

@@ -19,11 +19,20 @@ namespace solnelio.Tests
     /// program's start against the device stand-in.
     /// </summary>
     [Collection("Program")]
-    public class JobsSupervisionTests
+    public class JobsSupervisionTests : IDisposable
     {
         private readonly ProgramSession s;
 
         public JobsSupervisionTests(ProgramSession session) { s = session; }
+
+        /// <summary>After each test, whatever its outcome: a supervision still running is stopped and the stand-in's level and state set back, so one failure stays one.</summary>
+        public void Dispose()
+        {
+            if (State("monitoringState") == "Running")
+                Stop();
+            s.Device("level 60");
+            s.Device("state LOCK");
+        }
 
         private string State(string field) => s.Field<object>(field).ToString();
 

@@ -560,7 +560,7 @@ namespace solnelio.AMAManagement
         public void PageSetup()
         {
             EndEdit();
-            PageSetupDialog pageSetupDialog = new PageSetupDialog();
+            using PageSetupDialog pageSetupDialog = new PageSetupDialog();
             pageSetupDialog.Document = Document;
             pageSetupDialog.ShowDialog();
         }
@@ -573,7 +573,7 @@ namespace solnelio.AMAManagement
             printSel = false;
             firstPageToPrint = -1;
             lastPageToPrint = -1;
-            PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
+            using PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
             printPreviewDialog.Document = Document;
             printPreviewDialog.ShowDialog();
         }
@@ -581,7 +581,7 @@ namespace solnelio.AMAManagement
         public void Print()
         {
             EndEdit();
-            PrintDialog printDialog = new PrintDialog();
+            using PrintDialog printDialog = new PrintDialog();
             printDialog.Document = Document;
             printDialog.AllowSomePages = true;
             printDialog.AllowSelection = SelectedItems.Count > 0;
