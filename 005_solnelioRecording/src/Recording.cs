@@ -239,6 +239,11 @@ namespace solnelio.Recording
                 rectFull = e.MarginBounds;
                 rectFull = new RectangleF(rectFull.X / dpi * 100, rectFull.Y / dpi * 100, rectFull.Width / dpi * 100, rectFull.Height / dpi * 100);
             }
+            else if (g.VisibleClipBounds.IsEmpty)
+            {
+                // Mono's printer pages report no clip bounds (nor printable area): the margins stay.
+                rectFull = e.MarginBounds;
+            }
             else
             {
                 rectFull = new RectangleF(e.MarginBounds.Left - (e.PageBounds.Width - g.VisibleClipBounds.Width) / 2,
@@ -296,10 +301,9 @@ namespace solnelio.Recording
 
             if (printThisPage)
             {
+                // The page keeps its own unit, hundredths of an inch on paper and in the preview,
+                // as for the title above (Mono ignores a PageScale such as Inch / 0.01).
                 g.ScaleTransform(zoompercent, zoompercent);
-
-                g.PageUnit = GraphicsUnit.Inch;
-                g.PageScale = 0.01f;
             }
             x = 0;
            
@@ -542,19 +546,19 @@ namespace solnelio.Recording
                         continue;
                     }
 
-                    Rectangle titleRect = new Rectangle(e.MarginBounds.X, (int)y + 40,
-                        e.MarginBounds.Width, e.MarginBounds.Height);
+                    Rectangle titleRect = new Rectangle((int)rectFull.X, (int)y + 40,
+                        (int)rectFull.Width, (int)rectFull.Height);
                     string title = MeasCharts[chartIndex].Titles[0].Text;
                     SizeF titleSize = g.MeasureString(title, titleFont);
                     titleRect.Height = (int)titleSize.Height;
 
                     // Every chart is sized from MeasCharts[0], so all charts print at the same
                     // size.
-                    Rectangle chartRect = new Rectangle(e.MarginBounds.X, titleRect.Bottom, MeasCharts[0].Size.Width,
+                    Rectangle chartRect = new Rectangle((int)rectFull.X, titleRect.Bottom, MeasCharts[0].Size.Width,
                         MeasCharts[0].Size.Height);
 
-                    float hScaleFactor = (float)e.MarginBounds.Width / (float)chartRect.Width;
-                    float vScaleFactor = (float)e.MarginBounds.Height / (float)chartRect.Height;
+                    float hScaleFactor = rectFull.Width / (float)chartRect.Width;
+                    float vScaleFactor = rectFull.Height / (float)chartRect.Height;
 
                     // The smaller of the two factors keeps the aspect ratio and fits the margins;
                     // for example a 600x300 chart on an 800x1000 margin area uses min(1.333,
@@ -706,17 +710,17 @@ namespace solnelio.Recording
 
                 while (!bEndOfPage && chartIndex < 1)
                 {
-                    Rectangle titleRect = new Rectangle(e.MarginBounds.X, (int)y + 40,
-                        e.MarginBounds.Width, e.MarginBounds.Height);
+                    Rectangle titleRect = new Rectangle((int)rectFull.X, (int)y + 40,
+                        (int)rectFull.Width, (int)rectFull.Height);
                     string title = MeasCharts[0].Titles[0].Text;
                     SizeF titleSize = g.MeasureString(title, titleFont);
                     titleRect.Height = (int)titleSize.Height;
 
-                    Rectangle chartRect = new Rectangle(e.MarginBounds.X, titleRect.Bottom, MeasCharts[0].Size.Width,
+                    Rectangle chartRect = new Rectangle((int)rectFull.X, titleRect.Bottom, MeasCharts[0].Size.Width,
                         MeasCharts[0].Size.Height);
 
-                    float hScaleFactor = (float)e.MarginBounds.Width / (float)chartRect.Width;
-                    float vScaleFactor = (float)e.MarginBounds.Height / (float)chartRect.Height;
+                    float hScaleFactor = rectFull.Width / (float)chartRect.Width;
+                    float vScaleFactor = rectFull.Height / (float)chartRect.Height;
                      
                     chartRect.Width = (int)(chartRect.Width * Math.Min(hScaleFactor, vScaleFactor));
                     chartRect.Height = (int)(chartRect.Height * Math.Min(hScaleFactor, vScaleFactor));
@@ -792,7 +796,7 @@ namespace solnelio.Recording
 
                     SizeF labelSize = g.MeasureString(text, valuesFont);
 
-                    RectangleF valueRect = new RectangleF(e.MarginBounds.X + offsetX, 
+                    RectangleF valueRect = new RectangleF(rectFull.X + offsetX, 
                         y, 
                         (float)labelSize.Width, 
                         valHeight);

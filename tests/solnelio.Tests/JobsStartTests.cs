@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
@@ -263,12 +264,12 @@ namespace solnelio.Tests
         private static HashSet<string> Pdfs() =>
             new HashSet<string>(Directory.Exists(PdfFolder()) ? Directory.GetFiles(PdfFolder(), "*.pdf") : new string[0]);
 
-        /// <summary>Waits for a PDF that was not there before the print.</summary>
+        /// <summary>Waits for a PDF that was not there before the print, until it is written to its end.</summary>
         private static string PrintedAfter(HashSet<string> before)
         {
             for (int i = 0; i < 300; i++)
             {
-                string pdf = Pdfs().FirstOrDefault(f => !before.Contains(f) && new FileInfo(f).Length > 0);
+                string pdf = Pdfs().FirstOrDefault(f => !before.Contains(f) && System.IO.File.ReadAllText(f).TrimEnd().EndsWith("%%EOF"));
                 if (pdf != null)
                     return pdf;
                 Thread.Sleep(100);
@@ -280,8 +281,48 @@ namespace solnelio.Tests
         private void ClosePrintingWindows() => s.Run(m => Application.OpenForms.Cast<Form>()
             .Where(f => f.GetType().DeclaringType == typeof(PrintControllerWithStatusDialog)).ToList().ForEach(f => f.Close()));
 
+        /// <summary>The output of a poppler tool (pdftotext, pdftoppm) run on a printed PDF.</summary>
+        private static string Poppler(string tool, string arguments)
+        {
+            using (var run = Process.Start(new ProcessStartInfo(tool, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string output = run.StandardOutput.ReadToEnd();
+                run.WaitForExit();
+                return output;
+            }
+        }
+
+        /// <summary>Page 1 of a printed PDF as a picture (30 dpi).</summary>
+        private static Bitmap PdfPage(string pdf)
+        {
+            string png = Path.Combine(Path.GetTempPath(), "jobsstart-page");
+            Poppler("pdftoppm", "-png -r 30 -f 1 -l 1 -singlefile \"" + pdf + "\" " + png);
+            using (var page = new Bitmap(png + ".png"))
+                return new Bitmap(page);
+        }
+
+        /// <summary>The first page of a print preview dialog once the preview has made it, else null.</summary>
+        private static Bitmap PreviewPage(PrintPreviewDialog dialog)
+        {
+            var pages = (PreviewPageInfo[])typeof(PrintPreviewControl).GetField("page_infos", Any).GetValue(dialog.PrintPreviewControl);
+            return pages == null || pages.Length == 0 ? null : new Bitmap(pages[0].Image);
+        }
+
+        /// <summary>The drawn (dark) pixels of a page between the title and the footer (15% to 85% of its height).</summary>
+        private static int DrawnInBody(Bitmap page)
+        {
+            int drawn = 0;
+            for (int y = page.Height * 15 / 100; y < page.Height * 85 / 100; y++)
+                for (int x = 0; x < page.Width; x++)
+                {
+                    Color c = page.GetPixel(x, y);
+                    drawn += c.A > 128 && c.GetBrightness() < 0.8 ? 1 : 0;
+                }
+            return drawn;
+        }
+
         [Fact]
-        public void TuningMemoryPageSetupPreviewAndPrintGivePagesWithTheTitle()
+        public void TuningMemoryPageSetupPreviewAndPrintGivePagesWithTheRows()
         {
             s.Call("tuningMemoryToolStripMenuItem_Click", null, EventArgs.Empty);
             var lvw = s.Field<DefaultListView>("lvwTuningMemory");
@@ -304,7 +345,13 @@ namespace solnelio.Tests
                 Steps((f => !(f is frmMain), PressOk));
                 RunModal(s.Main, "printToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.True(pages >= 2, "printed pages: " + pages);
-                Assert.NotNull(PrintedAfter(before));
+                string pdf = PrintedAfter(before);
+                Assert.NotNull(pdf);
+                // The printed page holds what the preview shows: title, column titles, the rows' cells, the page number.
+                string[] cells = s.Get(m => lvw.Columns.Cast<ColumnHeader>().Select(c => c.Text).Concat(
+                    lvw.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text)).Where(t => t.Trim() != "").ToArray());
+                string text = Poppler("pdftotext", "-layout \"" + pdf + "\" -");
+                Assert.All(cells.Concat(new[] { Text("Print_Text_Title_TM"), Text("Print_Text_Page") + "1" }), t => Assert.Contains(t, text));
             }
             finally
             {
@@ -342,9 +389,11 @@ namespace solnelio.Tests
             try
             {
                 s.Call("openRecordingFile", context.Filepath, 0);
-                Steps((f => f is PrintPreviewDialog && pages > 0, f => f.Close()));
+                Bitmap preview = null;
+                Steps((f => f is PrintPreviewDialog d && (preview = PreviewPage(d)) != null, f => f.Close()));
                 RunModal(s.Main, "printPreviewToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.True(pages >= 1, "no preview page");
+                Assert.True(DrawnInBody(preview) > 1000, "no parameter table or chart under the title");
 
                 s.Call("btLtrMeas1ChartDet_Click", s.Control<Button>("btLtrMeas1Chart1Det"), EventArgs.Empty);
                 var chartForm = s.Field<RecordingChartForm>("recChartForm");
@@ -352,7 +401,9 @@ namespace solnelio.Tests
                 var before = Pdfs();
                 Steps((f => !(f is frmMain) && !(f is RecordingChartForm), PressOk));
                 RunModal(chartForm, "printToolStripMenuItem_Click", null, EventArgs.Empty);
-                Assert.NotNull(PrintedAfter(before));
+                string pdf = PrintedAfter(before);
+                Assert.NotNull(pdf);
+                Assert.True(DrawnInBody(PdfPage(pdf)) > 200, "no chart on the printed page");
                 s.Run(m => chartForm.Close());
             }
             finally
