@@ -1,7 +1,7 @@
 // Stand-in for the manager component of the commercial Dart.Snmp library (not served by any
 // registry), written from its callers: worker threads that send requests over their own UDP
-// sockets (ManagerSlave), a listening socket for traps and informs, and Marshal, which raises the
-// events on the thread of the SynchronizingObject.
+// sockets (ManagerSlave), first requests in the order the workers were started, a listening socket
+// for traps and informs, and Marshal, which raises the events on the thread of the SynchronizingObject.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -90,13 +90,24 @@ namespace Dart.Snmp
         public event EventHandler<UserStateEventArgs> UserState;
         public event EventHandler<ErrorEventArgs> Error;
 
-        /// <summary>Runs the worker on a new background thread with a new slave; returns at once.
+        /// <summary>The workers started whose first request has not gone out yet, in the order they were started.</summary>
+        private readonly SortedSet<long> waitingToSend = new SortedSet<long>();
+        private long started;
+
+        /// <summary>Runs the worker on a new background thread with a new slave; returns at once. The workers'
+        /// first requests go out in the order the workers were started (a SET, then the GET that reads it back).
         /// An exception escaping the worker is raised as Error.</summary>
         public void Start(SlaveThreadStart worker, object state)
         {
+            long turn;
+            lock (waitingToSend)
+            {
+                turn = started++;
+                waitingToSend.Add(turn);
+            }
             var thread = new Thread(() =>
             {
-                var slave = new ManagerSlave(this);
+                var slave = new ManagerSlave(this, turn);
                 try
                 {
                     worker(slave, state);
@@ -108,6 +119,7 @@ namespace Dart.Snmp
                 finally
                 {
                     slave.Socket.Close();
+                    SendInTurn(turn, null);
                 }
             });
             thread.IsBackground = true;
@@ -163,6 +175,31 @@ namespace Dart.Snmp
                 catch (Exception e)
                 {
                     RaiseError(e);
+                }
+            }
+        }
+
+        /// <summary>Waits until the workers started before this one have sent their first request (or ended),
+        /// then does the send, if any; later sends of the same worker go out at once.</summary>
+        internal void SendInTurn(long turn, Action send)
+        {
+            lock (waitingToSend)
+            {
+                if (!waitingToSend.Contains(turn))
+                {
+                    send?.Invoke();
+                    return;
+                }
+                while (waitingToSend.Min != turn)
+                    Monitor.Wait(waitingToSend);
+                try
+                {
+                    send?.Invoke();
+                }
+                finally
+                {
+                    waitingToSend.Remove(turn);
+                    Monitor.PulseAll(waitingToSend);
                 }
             }
         }
@@ -223,10 +260,12 @@ namespace Dart.Snmp
         private const string DefaultDiscoveryAddress = "255.255.255.255";
         private const int AgentPort = 161;
         private readonly Manager manager;
+        private readonly long turn;
 
-        internal ManagerSlave(Manager manager)
+        internal ManagerSlave(Manager manager, long turn)
         {
             this.manager = manager;
+            this.turn = turn;
             Socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             // Mono shares addresses by default, so port 0 could give a port that a live slave holds,
             // which would then receive that slave's responses: each slave gets a port of its own.
@@ -277,7 +316,8 @@ namespace Dart.Snmp
         private void Send(MessageBase request, IPEndPoint remote)
         {
             request.NewRequestId();
-            Socket.SendTo(request.Encode(), remote);
+            byte[] datagram = request.Encode();
+            manager.SendInTurn(turn, () => Socket.SendTo(datagram, remote));
         }
 
         /// <summary>The next datagram if it is the response to request, else null.</summary>
