@@ -228,6 +228,16 @@ namespace solnelio.Recording
             float c = 0;
             unprintable = false;
             g = e.Graphics;
+            // The page is laid out in hundredths of an inch, the preview's unit. Mono places a
+            // printer page's text where it is drawn only in points, and draws and measures it in
+            // pixels of 96 dpi: that page is drawn in points scaled to hundredths of an inch, its
+            // texts measured at 96 dpi, so that it shows what the preview shows (README, Start).
+            if (!printDocument.PrintController.IsPreview)
+            {
+                g.PageUnit = GraphicsUnit.Point;
+                g.ResetTransform();
+                g.ScaleTransform(0.72f, 0.72f);
+            }
 
             PreparePrint(g, font);
 
@@ -252,7 +262,7 @@ namespace solnelio.Recording
             }
             // The body leaves two text lines at top and bottom for the title and the file/page
             // line.
-            rectBody = RectangleF.Inflate(rectFull, 0, -2 * font.GetHeight(g));            
+            rectBody = RectangleF.Inflate(rectFull, 0, -2 * font.GetHeight(dpi));            
         
             StringFormat rightFormat = new StringFormat();
             rightFormat.Alignment = StringAlignment.Center;
@@ -301,8 +311,8 @@ namespace solnelio.Recording
 
             if (printThisPage)
             {
-                // The page keeps its own unit, hundredths of an inch on paper and in the preview,
-                // as for the title above (Mono ignores a PageScale such as Inch / 0.01).
+                // The zoom adds to the page's scale to hundredths of an inch, as for the title
+                // above (Mono ignores a PageScale such as Inch / 0.01).
                 g.ScaleTransform(zoompercent, zoompercent);
             }
             x = 0;
@@ -333,7 +343,7 @@ namespace solnelio.Recording
             Brush br = new SolidBrush(Color.LightGray);
             Font fnt = new Font(font, FontStyle.Bold);
 
-            c = fnt.GetHeight(g) * 3;
+            c = fnt.GetHeight(dpi) * 3;
             
             a = rectBody.Left;
             if (startRow < s)
@@ -786,7 +796,7 @@ namespace solnelio.Recording
                 Font valuesFont = new System.Drawing.Font("Tahoma", 10);
                 float offsetX = 10;
                 
-                float valHeight = valuesFont.GetHeight(g) * 2;
+                float valHeight = valuesFont.GetHeight(dpi) * 2;
 
                 formatCenter.Alignment = StringAlignment.Near;
                 
@@ -847,7 +857,7 @@ namespace solnelio.Recording
                 j = 0;
                 Brush br = new SolidBrush(Color.LightGray);
                 Font headerFont = new Font(font, FontStyle.Bold);
-                valHeight = headerFont.GetHeight(g) * 3;
+                valHeight = headerFont.GetHeight(dpi) * 3;
 
                 b = rectBody.Left;
 
@@ -1082,7 +1092,7 @@ namespace solnelio.Recording
         {
             listWidth = 0;
             colsWidth = new float[RecordingDataContext.MEASPARCOLSTOTAL];
-            dpi = g.DpiX;
+            dpi = printDocument.PrintController.IsPreview ? g.DpiX : 96f;
             if (dpi >= 100)
             {
                 factor = 1000;
@@ -1121,7 +1131,7 @@ namespace solnelio.Recording
         void PrepareSingleChartPrint(Graphics g, Font font)
         {
             colsTableWidth = new float[2];
-            dpi = g.DpiX;
+            dpi = printDocument.PrintController.IsPreview ? g.DpiX : 96f;
             if (dpi >= 100)
             {
                 factor = 1000;

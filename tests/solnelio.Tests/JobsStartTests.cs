@@ -368,6 +368,8 @@ namespace solnelio.Tests
             // A recording file as the recording writes it: parameters, then one line per interval.
             var context = new solnelio.Recording.Recording().GetMeasDataContext(0);
             context.MeasurementParams.Range = AmaRange.Keys[1];
+            context.MeasurementParams.Recall = "3";
+            context.MeasurementParams.Channel = "C21";
             context.Filepath = Path.Combine(Path.GetTempPath(), "jobsstart-recording.csv");
             System.IO.File.Delete(context.Filepath);
             context.SetMeasType(false);
@@ -395,15 +397,26 @@ namespace solnelio.Tests
                 Assert.True(pages >= 1, "no preview page");
                 Assert.True(DrawnInBody(preview) > 1000, "no parameter table or chart under the title");
 
+                // The printed page holds the preview's texts: file and page, the parameter table, the chart titles.
+                string chartTitle = s.Get(m => recording.MeasCharts[0].Titles[0].Text);
+                var before = Pdfs();
+                Steps((f => !(f is frmMain), PressOk));
+                RunModal(s.Main, "printToolStripMenuItem_Click", null, EventArgs.Empty);
+                string text = Poppler("pdftotext", "-layout \"" + PrintedAfter(before) + "\" -");
+                Assert.All(new[] { Path.GetFileName(context.Filepath) + ", " + Text("Print_Text_Page") + "1", Text("Channel_Text"), "C21", chartTitle },
+                    t => Assert.Contains(t, text));
+
                 s.Call("btLtrMeas1ChartDet_Click", s.Control<Button>("btLtrMeas1Chart1Det"), EventArgs.Empty);
                 var chartForm = s.Field<RecordingChartForm>("recChartForm");
                 Assert.True(s.Get(m => chartForm.Visible));
-                var before = Pdfs();
+                before = Pdfs();
                 Steps((f => !(f is frmMain) && !(f is RecordingChartForm), PressOk));
                 RunModal(chartForm, "printToolStripMenuItem_Click", null, EventArgs.Empty);
                 string pdf = PrintedAfter(before);
                 Assert.NotNull(pdf);
                 Assert.True(DrawnInBody(PdfPage(pdf)) > 200, "no chart on the printed page");
+                text = Poppler("pdftotext", "-layout \"" + pdf + "\" -");
+                Assert.All(new[] { chartTitle, 58.5.ToString() }, t => Assert.Contains(t, text));
                 s.Run(m => chartForm.Close());
             }
             finally
