@@ -232,6 +232,7 @@ namespace solnelio.Recording
             // printer page's text where it is drawn only in points, and draws and measures it in
             // pixels of 96 dpi: that page is drawn in points scaled to hundredths of an inch, its
             // texts measured at 96 dpi, so that it shows what the preview shows (README, Start).
+            // Its pages share one Graphics, whose transform is reset for each page.
             if (!printDocument.PrintController.IsPreview)
             {
                 g.PageUnit = GraphicsUnit.Point;

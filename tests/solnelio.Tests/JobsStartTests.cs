@@ -7,6 +7,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Dart.Snmp;
@@ -352,6 +353,10 @@ namespace solnelio.Tests
                     lvw.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text)).Where(t => t.Trim() != "").ToArray());
                 string text = Poppler("pdftotext", "-layout \"" + pdf + "\" -");
                 Assert.All(cells.Concat(new[] { Text("Print_Text_Title_TM"), Text("Print_Text_Page") + "1" }), t => Assert.Contains(t, text));
+                // Every printed page's title stands where the first page's does.
+                string word = Regex.Escape(Text("Print_Text_Title_TM").Split(' ')[0]);
+                var titles = Regex.Matches(Poppler("pdftotext", "-bbox \"" + pdf + "\" -"), "<word (.*)>" + word + "</word>").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+                Assert.True(titles.Count >= 2 && titles.Distinct().Count() == 1, string.Join(" | ", titles));
             }
             finally
             {

@@ -623,17 +623,19 @@ namespace solnelio.AMAManagement
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
-            // The page's bounds are in hundredths of an inch, the preview's unit. Mono places text
-            // where it is drawn only in a page's own unit, on a printer's page points: it is drawn
-            // in points there (README, Start).
-            float unit = 1f;
+            // The page is laid out in hundredths of an inch, the preview's unit. Mono places a
+            // printer page's text where it is drawn only in points, and draws it in pixels of
+            // 96 dpi: that page is drawn in points scaled to hundredths of an inch, its line height
+            // taken at 96 dpi, so that it shows what the preview shows (README, Start). Its pages
+            // share one Graphics, whose transform is reset for each page.
             if (!Document.PrintController.IsPreview)
             {
                 g.PageUnit = GraphicsUnit.Point;
-                unit = 0.72f;
+                g.ResetTransform();
+                g.ScaleTransform(0.72f, 0.72f);
             }
             Font font = Font;
-            float lineHeight = font.GetHeight(g) + 4 * unit;
+            float lineHeight = font.GetHeight(Document.PrintController.IsPreview ? g.DpiX : 96f) + 4;
             bool printThisPage = firstPageToPrint <= 0 || (pageNumber >= firstPageToPrint && pageNumber <= lastPageToPrint);
 
             float[] widths = new float[Columns.Count];
@@ -641,17 +643,15 @@ namespace solnelio.AMAManagement
             bool headers = false;
             for (int i = 0; i < Columns.Count; i++)
             {
-                widths[i] = Math.Max(0, Columns[i].Width) * 100f / 96f * unit;
+                widths[i] = Math.Max(0, Columns[i].Width) * 100f / 96f;
                 listWidth += widths[i];
                 headers |= HeaderStyle != ColumnHeaderStyle.None && Columns[i].Text.Trim().Length > 0;
             }
-            RectangleF margins = new RectangleF(e.MarginBounds.Left * unit, e.MarginBounds.Top * unit,
-                e.MarginBounds.Width * unit, e.MarginBounds.Height * unit);
-            float zoom = (fitToPage && listWidth > margins.Width) ? margins.Width / listWidth : 1f;
-            g.TranslateTransform(margins.Left, margins.Top);
+            float zoom = (fitToPage && listWidth > e.MarginBounds.Width) ? e.MarginBounds.Width / listWidth : 1f;
+            g.TranslateTransform(e.MarginBounds.Left, e.MarginBounds.Top);
             g.ScaleTransform(zoom, zoom);
-            float width = margins.Width / zoom;
-            float height = margins.Height / zoom;
+            float width = e.MarginBounds.Width / zoom;
+            float height = e.MarginBounds.Height / zoom;
 
             StringFormat center = new StringFormat();
             center.Alignment = StringAlignment.Center;
