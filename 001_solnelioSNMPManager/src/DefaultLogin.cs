@@ -81,17 +81,23 @@ namespace solnelio.SNMPManager
                 throw new Exception(frmMain.m_ResourceManager.GetString("Error_DefectiveLoginFile") + ex.Message);
             }
 
-            FileInfo fi = new FileInfo(fullfilename);
-            if (fi.Exists)
-                fi.Delete();
+            string tmpfilename = fullfilename + ".tmp";
 
             XmlTextWriter xt = null;
             try
             {
-                xt = new XmlTextWriter(fullfilename, System.Text.Encoding.UTF8);
+                xt = new XmlTextWriter(tmpfilename, System.Text.Encoding.UTF8);
 
                 XmlSerializer xs = new XmlSerializer(typeof(Logins));
                 xs.Serialize(xt, amausers);
+                xt.Close();
+                xt = null;
+
+                FileInfo fi = new FileInfo(fullfilename);
+                if (fi.Exists)
+                    System.IO.File.Replace(tmpfilename, fullfilename, null);
+                else
+                    System.IO.File.Move(tmpfilename, fullfilename);
 
                 success = true;
             }
