@@ -51,7 +51,7 @@ namespace solnelio.SNMPManager
 
             SaveFile.WriteLine("<Worksheet ss:Name=\"" + TableName + "\">");
 
-            int rowamount = DEFAULTROWAMOUNT; // default value: 5
+            int rowamount = Math.Max(DEFAULTROWAMOUNT, table.Items.Count + 1); // default value: 5
             SaveFile.WriteLine("<Table ss:ExpandedColumnCount=\"16\" ss:ExpandedRowCount=\"" + rowamount.ToString() + "\" x:FullColumns=\"1\"");
             SaveFile.WriteLine("x:FullRows=\"1\" ss:DefaultColumnWidth=\"65\">");
             SaveFile.WriteLine("<Column ss:AutoFitWidth=\"0\" ss:Width=\"20\"/>"); // Column Description: width=20
