@@ -460,14 +460,18 @@ namespace solnelio.SNMPManager
             }
             else if (recordingDurationTimeDays.Days != 0 && recordingDurationTimeHours.Hours != 0)
             {
-                // Days plus hours: once the days are used up, the days value is cleared and the
-                // timer is reloaded with the hours. The next tick then takes the hours-only branch
-                // and stops. For example, 2 days 3 h gives two daily ticks, then one 3 h tick.
+                // Days plus hours: once the days are used up, the timer is reloaded with the
+                // hours. The next tick then finds the day count at zero and stops. For example,
+                // 2 days 3 h gives two daily ticks, then one 3 h tick.
+                if (recordingDurationDays == 0)
+                {
+                    this.btLtrRecordingStop_Click(null, null);
+                    return;
+                }
+
                 recordingDurationDays -= 1;
                 if (recordingDurationDays == 0)
                 {
-                    recordingDurationTimeDays = recordingDurationTimeDays.Subtract(TimeSpan.FromDays(double.Parse(recordingDurationTimeDays.Days.ToString()))); // delete days
-
                     mainForm.timerRecordingDuration.Stop();
                     mainForm.timerRecordingDuration.Interval = (recordingDurationTimeHours.Hours * 3600) * 1000;
                     mainForm.timerRecordingDuration.Start();
