@@ -157,6 +157,7 @@ namespace solnelio.SNMPManager
                             charts3labels[measindex].Text = frmMain.m_ResourceManager.GetString("BER_Text");
                             charts3[measindex].Titles[0].Text = frmMain.m_ResourceManager.GetString("BER_Text");
                             chartspanels[measindex].RowStyles[5].Height = 0;
+                            mainForm.recordingHandler.GetMeasDataContext(measindex).HighestChartIndx = 2 + i;
                         }
                         else if (currentDVBVariant.Equals(AmaDVBStandard.SaveElement(AmaDVBStandard.Values[2])) || currentDVBVariant.Equals(AmaDVBStandard.SaveElement(AmaDVBStandard.Values[5])))
                         {
