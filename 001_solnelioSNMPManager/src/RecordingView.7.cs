@@ -210,6 +210,7 @@ namespace solnelio.SNMPManager {
                             tempRelativeOffset = e.ChartGraphics.GetAbsolutePoint(tempRelativeOffset);
                             // Stores the pixel X and the plot sizes in the Tag properties, where
                             // other code reads them.
+                            object previousTag = e.Chart.Tag;
                             e.Chart.Tag = tempRelativeOffset.X.ToString();
                             if (e.Chart.ChartAreas.Count > 0) {
                                 e.Chart.ChartAreas[0].Tag = e.ChartGraphics.GetAbsoluteSize(e.Chart.ChartAreas[0].InnerPlotPosition.Size);
@@ -218,7 +219,7 @@ namespace solnelio.SNMPManager {
                             // The label position is worked out again when none is cached, while
                             // printing, or when the cursor pixel has moved. Otherwise the cached
                             // position is reused so the text does not jitter between repaints.
-                            if (mainForm.recordingHandler.GetMeasDataContext(measindex).CurrentCursorXTextPosition.IsEmpty || mainForm.recordingHandler.IsPrinting || e.Chart.Tag == null || !e.Chart.Tag.ToString().Equals(tempRelativeOffset.X.ToString())) {
+                            if (mainForm.recordingHandler.GetMeasDataContext(measindex).CurrentCursorXTextPosition.IsEmpty || mainForm.recordingHandler.IsPrinting || previousTag == null || !previousTag.ToString().Equals(tempRelativeOffset.X.ToString())) {
                                 // Centres the text on the cursor, then clamps it between the first
                                 // point and the last point minus the text width. Example: cursor
                                 // at 300 px with text 80 px wide gives X = 260.
