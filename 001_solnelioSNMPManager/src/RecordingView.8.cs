@@ -311,12 +311,12 @@ namespace solnelio.SNMPManager
                 // Only the field at positionForLimit is replaced; every other field is kept and
                 // re-terminated with ';'. Example: "Limit:;-60;;" with positionForLimit 2 and
                 // limit 35 becomes "Limit:;-60;35;;". If positionForLimit is not below the field
-                // count, the limit is not written at all.
+                // count, the row is padded with empty fields up to that column.
                 string[] aryLine = line.Split(';');
                 if (aryLine.Length > 1)
                 {
                     line = "";
-                    for (int j = 0; (j < aryLine.Length); j++)
+                    for (int j = 0; (j < Math.Max(aryLine.Length, positionForLimit + 1)); j++)
                     {
                         if (j == positionForLimit)
                         {
@@ -324,7 +324,7 @@ namespace solnelio.SNMPManager
                         }
                         else
                         {
-                            line = line + aryLine[j] + ";";
+                            line = line + (j < aryLine.Length ? aryLine[j] : "") + ";";
                         }
                     }
                 }
