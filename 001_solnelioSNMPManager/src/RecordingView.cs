@@ -273,6 +273,11 @@ namespace solnelio.SNMPManager
                 mainForm.showError(x.Message, "Error Entering Recall");
                 return false;
             }
+            catch (OverflowException x)
+            {
+                mainForm.showError(x.Message, "Error Entering Recall");
+                return false;
+            }
             catch (ArgumentOutOfRangeException x)
             {
                 mainForm.showError(x.Message, "Error Entering Recall");
