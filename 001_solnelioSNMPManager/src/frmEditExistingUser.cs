@@ -78,11 +78,10 @@ namespace solnelio.SNMPManager
         /// </summary>
         private void txtEditExistingUserNewPwd_Leave(object sender, EventArgs e)
         {
-            if (!this.editExistingUserNewPassword())
+            // The candidate is kept without a warning, so the user may move on or cancel; OK checks both boxes.
+            if (this.txtEditExistingUserNewPwd.TextLength >= 8 && this.txtEditExistingUserNewPwd.TextLength <= 20)
             {
-                // Focus goes back to the box so the user corrects it before moving on.
-                this.txtEditExistingUserNewPwd.Select();
-                this.DialogResult = System.Windows.Forms.DialogResult.None;
+                passwrdsuggestion = txtEditExistingUserNewPwd.Text;
             }
         }
 
@@ -135,15 +134,11 @@ namespace solnelio.SNMPManager
         }
 
         /// <summary>
-        /// Leave event for envoking confirming password
+        /// Leave event for the confirming password box
         /// </summary>
         private void txtEditExistingUserConfirmPwd_Leave(object sender, EventArgs e)
         {
-            if (!editExistingUserConfirmPassword())
-            {
-                this.txtEditExistingUserConfirmPwd.Select();
-                this.DialogResult = System.Windows.Forms.DialogResult.None;
-            }
+            // No check here, so the user may go back to the first box or cancel; OK confirms the password.
         }
 
         private void cmdEditExistingUserOK_Click(object sender, EventArgs e)
