@@ -139,6 +139,7 @@ namespace solnelio.SNMPManager
                                 monResetState = MonitoringResetStates.Success;
                             }
                             manager1.Marshal(new ResponseMessage[] { result }, null, "set");
+                            continue;
                         }
                         if (var.Id.ToString().Contains(manager1.Mib.GetByNodeName(Mib.NodeName.amaTrapStatus).Oid) ||
                            var.Id.ToString().Contains(manager1.Mib.GetByNodeName(Mib.NodeName.amaAlarmStatus).Oid))
