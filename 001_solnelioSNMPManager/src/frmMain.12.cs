@@ -55,9 +55,9 @@ namespace solnelio.SNMPManager
 						switch (snmpVariable.Definition.Name)
 						{
 							case "amaTrapVariable":
-								// The value is an OID; it is shown by its MIB name. GetByOid is
-								// called on the received string without a check.
-								text[j] = AmaTrapVariable.DisplayElement(manager1.Mib.GetByOid(value).Name);
+								// The value is an OID; it is shown by its MIB name, or as received
+								// when the MIB does not know it.
+								text[j] = manager1.Mib.GetByOid(value) != null ? AmaTrapVariable.DisplayElement(manager1.Mib.GetByOid(value).Name) : value;
 								break;
 							case "amaTrapIndex":
 								text[j] = DefaultTrapElement.DisplayElement(value);
@@ -69,7 +69,7 @@ namespace solnelio.SNMPManager
 								alarmVariable = new AmaAlarmVariable(value);
 								if (alarms != null)
 									alarmIndex = alarms.GetIndexOfVariable(alarmVariable);
-								text[j] = AmaAlarmVariable.DisplayElement(manager1.Mib.GetByOid(value).Name);
+								text[j] = manager1.Mib.GetByOid(value) != null ? AmaAlarmVariable.DisplayElement(manager1.Mib.GetByOid(value).Name) : value;
 								break;
 							case "amaAlarmIndex":
 								text[j] = DefaultTrapElement.DisplayElement(value);
@@ -146,7 +146,7 @@ namespace solnelio.SNMPManager
 						switch (snmpVariable.Definition.Name)
 						{
 							case "amaTrapVariable":
-								text[j] = AmaTrapVariable.DisplayElement(manager1.Mib.GetByOid(value).Name);
+								text[j] = manager1.Mib.GetByOid(value) != null ? AmaTrapVariable.DisplayElement(manager1.Mib.GetByOid(value).Name) : value;
 								break;
 							case "amaTrapIndex":
 								text[j] = DefaultTrapElement.DisplayElement(value);
@@ -158,7 +158,7 @@ namespace solnelio.SNMPManager
 								alarmVariable = new AmaAlarmVariable(value);
 								if (alarms != null)
 									alarmIndex = alarms.GetIndexOfVariable(alarmVariable);
-								text[j] = AmaAlarmVariable.DisplayElement(manager1.Mib.GetByOid(value).Name);
+								text[j] = manager1.Mib.GetByOid(value) != null ? AmaAlarmVariable.DisplayElement(manager1.Mib.GetByOid(value).Name) : value;
 								
 								break;
 							case "amaAlarmIndex":
