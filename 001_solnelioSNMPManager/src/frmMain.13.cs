@@ -39,7 +39,7 @@ namespace solnelio.SNMPManager
                         // nulls displays as "---". Any other value has its nulls stripped. A
                         // string with no null at all gives -1 and also goes through the strip
                         // branch, where Replace leaves it unchanged.
-                        if (value_string.IndexOf("\0") != 0)  // delete return string which contains \0 at the end (observed with castlenet, capacitynet
+                        if (value_string.IndexOf("\0", StringComparison.Ordinal) != 0)  // delete return string which contains \0 at the end (observed with castlenet, capacitynet
                             value_string = value_string.Replace("\0", "");
                         else  // special handling if string is empty (e.g. Agility only contains \n)
                             value_string = value_string.Replace("\0", "---");
