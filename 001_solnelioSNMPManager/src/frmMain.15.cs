@@ -796,10 +796,10 @@ namespace solnelio.SNMPManager
                 object channelText = cbChannel.SelectedItem;
                 cbChannel.Items.Clear();
                 cbChannel.Items.AddRange(AmaChannel.AmaChannelNames.ToArray());
-                // Items holds display texts, so an int index is compared against them here.
-                if (cbChannelType.Items.Contains(selectedIndex))
+                // Items holds display texts, so the saved index is checked against the item count.
+                if (selectedIndex >= 0 && selectedIndex < cbChannelType.Items.Count)
                 {
-                    cbChannelType.SelectedItem = selectedIndex;
+                    cbChannelType.SelectedIndex = selectedIndex;
                 }
                 else
                 {
