@@ -159,11 +159,12 @@ public partial class frmMain : System.Windows.Forms.Form, UndoRedoBySeralization
 			{
 				// The modulation box shows only the modes allowed for the current standard.
 				// GetInternalIndex maps the box position to the device's modulation index, based
-				// on the standard whose localized name is shown in cbDVBStd. Standards 4, 5 and 7
+				// on the standard whose localized name is shown in cbDVBStd. Standards 4, 5, 7 and 10
 				// share one list. Any standard not matched here sends the box position unchanged.
 				if (this.cbDVBStd.Text.Equals (m_ResourceManager.GetString (AmaElements.AmaDVBStandard.Keys[4]))
 					|| this.cbDVBStd.Text.Equals (m_ResourceManager.GetString (AmaElements.AmaDVBStandard.Keys[5]))
-					|| this.cbDVBStd.Text.Equals (m_ResourceManager.GetString (AmaElements.AmaDVBStandard.Keys[7])))
+					|| this.cbDVBStd.Text.Equals (m_ResourceManager.GetString (AmaElements.AmaDVBStandard.Keys[7]))
+					|| this.cbDVBStd.Text.Equals (m_ResourceManager.GetString (AmaElements.AmaDVBStandard.Keys[10])))
 				{
 					intVal = AmaElements.AmaModulation.GetInternalIndex (intVal, 4);
 				}
