@@ -6,6 +6,9 @@ using System.Windows.Forms;
 namespace solnelio.SNMPManager{
     public partial class frmMain
     {
+        // The window state whose layout was last applied, so repeated Resize events in the same
+        // state do not scale the controls again.
+        private FormWindowState? lastScaledWindowState;
         /// <summary>
         /// Rescales the main window between a compact layout (Normal) and a larger one (Maximized).
         /// Each branch reverses the other's sizes, offsets and paddings, so both must change
@@ -54,6 +57,13 @@ namespace solnelio.SNMPManager{
                 // never applied twice.
                 if ((WindowState == FormWindowState.Normal) && (lastWindowStateMinimized == false))
                 {
+                    if (lastScaledWindowState == FormWindowState.Normal)
+                    {
+                        // The sizes stay scaled; only the agent list follows the panel's width.
+                        lbxAgents.Width = pnlRemoteControl.Size.Width - lnkRefreshAgents.Size.Width - lnkRefreshAgents.Size.Width - lnkRefreshAgents.Padding.Right - lnkRefreshAgents.Padding.Left;
+                        goto layoutScaled;
+                    }
+                    lastScaledWindowState = FormWindowState.Normal;
                     lastWindowStateMinimized = false;
                     pnlReceivedValuesUpperRow.Height = 19;
 
@@ -430,6 +440,7 @@ namespace solnelio.SNMPManager{
                 }
                 else if ((WindowState == FormWindowState.Maximized) && (lastWindowStateMinimized == false))
                 {
+                    lastScaledWindowState = FormWindowState.Maximized;
                     lastWindowStateMinimized = false;
 
                     pnlReceivedValuesUpperRow.Height = 31;
@@ -758,6 +769,7 @@ namespace solnelio.SNMPManager{
                     lastWindowStateMinimized = false;
                 }
             }
+            layoutScaled:
 
             // Every width is doubled here and then halved again after the Invalidate below. An
             // even width comes back unchanged: for example 75 becomes 150, then 75 again. The
