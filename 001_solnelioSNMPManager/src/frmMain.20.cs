@@ -102,9 +102,8 @@ namespace solnelio.SNMPManager
 
                     clickedItem = lvwTuningMemory.GetItemAt(e.X, e.Y);
 
-                    // A right click outside the selection collects consecutive rows starting at
-                    // the clicked row, one per selected row, instead of the selected rows
-                    // themselves.
+                    // A right click outside the selection collects the selected rows, and the
+                    // clicked row becomes the paste target.
                     if (!lvwTuningMemory.SelectedItems.Contains(clickedItem))
                     {
                         ListViewItem item = clickedItem;
@@ -123,11 +122,7 @@ namespace solnelio.SNMPManager
                         {       //more than one row has been seleced with mouse
                             for (int i = 0; i < lvwTuningMemory.SelectedItems.Count; i++)
                             {
-                                rowsToBeCopied.Add(item);
-                                // Stepping to the next row by index throws when the clicked row is
-                                // near the end of the table; the exception is caught and reported
-                                // below.
-                                item = lvwTuningMemory.Items[item.Index + 1];
+                                rowsToBeCopied.Add((ListViewItem)lvwTuningMemory.SelectedItems[i]);
                             }
                             for (int j = 0; j < lvwTuningMemory.SelectedItems.Count; j++)
                             {
@@ -233,10 +228,9 @@ namespace solnelio.SNMPManager
                             for (int i = 0; i < itemsToBeDragged.Count; i++)
                             {
                                 lvwTuningMemory.Items.Remove(itemsToBeDragged[i]);
-                                // Each row goes directly after the target, so with several rows
-                                // the later ones end up nearer the target and the block's order is
-                                // reversed relative to the selection.
-                                lvwTuningMemory.Items.Insert(draggedToItem.Index + 1, itemsToBeDragged[i]);
+                                // Each row goes after the target and the rows already moved, so
+                                // the block keeps the order of the selection.
+                                lvwTuningMemory.Items.Insert(draggedToItem.Index + 1 + i, itemsToBeDragged[i]);
                             }
                         }
                     }
