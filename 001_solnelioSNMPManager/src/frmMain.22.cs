@@ -100,6 +100,7 @@ namespace solnelio.SNMPManager
                         // index throws and the catch below shows the message.
                         ListViewItem item = lvwChannelTable.SelectedItems[0];
                         lvwChannelTable.Items[item.Index].Remove();
+                        if (lvwChannelTable.Items.Count == 0) { lvwChannelTable.AddEmptyRow(0); }
                         lvwChannelTable.UpdateIDsLvw();
                     }
                 }
