@@ -435,13 +435,14 @@ namespace solnelio.SNMPManager
                             if (strDataFormatSet.Equals(((AmaAnaDig.amaAnaDigsDisplayed)0).ToString()))
                             {
                                 // On the path for value 0, the frequency at column 8 + offset is
-                                // the last item needed, so the row goes straight to Done.
+                                // set, then the row continues to Control6 for sound carrier and supply
+                                // voltage.
                                 if (tableItem.SubItems[8 + lvwTuningMemory.getCELLoffset()].Text.Contains("Hz"))
                                 {
                                     txtFrequency.Text = tableItem.SubItems[8 + lvwTuningMemory.getCELLoffset()].Text;
                                     txtFrequency_KeyDown(null,
                                         new KeyEventArgs(Keys.Return));
-                                    autoTuningSetControlsState = AutomaticTuningSetControlsStates.Done;
+                                    autoTuningSetControlsState = AutomaticTuningSetControlsStates.Control6;
                                 }
                                 else
                                     showErrorAutoTuningRowIncomplete(tableItem.Index);
