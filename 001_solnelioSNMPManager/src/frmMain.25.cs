@@ -769,7 +769,7 @@ namespace solnelio.SNMPManager
           min = 5;
           max = 25;
         }
-        else if (displayedValues[1][6].Equals(AmaElements.AmaDVBStandard.amaDVBStds.ISDBC.ToString().Insert(3, "-")) ||
+        else if (displayedValues[1][6].Equals(AmaElements.AmaDVBStandard.amaDVBStds.ISDBC.ToString()) ||
           displayedValues[1][6].Equals(AmaElements.AmaDVBStandard.amaDVBStds.DVBC.ToString().Insert(3, "-")))
         {
           //ISDB-C/DVB-C
@@ -777,15 +777,15 @@ namespace solnelio.SNMPManager
           min = 5;
           max = 35;
         }
-        else if (displayedValues[1][6].Equals(AmaElements.AmaDVBStandard.amaDVBStds.DVBT2.ToString()) ||
-        displayedValues[1][6].Equals(AmaElements.AmaDVBStandard.amaDVBStds.DVBS2.ToString()) ||
+        else if (displayedValues[1][6].Equals(AmaElements.AmaDVBStandard.amaDVBStds.DVBT2.ToString().Insert(3, "-")) ||
+        displayedValues[1][6].Equals(AmaElements.AmaDVBStandard.amaDVBStds.DVBS2.ToString().Insert(3, "-")) ||
         displayedValues[1][6].Equals(AmaElements.AmaDVBStandard.amaDVBStds.ISDBS.ToString()))
         {
           //DVB-T2/DVB-S2/ISDB-S:
           min = 5;
           max = 40;
         }
-        else if (displayedValues[1][6].Equals(AmaElements.AmaDVBStandard.amaDVBStds.ISDBT.ToString().Insert(3, "-")) ||
+        else if (displayedValues[1][6].Equals(AmaElements.AmaDVBStandard.amaDVBStds.ISDBT.ToString()) ||
           displayedValues[1][6].Equals(AmaElements.AmaDVBStandard.amaDVBStds.DVBT.ToString().Insert(3, "-")))
         {
           //ISDB-T/DVB-T
@@ -793,10 +793,15 @@ namespace solnelio.SNMPManager
           max=20;
 
         }
-        else if (displayedValues[1][6].Equals(AmaElements.AmaDVBStandard.amaDVBStds.DVBC2.ToString()))
+        else if (displayedValues[1][6].Equals(AmaElements.AmaDVBStandard.amaDVBStds.DVBC2.ToString().Insert(3, "-")))
         {
           min = 5;
           max = 40;
+        }
+        else
+        {
+          min = 5;
+          max = 55;
         }
       }
       else
