@@ -327,6 +327,11 @@ namespace solnelio.SNMPManager
                     min = 1E-08f;
                     max = 1E-02f;
                 }
+                else
+                {
+                    min = 1E-08f;
+                    max = 1E-02f;
+                }
             }
             else
             {
