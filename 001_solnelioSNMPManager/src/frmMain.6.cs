@@ -838,6 +838,11 @@ namespace solnelio.SNMPManager
             // untouched.
             if (foundList && foundAgent == false)
             {
+              if (strWriter != null)
+              {
+                strWriter.Close();
+                strWriter = null;
+              }
               Des = new FileInfo(datFilenameHandleDevices.Substring(0, datFilenameHandleDevices.Length - 4) + "_.ini");
               Des.Delete();
             }
