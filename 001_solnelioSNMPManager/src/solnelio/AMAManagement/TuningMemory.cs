@@ -1219,7 +1219,7 @@ namespace solnelio.AMAManagement
                     case 3:
                         dvbStd = Get(__DVBSTD);
                         // Return channel: stored 1 shows as 10. An analogue mode row always shows
-                        // as 9 (RC mode off), and digital values of 7 or more show as 8.
+                        // as 9 (RC mode off), and other digital values of 7 or more show as 8.
                         if (dvbStd == 1)
                         {
                             dvbStd = 10;
@@ -1230,7 +1230,7 @@ namespace solnelio.AMAManagement
                             dvbStd = 9;
                         }
 
-                        else if (dvbStd >= 7)
+                        else if (dvbStd >= 7 && dvbStd != 10)
                         {
                             dvbStd = 8;
                         }
@@ -1513,7 +1513,7 @@ namespace solnelio.AMAManagement
             for (id = 0; id < MAXSTATIONS; id++)
             {
                 //Is cell empty?
-                if (tuningMem[id].Count == 1)
+                if (tuningMem[id].Count <= 1)
                 {
                     SetEmptyMemBuffer();
                     Set(__EMPTY, 1);
@@ -2047,7 +2047,7 @@ namespace solnelio.AMAManagement
                             {
                                 mode = 1;
                                 Set(__MODE, mode);
-                                Set(__DVBSTD, (GetTuningMemValFromTableContent(id, new AmaDVBStandard())));
+                                Set(__DVBSTD, (tempint == 10) ? 1 : tempint);
                             }
 
                             Set(__MODULATION, (GetTuningMemValFromTableContent(id, new AmaModulation())));
@@ -2197,7 +2197,24 @@ namespace solnelio.AMAManagement
                                 break;
 
 
-                            // A DiSEqC version outside 0 to 5 fails the row, but no corrupt cell
+                            case 6: //Jess
+                                // Jess rows have no separate SCR address column.
+                                int jessMode = GetTuningMemValFromTableContent(row, new AmaLNBUnicableMode());
+                                if (jessMode == 1)
+                                {
+                                    CheckDiseqc(ref rowcorruptcell, ref colcorruptcell, row, REQUIREDDATASATUNIWDB - 1 + hfif + tempCount);
+                                }
+                                else
+                                {
+                                    CheckDiseqc(ref rowcorruptcell, ref colcorruptcell, row, REQUIREDDATASATUNISTD - 1 + hfif + tempCount);
+                                }
+                                if (rowcorruptcell != -1 || colcorruptcell != -1)
+                                {
+                                    return false;
+                                }
+                                break;
+
+                            // A DiSEqC version outside 0 to 6 fails the row, but no corrupt cell
                             // is set.
                             default:
                                 return false;
