@@ -90,10 +90,10 @@ namespace solnelio.AmaElements
 
 		public override string ToString()
 		{
-			if (amaChannelFrequency != null) {
+			if (!String.IsNullOrEmpty(amaChannelFrequency)) {
 				// The stored frequency is an integer in hundredths of the unit. Example: "47425"
-				// becomes "474.25" followed by FreqUnits[1]. An empty frequency makes Int32.Parse
-				// throw.
+				// becomes "474.25" followed by FreqUnits[1]. An empty frequency gives empty
+				// text.
 				float val = (int)Int32.Parse(amaChannelFrequency);
 				val /= 100;
 				return String.Format("{0:F2}",val)+AmaFrequency.FreqUnits[1];
