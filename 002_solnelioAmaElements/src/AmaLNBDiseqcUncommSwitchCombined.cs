@@ -141,8 +141,12 @@ namespace solnelio.AmaElements
             {
                 InitializeSelection();
             }
-            // Text that is not in Selection gives −1, and Selection[−1] throws.
+            // Text that is not in Selection gives −1, which displays as an empty string.
             int i = GetIndxFromText(null, receivedData);
+            if (i < 0)
+            {
+                return string.Empty;
+            }
             return Selection[i];
         }
 
