@@ -108,7 +108,7 @@ namespace solnelio.AmaElements {
 		}
 
 		public AmaPLCFrequency() : base(FREQDEFAULT, FREQMINDEFAULT, FREQMAXDEFAULT, DummyMibNodeEl.amaPLCFrequency) {
-			AmaUnit = DEFAULTUNIT;
+			AmaUnit = FreqUnits[(int) FreqUnitsE.kHz];
 		}
 
 		// PROPERTIES
