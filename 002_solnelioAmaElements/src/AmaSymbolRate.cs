@@ -131,11 +131,13 @@ namespace solnelio.AmaElements
                     val = float.Parse(symrat);
                 }
 
-                // A fractional value is stored ×1000 in the first unit, kBd. For example "27.5
-                // MBd" becomes 27500 kBd, even when the unit was Bd.
-                AmaUnit = SymRateUnits[0];
-
-                val *= 1000;
+                // A fractional value is stored ×1000 in the next smaller unit. For example "27.5
+                // MBd" becomes 27500 kBd and "6.9 kBd" becomes 6900 Bd; Bd has no smaller unit.
+                if (!amaUnit.Equals(SymRateUnitsE.Bd.ToString()))
+                {
+                    AmaUnit = amaUnit.Equals(SymRateUnitsE.MBd.ToString()) ? SymRateUnits[0] : SymRateUnitsE.Bd.ToString();
+                    val *= 1000;
+                }
 
                 if (val < 0)
                 {
@@ -260,8 +262,7 @@ namespace solnelio.AmaElements
                     160
                 );
 
-            // DEFAULTUNIT has to stay first: the parser falls back to index 0, and fractional
-            // input is always stored in that unit.
+            // DEFAULTUNIT has to stay first: the parser falls back to index 0.
             SymRateUnits = new string[] { DEFAULTUNIT, "MBd", "Bd" };
         }
 
