@@ -8,11 +8,11 @@ public abstract class DefaultAmaValue<T> where T : IComparable<T>
 {
     private T amaValue;
     /// <summary>
-    /// The bounds are static, so they are shared by every DefaultAmaValue&lt;T&gt; subclass with
-    /// the same T; the last constructor call sets them for all.
+    /// The bounds belong to each instance, so every DefaultAmaValue&lt;T&gt; object keeps
+    /// the range it was constructed or set with.
     /// </summary>
-    private static T amaMinVal;
-    private static T amaMaxVal;
+    private T amaMinVal;
+    private T amaMaxVal;
     private Enum mibNodeEl;
 
     public DefaultAmaValue()
@@ -32,7 +32,7 @@ public abstract class DefaultAmaValue<T> where T : IComparable<T>
     /// <summary>
     /// Both bounds are inclusive; a value equal to min or max passes.
     /// </summary>
-    private static T rangeChecked(T v)
+    private T rangeChecked(T v)
     {
         if (v.CompareTo (amaMinVal) < 0 || v.CompareTo (amaMaxVal) > 0) {
             string message = "";
