@@ -134,6 +134,11 @@ namespace solnelio.AmaElements
         /// </summary>
         public static string TableElement(string data)
         {
+            if (data.Equals("---"))
+            {
+                return "";
+            }
+
             return ResHandlerAmaElements.resourceMgr.GetString(Keys[Values.IndexOf(data)]);
         }
 
