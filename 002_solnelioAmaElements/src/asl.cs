@@ -472,7 +472,7 @@ namespace solnelio.AmaElements
 
         public static bool ValidateInput(string freq, int range, string hfif)
         {
-            return ValidateInput(freq, range, "", "");
+            return ValidateInput(freq, range, hfif, "");
         }
 
         public static bool ValidateInput(string freq, int range, string hfif, string loal)
