@@ -88,9 +88,10 @@ namespace solnelio.ChaTabElements {
 				                            DEFAULTPREFIX3.ToString () + 
 				                            ".");
 			}
-			// A bare prefix such as "C" makes int.Parse throw FormatException rather than
-			// ArgumentException; callers catching only ArgumentException will not see it.
-			if(int.Parse(name.Substring(1)) > MAXNAMEVALUE) {
+			// A bare prefix such as "C", or a number too long for int, fails the parse and is
+			// rejected with ArgumentException.
+			int nameValue;
+			if(!int.TryParse(name.Substring(1), out nameValue) || nameValue > MAXNAMEVALUE) {
 				throw new ArgumentException(ResHandlerChaTabElements.resourceMgr.GetString("Exception_ValueTooBig1") +
 			                            name.Substring (1) +
 			                            ResHandlerChaTabElements.resourceMgr.GetString ("Exception_ValueTooBig2") +
