@@ -12,11 +12,11 @@ namespace solnelio.ChaTabElements {
 		//Daten
 		private T amaValue;
 		/// <summary>
-		/// These bounds are static, so they are shared by every instance with the same T; each
-		/// constructor call with limits resets them for all existing objects too.
+		/// These bounds belong to each instance; a constructor call with limits affects only the
+		/// object being built.
 		/// </summary>
-		private static T amaMinVal;
-		private static T amaMaxVal;
+		private T amaMinVal;
+		private T amaMaxVal;
 		#endregion
 
 		#region Konstruktoren
@@ -25,12 +25,12 @@ namespace solnelio.ChaTabElements {
 		}
 
 		/// <summary>
-		/// The limits must be set before rangeChecked runs, because it compares against the static
+		/// The limits must be set before rangeChecked runs, because it compares against the
 		/// fields.
 		/// </summary>
 		public DefaultChaTabValue(T val, T min, T max) {
-			DefaultChaTabValue<T>.amaMinVal = min;
-			DefaultChaTabValue<T>.amaMaxVal = max;
+			this.amaMinVal = min;
+			this.amaMaxVal = max;
 
 			amaValue = rangeChecked (val);
 		}
@@ -54,7 +54,7 @@ namespace solnelio.ChaTabElements {
 			return list;
 		}
 		
-		private static T rangeChecked(T v) {
+		private T rangeChecked(T v) {
 			// Both ends are inclusive: a value equal to min or max is accepted.
 			if(v.CompareTo(amaMinVal) < 0 || v.CompareTo(amaMaxVal) > 0) {
 				throw new ArgumentOutOfRangeException ("ChaTabValue");
@@ -77,8 +77,7 @@ namespace solnelio.ChaTabElements {
 			}
 
 			set {
-				// Every later assignment is checked against whatever bounds were set most
-				// recently, not the ones active when this object was built.
+				// Every later assignment is checked against this object's own bounds.
 				amaValue = rangeChecked (value);
 			}
 		}
@@ -87,7 +86,7 @@ namespace solnelio.ChaTabElements {
 		/// Liest und Set den Minimumwert des Datentypes. (Überprüfung fehlt. Es kann z.b. ein Max Wert unter einem eingestelltem Minimumwert gesetzt werden!!!)
 		/// </summary>
 		/// <value>
-		/// Der Minimum Wert. Statisch gesetzt.
+		/// Der Minimum Wert. Pro Objekt gesetzt.
 		/// </value>
 		public T AmaMinVal {
 			get {
@@ -103,7 +102,7 @@ namespace solnelio.ChaTabElements {
 		/// Liest und Set den Maximumwert des Datentypes. (Überprüfung fehlt. Es kann z.b. ein Min Wert über einem eingestelltem Maximumwert gesetzt werden!!!)
 		/// </summary>
 		/// <value>
-		/// Der Max Wert. Statisch gesetzt.
+		/// Der Max Wert. Pro Objekt gesetzt.
 		/// </value>
 		public T AmaMaxVal {
 			get {
