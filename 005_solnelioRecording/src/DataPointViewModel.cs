@@ -55,7 +55,7 @@ public class DataPointViewModel : IComparable<DataPointViewModel>, IEditableObje
 
     public void BeginEdit()
     {
-        // Keeps the clone so CancelEdit can swap it in for the edited point.
+        // Keeps the clone so CancelEdit can copy its values back into the edited point.
         this.clonedPoint = this.point.CreateClone();
     }
 
@@ -64,7 +64,8 @@ public class DataPointViewModel : IComparable<DataPointViewModel>, IEditableObje
         // Without a prior BeginEdit there is no clone, so the current point stays.
         if (this.clonedPoint != null)
         {
-            this.point = this.clonedPoint;
+            this.DataPointX = this.clonedPoint.dataPointDateX;
+            this.DataPointY = this.clonedPoint.dataPointY;
         }
     }
 
