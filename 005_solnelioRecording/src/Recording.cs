@@ -476,6 +476,7 @@ namespace solnelio.Recording
             {
                 startRow = j;
             }
+            startCol = x;
 
             br.Dispose();
 
@@ -494,6 +495,8 @@ namespace solnelio.Recording
             bool unprintable = false;
             
             bool printThisPage = false;
+
+            int pageStartChart = 0, pageStartRow = 0, pageStartCol = 0;
 
             // Pages outside the chosen range are laid out without drawing (printThisPage false) so
             // that the resume state and pageNumber advance; the loop ends on the first page that
@@ -519,6 +522,10 @@ namespace solnelio.Recording
                 Graphics g;
                 bool bEndOfPage;
                 
+                pageStartChart = startChart;
+                pageStartRow = startRow;
+                pageStartCol = startCol;
+
                 // A false return means the current tab has no file path or there are no charts
                 // left, so the job ends and the resume state is cleared.
                 if (!TitleAndMeasParams(e, printThisPage, out font, out y, out rectBody, out rectFull, out unprintable, out g, out bEndOfPage))
@@ -646,9 +653,12 @@ namespace solnelio.Recording
                 pageNumber++;
             }
 
-            // More pages follow only while some charts have been printed but not all; a column too
-            // wide for the page (unprintable) stops the job so it cannot loop forever.
-            e.HasMorePages = (!unprintable && (lastPageToPrint == -1 || pageNumber <= lastPageToPrint) && (startChart > 0 && startChart < numCharts));
+            // More pages follow while charts or cut-off columns remain and the last page made
+            // progress; a column too wide for the page (unprintable) stops the job so it cannot
+            // loop forever.
+            e.HasMorePages = (!unprintable && (lastPageToPrint == -1 || pageNumber <= lastPageToPrint)
+                && (startChart != pageStartChart || startRow != pageStartRow || startCol != pageStartCol)
+                && (startChart < numCharts || startCol > 0));
 
             // The resume state is cleared here so the next preview or print starts from page 1.
             if (!e.HasMorePages)
@@ -840,11 +850,12 @@ namespace solnelio.Recording
                     continue;
                 }
 
-                // No table rows, or all printed, ends the document here without resetting the
-                // resume state.
+                // No table rows, or all printed, ends the document here and clears the resume
+                // state.
                 if(rowCnt == 0 || startTableRow >= rowCnt)
                 {
                     e.HasMorePages = false;
+                    ResetPrintStartVals();
                     return;
                 }
 
