@@ -105,8 +105,8 @@ namespace solnelio.Recording {
         public void InitializeData() {
             rbLtrCFAll.Checked = true;
 
-            if (PointsSelectionAll != null) {
-                // Indexes 0 and c-1 need at least one point. The null check does not cover an
+            if (PointsSelectionAll != null && PointsSelectionAll.Count > 0) {
+                // Indexes 0 and c-1 need at least one point. The count check covers an
                 // empty list.
                 txtLtrCFStart.Text = PointsSelectionAll[0].DataPointX.ToShortDateString() + " " + PointsSelectionAll[0].DataPointX.ToLongTimeString();
                 int c = PointsSelectionAll.Count;
