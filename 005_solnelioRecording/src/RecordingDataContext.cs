@@ -195,8 +195,8 @@ namespace solnelio.Recording
         }
 
         /// <summary>
-        /// The row at CurrentMeasParamIndex is selected in the main list, but State is written to
-        /// the selected check-list row.
+        /// The same state value is written to the check-list row and then to the main list row at
+        /// CurrentMeasParamIndex, so both show it.
         /// </summary>
         private void ExecuteEditMeasParamRowState(string val)
         {
@@ -204,6 +204,10 @@ namespace solnelio.Recording
             this.CurrentSelectedViewRow.BeginEdit();
             this.CurrentSelectedViewRow.State = val;
             this.CurrentSelectedViewRow.EndEdit();
+
+            this.CurrentSelectedRow.BeginEdit();
+            this.CurrentSelectedRow.State = val;
+            this.CurrentSelectedRow.EndEdit();
         }
 
         /// <summary>
