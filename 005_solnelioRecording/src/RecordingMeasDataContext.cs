@@ -1030,6 +1030,12 @@ namespace solnelio.Recording
                         if (y8 == 0) { y8 = Double.NaN; }
                         point = DataPointModelFactory.CreatePoint(DateTime.Parse(retParams[0]), y8);
                         PointsMeasPreBER.Add(new DataPointViewModel(point));
+                        if (retParams.Length > i + 1)
+                        {
+                            i++;
+                            point = DataPointModelFactory.CreatePoint(DateTime.Parse(retParams[0]), double.Parse(retParams[i]));
+                            PointsMeasState.Add(new DataPointViewModel(point));
+                        }
                     }
                 break;
 
