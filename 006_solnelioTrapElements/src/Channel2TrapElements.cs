@@ -542,10 +542,10 @@ namespace solnelio.TrapElements
             else
             {
                 // Falling BER threshold = measured BER divided by the factor. Example: 1e-4 / 100
-                // gives 1e-6. It is formatted with "{0:N}", which keeps two decimals, so very
-                // small results can show as "0.00".
+                // gives 1e-6. It is formatted through float.ToString, so the exponent form is
+                // kept.
                 numericvalue = incomingval / numericvalue;
-                tempval = string.Format("{0:N}", numericvalue);
+                tempval = numericvalue.ToString();
                 tempval = tempval.Replace(",", ".") + unit;
             }
 
@@ -761,6 +761,7 @@ namespace solnelio.TrapElements
 
                         // A bare exponent gets a leading 1, so "e-6" is parsed as "1e-6".
                         tempvalwithoutunit = FormatExponentVal(val, tempvalwithoutunit);
+                        val = tempvalwithoutunit;
                         unit = "";
 
                         break;
@@ -911,6 +912,7 @@ namespace solnelio.TrapElements
                         #endregion
 
                         tempvalwithoutunit = FormatExponentVal(val, tempvalwithoutunit);
+                        val = tempvalwithoutunit;
                         unit = "";
 
                         break;
