@@ -116,10 +116,9 @@ namespace solnelio.TrapElements
                                     index = alarms.GetIndexOfVariable(thisVar);
                                 }
 
-                                // mib must be set and must know the OID held in elval, else
-                                // GetByOid's result is dereferenced as is.
+                                // mib must be set; an OID it does not know is shown as elval.
                                 trapText += "    " + var.ToString() + " (" +
-                                    AmaAlarmVariable.DisplayElement(mib.GetByOid(elval).Name) + ")" + "\r\n";
+                                    (mib.GetByOid(elval) != null ? AmaAlarmVariable.DisplayElement(mib.GetByOid(elval).Name) : elval) + ")" + "\r\n";
                                 break;
                             case "amaAlarmRisingThreshold":
                                 // A threshold is left out only when its alarm is in the collection
@@ -188,7 +187,7 @@ namespace solnelio.TrapElements
                                 }
 
                                 trapText += "    " + var.ToString() + " (" +
-                                    AmaAlarmVariable.DisplayElement(mib.GetByOid(elval).Name) + ")" + "\r\n";
+                                    (mib.GetByOid(elval) != null ? AmaAlarmVariable.DisplayElement(mib.GetByOid(elval).Name) : elval) + ")" + "\r\n";
                                 break;
                             case "amaAlarmRisingThreshold":
                                 if (alarms != null && index != AlarmCollection.INDEXNOTFOUND && !alarms.GetAlarmRisingThresholdValueExists(index))
