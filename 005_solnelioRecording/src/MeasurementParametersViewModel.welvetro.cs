@@ -205,10 +205,14 @@ namespace solnelio.Recording
 
         public void CancelEdit()
         {
-            // BeginEdit must run first, because this swaps in the clone made there. Afterwards the
-            // view model wraps the clone, not the object given to the constructor. No
-            // PropertyChanged is raised, so bound views must refresh themselves.
-            Row = ClonedRow;
+            // The clone made by BeginEdit is copied back into the edited row, so the view model
+            // keeps the object given to the constructor and bound views are told of each change.
+            if (ClonedRow != null)
+            {
+                Recall = ClonedRow.Recall; State = ClonedRow.State; Range = ClonedRow.Range; Channel = ClonedRow.Channel;
+                Frequency = ClonedRow.Frequency; Mode = ClonedRow.Mode; Modulation = ClonedRow.Modulation; Lnb = ClonedRow.Lnb;
+                Symbolrate = ClonedRow.Symbolrate; RecMod = ClonedRow.RecMod; SoundCarrier = ClonedRow.SoundCarrier;
+            }
         }
 
         public void EndEdit()
