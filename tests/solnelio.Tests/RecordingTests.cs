@@ -58,6 +58,13 @@ namespace solnelio.Tests
                     Assert.Equal(new[] { 56.5, 31.25, double.NaN, 1e-8, 0.1, 1 },
                         new[] { c.PointsMeasLevel, c.PointsMeasSNMER, c.PointsMeasPreBER, c.PointsMeasPostBER, c.PointsMeasPE, c.PointsMeasState }.Select(p => p.Single().DataPointY));
                 }
+
+                // a line of a TV analog measurement with NICAM holds the state after the pre-BER
+                ctx.MeasurementParams.Mode = AmaAnaDig.amaAnaDigsDisplayed.A.ToString();
+                var nicam = new RecordingMeasDataContext(ctx.MeasurementParams);
+                nicam.SetMeasType(true);
+                nicam.AddDataLine(t0.ToShortDateString() + " " + t0.ToLongTimeString() + ";56.5;40;1E-05;1;");
+                Assert.Equal(1, nicam.PointsMeasState.Single().DataPointY);
             }
             finally
             {
@@ -69,6 +76,12 @@ namespace solnelio.Tests
         public void ChartFormDrawsTheLimitLineAndSelectsPointsAboveAndBelowIt()
         {
             var recording = new solnelio.Recording.Recording();
+            // a measurement without points opens with an empty selection
+            using (var empty = new RecordingChartForm(recording) { MeasIndex = 0, ChartIndex = 0 })
+            {
+                empty.InitializeData();
+                Assert.Empty(empty.PointsSelectionAll);
+            }
             double[] levels = { 50, 55, 60 };
             for (int i = 0; i < levels.Length; i++)
             {
