@@ -322,6 +322,18 @@ namespace solnelio.Tests
             Assert.Contains("amaAlarmRisingThreshold.0 = 70.0dBuV", text);
             Assert.Contains("SpecificTrap: 2 (Ok)", text);
             Assert.Contains("SpecificTrap: 1 (State)\r\n    amaTrapIndex.0 = 0\r\n    amaTrapVariable.0 = " + NodeOid(NodeName.amaState) + "\r\n    amaTrapValue.0 = UNLK", text);
+
+            // a trap whose variable the MIB doesn't know is listed with the variable as received
+            int boxes = s.Boxes.Count;
+            var trap = new TrapMessage { Enterprise = "1.3.6.1.4.1.35128.1.5", GenericTrap = 6, SpecificTrap = 1 };
+            trap.Variables.Add(new Variable(NodeOid(NodeName.amaTrapIndex) + ".0", new SimpleType.Integer("0")));
+            trap.Variables.Add(new Variable(NodeOid(NodeName.amaTrapVariable) + ".0", new SimpleType.Id("1.3.6.1.2.1.1.3.0")));
+            trap.Variables.Add(new Variable(NodeOid(NodeName.amaTrapValue) + ".0", new SimpleType.OctetString("UNLK")));
+            byte[] datagram = trap.Encode();
+            using (var udp = new UdpClient())
+                udp.Send(datagram, datagram.Length, new IPEndPoint(IPAddress.Loopback, 162));
+            Assert.True(s.WaitUntil(m => TopRow().EndsWith("| State | 0 | 1.3.6.1.2.1.1.3.0 | UNLK")), TopRow() + string.Join(" | ", s.BoxesSince(boxes)));
+            Assert.Empty(s.BoxesSince(boxes));
             Stop();
         }
 
