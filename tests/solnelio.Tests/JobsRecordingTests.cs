@@ -271,14 +271,16 @@ namespace solnelio.Tests
             p.Call("btLtrCheckRecall3_Click", null, EventArgs.Empty);
             TypeRecalls("", "", "x");
             p.Call("btLtrCheckRecall3_Click", null, EventArgs.Empty);
-            Assert.Equal(2, p.BoxesSince(seen).Count(b => b.StartsWith("Error Entering Recall: ")));
+            TypeRecalls("", "", "99999999999");
+            p.Call("btLtrCheckRecall3_Click", null, EventArgs.Empty);
+            Assert.Equal(3, p.BoxesSince(seen).Count(b => b.StartsWith("Error Entering Recall: ")));
 
             TypeRecalls();
             p.Call("btLtrRecordingStart_Click", null, EventArgs.Empty);
             TypeRecalls("", "5");
             p.Call("btLtrRecordingStart_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "Error Missing Recall: " + Text("Error_NoRecallEntryForRec"),
-                "Error Missing Check: " + Text("Error_NotAllRecallsChecked_1") + 2 + Text("Error_NotAllRecallsChecked_2") }, p.BoxesSince(seen).Skip(2));
+                "Error Missing Check: " + Text("Error_NotAllRecallsChecked_1") + 2 + Text("Error_NotAllRecallsChecked_2") }, p.BoxesSince(seen).Skip(3));
             Assert.False(p.Get(m => m.timerRecordingInterval.Enabled));
         }
     }
