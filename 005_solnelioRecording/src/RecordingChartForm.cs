@@ -245,6 +245,7 @@ namespace solnelio.Recording {
                         // The label sits 0.5% of the chart height below the top.
                         position.Y = e.Chart.Height * 0.005F;
                         position = e.ChartGraphics.GetAbsolutePoint(position);
+                        object previousTag = e.Chart.Tag;
                         e.Chart.Tag = position.X.ToString();
 
                         if (e.Chart.ChartAreas.Count > 0) {
@@ -255,7 +256,7 @@ namespace solnelio.Recording {
                         // PointF.Empty, meaning (0,0), marks the cached label position as unset.
                         // The scroll bar and cursor handlers reset it so the next paint recomputes
                         // it. While printing, the position is always recomputed.
-                        if (CurrentCursorXTextPosition.IsEmpty || recordingHandler.IsPrinting || e.Chart.Tag == null || !e.Chart.Tag.ToString().Equals(position.X.ToString())) {
+                        if (CurrentCursorXTextPosition.IsEmpty || recordingHandler.IsPrinting || previousTag == null || !previousTag.ToString().Equals(position.X.ToString())) {
                             // The label is centred on the cursor and then clamped between the
                             // first and last data point. For example, cursor at 300 px and label
                             // width 80 gives 260. A first point at 280 px raises that to 280. A
