@@ -289,10 +289,10 @@ namespace solnelio.SNMPManager
 
         private void txtAddUserNewPwd_Leave(object sender, EventArgs e)
         {
-            if (!this.addUserNewPassword())
+            // The candidate is kept without a warning, so the user may move on or cancel; OK checks the boxes.
+            if (txtAddUserNewPwd.TextLength >= 8 && txtAddUserNewPwd.TextLength <= 20)
             {
-                txtAddUserNewPwd.Select();
-                this.DialogResult = DialogResult.None;
+                passwrdsuggestion = txtAddUserNewPwd.Text;
             }
         }
 
@@ -344,12 +344,7 @@ namespace solnelio.SNMPManager
 
         private void txtAddUserConfirmPwd_Leave(object sender, EventArgs e)
         {
-            if (!this.addUserConfirmPassword())
-            {
-                txtAddUserConfirmPwd.Select();
-                this.DialogResult = DialogResult.None;
-
-            }
+            // No check here, so the user may go back to the password box or cancel; OK confirms the password.
         }
 
         /// <summary>
