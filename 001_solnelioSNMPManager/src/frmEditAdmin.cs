@@ -241,10 +241,10 @@ namespace solnelio.SNMPManager
 
         private void txtEditAdminNewPwd_Leave(object sender, EventArgs e)
         {
-            if (!addNewAdminNewPassword())
+            // The candidate is kept without a warning, so the user may move on or cancel; OK checks the boxes.
+            if (txtEditAdminNewPwd.TextLength >= 8 && txtEditAdminNewPwd.TextLength <= 20)
             {
-                txtEditAdminNewPwd.Select();
-                this.DialogResult = DialogResult.None;
+                passwrdsuggestion = txtEditAdminNewPwd.Text;
             }
         }
 
@@ -293,11 +293,7 @@ namespace solnelio.SNMPManager
 
         private void txtEditAdminConfirmPwd_Leave(object sender, EventArgs e)
         {
-            if (!addNewAdminConfirmPassword())
-            {
-                txtEditAdminConfirmPwd.Select();
-                this.DialogResult = DialogResult.None;
-            } 
+            // No check here, so the user may go back to the password box or cancel; OK confirms the password.
         }
 
         private void txtEditAdminConfirmPwd_KeyDown(object sender, KeyEventArgs e)
