@@ -755,7 +755,7 @@ namespace solnelio.SNMPManager
                             for (Int32 i = 0; i < itemsToBeDragged.Count; i++)
                             {
                                 lvwChannelTable.Items.Remove(itemsToBeDragged[i]);
-                                lvwChannelTable.Items.Insert(dropItem.Index + 1, itemsToBeDragged[i]);
+                                lvwChannelTable.Items.Insert(dropItem.Index + 1 + i, itemsToBeDragged[i]);
                             }
                         }
                     }
