@@ -122,6 +122,12 @@ namespace solnelio.Tests
             Assert.Equal(tv.Substring(1), Row(0).Substring(1));
             Assert.Equal("3" + fm.Substring(1), Row(2));
             Assert.Equal("1|2|3|4", string.Join("|", session.Get(m => View.Items.Cast<ListViewItem>().Take(4).Select(i => i.Text))));
+            // two selected rows dropped below a row keep their order
+            Select(0, 2);
+            Mouse("Down", MouseButtons.Left, 0, 0);
+            Mouse("Move", MouseButtons.Left, 4, 0, lowerHalf: true);
+            Mouse("Up", MouseButtons.Left, 4, 0, lowerHalf: true);
+            Assert.Equal(new[] { "4" + tv.Substring(1), "5" + fm.Substring(1) }, new[] { Row(3), Row(4) });
 
             session.Call("newToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal(TuningMemory.MAXSTATIONS, session.Get(m => View.Items.Count));
