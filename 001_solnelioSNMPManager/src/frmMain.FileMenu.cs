@@ -65,7 +65,7 @@ namespace solnelio.SNMPManager
 
         #endregion
 
-        #region Value requests of the satellite states (siblings in frmMain.7.cs)
+        #region Value requests of the satellite states (siblings in frmMain.ValueRequests.cs)
 
         /// <summary>
         /// Sends the values of the current values list, one get or one get per value as the agent
