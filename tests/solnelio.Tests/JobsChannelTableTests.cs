@@ -11,7 +11,7 @@ using Xunit;
 
 namespace solnelio.Tests
 {
-    /// <summary>Issues 13 and 14: the user channel table editor, loading it for tuning, and the data log viewer.</summary>
+    /// <summary>The user channel table editor, loading it for tuning, and the data log viewer.</summary>
     [Collection("Program")]
     public class JobsChannelTableTests
     {

@@ -135,7 +135,7 @@ namespace solnelio.Tests
         }
     }
 
-    /// <summary>Issue 10: find, add, edit and remove devices, default settings, connect; against the stand-in.</summary>
+    /// <summary>Find, add, edit and remove devices, default settings, connect; against the stand-in.</summary>
     [Collection("Program")]
     public class JobsDeviceTests
     {
@@ -256,7 +256,7 @@ namespace solnelio.Tests
         }
 
         /// <summary>
-        /// Issue 20: each settings dialog is disposed by its handler, so that Mono's finalizer thread
+        /// Each settings dialog is disposed by its handler, so that Mono's finalizer thread
         /// never disposes one later (laying out a form whose font is freed ended the program).
         /// </summary>
         [Fact]

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace solnelio.Tests
 {
-    /// <summary>Issue 11: remote control of the device through frmMain's handlers, against the stand-in.</summary>
+    /// <summary>Remote control of the device through frmMain's handlers, against the stand-in.</summary>
     [Collection("Program")]
     public class JobsRemoteControlTests
     {

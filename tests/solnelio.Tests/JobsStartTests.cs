@@ -20,8 +20,8 @@ using Xunit;
 namespace solnelio.Tests
 {
     /// <summary>
-    /// Jobs of issue 9 (users, exit) and issue 17 (printing, About, logo link, window size) in the
-    /// shared run of the program.
+    /// Users, exit, printing, About, the logo link and the window size in the shared run of the
+    /// program.
     /// </summary>
     [Collection("Program")]
     public class JobsStartTests

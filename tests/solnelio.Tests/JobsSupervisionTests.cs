@@ -15,7 +15,7 @@ using NodeName = solnelio.Mib.Mib.NodeName;
 namespace solnelio.Tests
 {
     /// <summary>
-    /// Supervision (issue 15) and tuning from a tuning memory row (issue 12, job 5), from the
+    /// Supervision and tuning from a tuning memory row, from the
     /// program's start against the device stand-in.
     /// </summary>
     [Collection("Program")]
@@ -211,7 +211,7 @@ namespace solnelio.Tests
 
         private static long TrapLogLength => System.IO.File.Exists(TrapLogName) ? System.IO.File.ReadAllText(TrapLogName).Length : 0;
 
-        /// <summary>Issue 12, job 5: one filled row, Tools > Supervision tunes the stand-in to it step by step and opens supervision.</summary>
+        /// <summary>One filled row, Tools > Supervision tunes the stand-in to it step by step and opens supervision.</summary>
         [Fact]
         public void TuneFromMemoryRowOpensSupervisionWithTheTunedValues()
         {
@@ -222,7 +222,7 @@ namespace solnelio.Tests
             Assert.Equal(new[] { "Level", "MER" }, s.Get(m => new[] { C<Label>("lblSviMeasVal1").Text, C<Label>("lblSviMeasVal2").Text }));
         }
 
-        /// <summary>Issue 12, job 5: not exactly one row, an empty row, an incomplete row.</summary>
+        /// <summary>Not exactly one row, an empty row, an incomplete row.</summary>
         [Fact]
         public void TuneFromMemoryRefusesSeveralEmptyAndIncompleteRows()
         {
@@ -257,7 +257,7 @@ namespace solnelio.Tests
                 + (alarms.GetAlarmFallingThresholdExists(i) ? " > " + alarms.GetFallingThreshold(i).ToTrapString() : "")).ToArray();
         });
 
-        /// <summary>Issue 15, job 1: limits for level, MER, BER and post-BER (Enter or leaving the box), a difference, PE, state, duration.</summary>
+        /// <summary>Limits for level, MER, BER and post-BER (Enter or leaving the box), a difference, PE, state, duration.</summary>
         [Fact]
         public void ThresholdsPeStateAndDurationDefineWhatIsSupervised()
         {
@@ -281,7 +281,7 @@ namespace solnelio.Tests
             s.Run(m => { C<ComboBox>("cbSviDurationTimeM").SelectedIndex = 0; C<ComboBox>("cbSviDurationTimeS").SelectedIndex = 0; });
         }
 
-        /// <summary>Issue 15, job 2: Start configures the stand-in's event, trap and alarm rows and listens on 127.0.0.1:162.</summary>
+        /// <summary>Start configures the stand-in's event, trap and alarm rows and listens on 127.0.0.1:162.</summary>
         [Fact]
         public void StartConfiguresTheStandInsEventTrapAndAlarmTables()
         {
@@ -302,7 +302,7 @@ namespace solnelio.Tests
         private string TopRow() => s.Get(m => C<ListView>("lvwReceivedTrapMessages").Items.Count == 0 ? "" :
             string.Join(" | ", C<ListView>("lvwReceivedTrapMessages").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text)));
 
-        /// <summary>Issue 15, job 3: the stand-in's alarm, ok and state traps reach the top of the received list and the day's trap log.</summary>
+        /// <summary>The stand-in's alarm, ok and state traps reach the top of the received list and the day's trap log.</summary>
         [Fact]
         public void TrapsOfTheStandInReachTheListAndTheDaysLog()
         {
@@ -339,7 +339,7 @@ namespace solnelio.Tests
 
         private bool RowsGone() => Get(NodeName.amaEventStatus, 0) == null && Get(NodeName.amaTrapStatus, 0) == null && Get(NodeName.amaAlarmStatus, 0) == null;
 
-        /// <summary>Issue 15, job 4: Stop (both buttons), the duration running out and Reset AMA switch the stand-in's rows off and log the stop.</summary>
+        /// <summary>Stop (both buttons), the duration running out and Reset AMA switch the stand-in's rows off and log the stop.</summary>
         [Fact]
         public void StopDurationAndResetAmaSwitchTheRowsOffAndLogTheStop()
         {
@@ -374,7 +374,7 @@ namespace solnelio.Tests
             Assert.All(s.BoxesSince(boxes), b => Assert.Contains(Res("Information_ResetAMA1"), b));
         }
 
-        /// <summary>Issue 15, job 4: Save list (SpreadsheetML), Clear list, an empty list refused, the buttons to tuning memory and remote control.</summary>
+        /// <summary>Save list (SpreadsheetML), Clear list, an empty list refused, the buttons to tuning memory and remote control.</summary>
         [Fact]
         public void ReceivedListIsSavedAndClearedAndTheButtonsOpenTheOtherViews()
         {
@@ -412,7 +412,7 @@ namespace solnelio.Tests
             Assert.Equal("RemoteControl", State("viewState"));
         }
 
-        /// <summary>Issue 15, job 1: out of range and a wrong unit clear the box; a difference without a tuned value unticks it.</summary>
+        /// <summary>Out of range and a wrong unit clear the box; a difference without a tuned value unticks it.</summary>
         [Fact]
         public void ThresholdsRefuseOutOfRangeWrongUnitAndADifferenceWithoutTunedValue()
         {
@@ -443,7 +443,7 @@ namespace solnelio.Tests
             return s.BoxesSince(boxes).First();
         }
 
-        /// <summary>Issue 15, job 2: no agent, nothing to monitor, the trap port in use, the device's event and alarm tables full.</summary>
+        /// <summary>No agent, nothing to monitor, the trap port in use, the device's event and alarm tables full.</summary>
         [Fact]
         public void StartRefusesNoAgentNothingToMonitorPortInUseAndFullTables()
         {

@@ -109,7 +109,7 @@ namespace solnelio.Tests
         static string TempFile(string name) => Path.Combine(Path.GetTempPath(), "jtm-" + Guid.NewGuid().ToString("N") + name);
 
         /// <summary>
-        /// Job 1: File > New empties the memory; rows dragged by the ID column move and are numbered anew.
+        /// File > New empties the memory; rows dragged by the ID column move and are numbered anew.
         /// </summary>
         [Fact]
         public void NewEmptiesTheMemoryAndRowsDraggedByTheirIdMove()
@@ -136,7 +136,7 @@ namespace solnelio.Tests
         }
 
         /// <summary>
-        /// Job 2: through the context menu a row is copied and pasted onto another after the
+        /// Through the context menu a row is copied and pasted onto another after the
         /// question (its cells drawn in the new row), protected, deleted; Undo brings the deleted
         /// row back, Redo deletes it again.
         /// Edit > Protect whole memory marks the filled rows, Remove protection clears the marks.
@@ -185,7 +185,7 @@ namespace solnelio.Tests
         }
 
         /// <summary>
-        /// Job 3: Edit > Check tuning memory names and selects the first incomplete row; once it is
+        /// Edit > Check tuning memory names and selects the first incomplete row; once it is
         /// deleted the memory is complete.
         /// </summary>
         [Fact]
@@ -209,7 +209,7 @@ namespace solnelio.Tests
         }
 
         /// <summary>
-        /// Job 4: File > Export writes the header and the memory image; File > Import of that file
+        /// File > Export writes the header and the memory image; File > Import of that file
         /// into a new memory shows the rows again (a TV row tuned by frequency keeps its later
         /// cells in their columns), and exporting them again gives the same file.
         /// </summary>
