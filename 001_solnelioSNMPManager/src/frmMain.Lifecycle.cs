@@ -85,13 +85,13 @@ namespace solnelio.SNMPManager
       //---------------------------------------------------------------------
       // Load AgentInfo
       //---------------------------------------------------------------------
-      string jin = "";
+      string iniFilePath = "";
       // The device list lives in the per-user application data folder. OpenOrCreate leaves an
       // empty file behind on first start, so the length check below tells a new install apart from
       // a stored list.
-      jin = Application.UserAppDataPath + "\\amaremote.ini";
+      iniFilePath = Application.UserAppDataPath + "\\amaremote.ini";
       FileStream iniFile = null;
-      iniFile = new FileStream(jin, FileMode.OpenOrCreate, FileAccess.Read);
+      iniFile = new FileStream(iniFilePath, FileMode.OpenOrCreate, FileAccess.Read);
       if (iniFile.Length != 0)
       {
         // The stream is closed before parsing because agentInfoGetFromIniFile opens the same file
@@ -711,12 +711,12 @@ namespace solnelio.SNMPManager
     /// </summary>
     private void agentInfoGetFromIniFile()
     {
-      string jin = "";
-      jin = Application.UserAppDataPath + "\\amaremote.ini";
+      string iniFilePath = "";
+      iniFilePath = Application.UserAppDataPath + "\\amaremote.ini";
       FileStream iniFileStream = null;
       try
       {
-        iniFileStream = new FileStream(jin, FileMode.Open, FileAccess.Read);
+        iniFileStream = new FileStream(iniFilePath, FileMode.Open, FileAccess.Read);
         if (iniFileStream.Length != 0)
         {
           AgentSettings agent = new AgentSettings();

@@ -507,13 +507,13 @@ namespace solnelio.SNMPManager
                 missingValuesInARow = 0;
                 if (viewState == ViewStates.Monitoring && e.UserState.ToString().Equals("set"))
                 {
-                    foreach (MessageBase smes in e.Messages)
+                    foreach (MessageBase receivedMessage in e.Messages)
                     {
-                        string type = smes.GetType().ToString();
+                        string type = receivedMessage.GetType().ToString();
                         type = type.Substring(type.LastIndexOf(".") + 1);
                         string receivedvalue = "";
                         string rvnamekey = "";
-                        if (smes is ResponseMessage)
+                        if (receivedMessage is ResponseMessage)
                         {
                             // The inner loop walks over all messages again for each outer message.
                             // With n messages, each variable is listed n times.
@@ -530,13 +530,13 @@ namespace solnelio.SNMPManager
                                     if (rvnamekey.Equals("amaAlarmVariable") || rvnamekey.Equals("amaTrapVariable"))
                                     {
                                         receivedvalue = manager1.Mib.GetByOid(rvar.Value.ToString()).Name;
-                                        ListViewItem item = new ListViewItem(new string[] { DateTime.Now.ToString(), smes.Origin.Address.ToString(), e.UserState.ToString(), rvoidend, rvnamekey, receivedvalue });
+                                        ListViewItem item = new ListViewItem(new string[] { DateTime.Now.ToString(), receivedMessage.Origin.Address.ToString(), e.UserState.ToString(), rvoidend, rvnamekey, receivedvalue });
                                         lvwReceivedTrapMessages.Items.Insert(0, item);
                                     }
                                     else if (rvnamekey.Equals("amaEventOwner"))
                                     {
                                         receivedvalue = rvar.Value.ToString();
-                                        ListViewItem item = new ListViewItem(new string[] { DateTime.Now.ToString(), smes.Origin.Address.ToString(), e.UserState.ToString(), rvoidend, rvnamekey, receivedvalue });
+                                        ListViewItem item = new ListViewItem(new string[] { DateTime.Now.ToString(), receivedMessage.Origin.Address.ToString(), e.UserState.ToString(), rvoidend, rvnamekey, receivedvalue });
                                         lvwReceivedTrapMessages.Items.Insert(0, item);
                                     }
                                     else if (rvnamekey.Equals("amaAlarmStatus") || rvnamekey.Equals("amaEventStatus") || rvnamekey.Equals("amaTrapStatus"))
@@ -551,7 +551,7 @@ namespace solnelio.SNMPManager
                                         // catch reports it as "Error Managing Message".
                                         receivedvalue = m_ResourceManager.GetString(AmaAlarmStatus.TrapStatesKeys[recValIdx - 1]);
 
-                                        ListViewItem item = new ListViewItem(new string[] { DateTime.Now.ToString(), smes.Origin.Address.ToString(), e.UserState.ToString(), rvoidend, rvnamekey, receivedvalue });
+                                        ListViewItem item = new ListViewItem(new string[] { DateTime.Now.ToString(), receivedMessage.Origin.Address.ToString(), e.UserState.ToString(), rvoidend, rvnamekey, receivedvalue });
                                         lvwReceivedTrapMessages.Items.Insert(0, item);
                                     }
                                 }

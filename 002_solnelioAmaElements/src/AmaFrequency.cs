@@ -475,7 +475,7 @@ namespace solnelio.AmaElements
             return ValidateInput(freq, range, hfif, "");
         }
 
-        public static bool ValidateInput(string freq, int range, string hfif, string loal)
+        public static bool ValidateInput(string freq, int range, string hfif, string loAlignment)
         {
             //
             //  Frequency CHECKING according to range -- usually they were single frequencies
@@ -547,7 +547,7 @@ namespace solnelio.AmaElements
                     // 910 to 2150 MHz.
                     if (DefaultAmaEnum.GetIndxFromText(AmaHfIf.Keys.ToArray(), hfif) == 1) //  H/W
                     {
-                        int i2 = DefaultAmaEnum.GetIndxFromText(AmaLOAlignment.Keys.ToArray(), loal);
+                        int i2 = DefaultAmaEnum.GetIndxFromText(AmaLOAlignment.Keys.ToArray(), loAlignment);
                         //  h/w = universal
                         if (i2 == 0)
                         {

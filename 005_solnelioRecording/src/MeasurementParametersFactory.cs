@@ -18,7 +18,7 @@ namespace solnelio.Recording
         {
             // Every field is set to String.Empty rather than left null, so display bindings and
             // string operations on a fresh row never meet null.
-            MeasurementParameters newrRow = new MeasurementParameters()
+            MeasurementParameters newRow = new MeasurementParameters()
             {
                 Recall          = String.Empty,
                 State           = String.Empty,
@@ -32,7 +32,7 @@ namespace solnelio.Recording
                 RecMod          = String.Empty,
                 SoundCarrier    = String.Empty
             };
-            return newrRow;
+            return newRow;
         }
 
         /// <summary>

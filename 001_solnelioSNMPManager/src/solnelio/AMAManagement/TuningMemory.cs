@@ -496,7 +496,7 @@ namespace solnelio.AMAManagement
 
             int symRate = 0, dvbStd = 0;
             int chTable,chNorm = 0;
-            int chanam = -1;
+            int channelNumber = -1;
 
             int sc;
 
@@ -1013,11 +1013,11 @@ namespace solnelio.AMAManagement
                         // the unit the channel tables take. -1 marks "no channel".
                         if(frqMode == 0)
                         {
-                            chanam = ChannelTables.GetChannel(mode, chNorm, indx, (int)(frq / 10));
+                            channelNumber = ChannelTables.GetChannel(mode, chNorm, indx, (int)(frq / 10));
                         }
                         else
                         {
-                            chanam = -1;
+                            channelNumber = -1;
                         }
 
 
@@ -1043,7 +1043,7 @@ namespace solnelio.AMAManagement
                                     tempStation.AddRange(new IAmaElement[] { new AmaAnaDig(mode),
                                         new AmaNorm(chNorm),
                                         new AmaChannelTable(indx),
-                                        new AmaChannel(chanam),
+                                        new AmaChannel(channelNumber),
                                         new AmaFrequency(frq, AmaFrequency.FreqUnits[0]),
                                         new AmaDVBStandard(dvbStd),
                                         new AmaDVBTChannelBandwidth(indxBw),
@@ -1062,7 +1062,7 @@ namespace solnelio.AMAManagement
                                         tempStation.AddRange(new IAmaElement[] { new AmaAnaDig(mode),
                                             new AmaNorm(chNorm),
                                             new AmaChannelTable(indx),
-                                            new AmaChannel(chanam),
+                                            new AmaChannel(channelNumber),
                                             new AmaFrequency(frq, AmaFrequency.FreqUnits[0]),
                                             new AmaDVBStandard(dvbStd),
                                             new AmaModulation(indxStd),
@@ -1076,7 +1076,7 @@ namespace solnelio.AMAManagement
                                         tempStation.AddRange(new IAmaElement[] { new AmaAnaDig(mode),
                                             new AmaNorm(chNorm),
                                             new AmaChannelTable(indx),
-                                            new AmaChannel(chanam),
+                                            new AmaChannel(channelNumber),
                                             new AmaFrequency(frq, AmaFrequency.FreqUnits[0]),
                                             new AmaDVBStandard(dvbStd),
                                             new AmaModulation(indxStd),
@@ -1091,7 +1091,7 @@ namespace solnelio.AMAManagement
                                     tempStation.AddRange(new IAmaElement[] { new AmaAnaDig(mode),
                                         new AmaNorm(chNorm),
                                         new AmaChannelTable(indx),
-                                        new AmaChannel(chanam),
+                                        new AmaChannel(channelNumber),
                                         new AmaFrequency(frq, AmaFrequency.FreqUnits[0]),
                                         new AmaDVBStandard(dvbStd) });
 
@@ -1138,7 +1138,7 @@ namespace solnelio.AMAManagement
                                         tempStation.AddRange(new IAmaElement[] { new AmaAnaDig(mode),
                                             new AmaNorm(chNorm),
                                             new AmaChannelTable(indx),
-                                            new AmaChannel(chanam),
+                                            new AmaChannel(channelNumber),
                                             new AmaFrequency(frq, AmaFrequency.FreqUnits[0]),
                                             new AmaDVBStandard(dvbStd),
                                             new AmaDocsisUSAnalysis(docsisUpstreamAnalysis),
@@ -1153,7 +1153,7 @@ namespace solnelio.AMAManagement
                                         tempStation.AddRange(new IAmaElement[] { new AmaAnaDig(mode),
                                             new AmaNorm(chNorm),
                                             new AmaChannelTable(indx),
-                                            new AmaChannel(chanam),
+                                            new AmaChannel(channelNumber),
                                             new AmaFrequency(frq, AmaFrequency.FreqUnits[0]),
                                             new AmaDVBStandard(dvbStd),
                                             new AmaDocsisUSAnalysis(docsisUpstreamAnalysis),
@@ -1175,7 +1175,7 @@ namespace solnelio.AMAManagement
                             tempStation.AddRange(new IAmaElement[] { new AmaAnaDig(mode),
                                 new AmaNorm(chNorm),
                                 new AmaChannelTable(indx),
-                                new AmaChannel(chanam),
+                                new AmaChannel(channelNumber),
                                 new AmaFrequency(frq, AmaFrequency.FreqUnits[0]),
                                 new AmaSoundCarrierTV(sc),
                                 new AmaRemoteSupplyVoltage(remSupVolt) });
@@ -1187,15 +1187,15 @@ namespace solnelio.AMAManagement
                         frqMode = Get(__FRQMODE);
                         if (frqMode == 0)
                         {
-                            chanam = ChannelTables.GetDABChannel((int)(frq / 10));
+                            channelNumber = ChannelTables.GetDABChannel((int)(frq / 10));
                         }
                         else
                         {
-                            chanam = -1;
+                            channelNumber = -1;
                         }
 
                         remSupVolt = AmaRemoteSupplyVoltage.GetIndxFromTuningMemEnum(Get(__REMOTESUP));
-                        tempStation.AddRange(new IAmaElement[] { new AmaChannel(chanam),
+                        tempStation.AddRange(new IAmaElement[] { new AmaChannel(channelNumber),
                             new AmaFrequency(frq, AmaFrequency.FreqUnits[0]),
                             new AmaRemoteSupplyVoltage(remSupVolt) });
 
@@ -2485,7 +2485,7 @@ namespace solnelio.AMAManagement
 
             if (tuningMem[row].Count >= minrequireddata)
             {
-                int counter = 0, anocol = 0;
+                int counter = 0, missingNormCount = 0;
                 if (tuningMem[row].ContainsType(new AmaRemoteSupplyVoltage()) != -1)
                 {
                     counter++;
@@ -2513,10 +2513,10 @@ namespace solnelio.AMAManagement
                 {
                     if (tuningMem[row].ContainsType(new AmaNorm()) == -1)
                     {
-                        anocol++;
+                        missingNormCount++;
                     }
                 }
-                if (tuningMem[row].Count != (minrequireddata + counter - anocol))
+                if (tuningMem[row].Count != (minrequireddata + counter - missingNormCount))
                 {
                     rowcorruptcell = row;
                     colcorruptcell = -1;
@@ -2532,12 +2532,12 @@ namespace solnelio.AMAManagement
         {
             if (tuningMem[row].Count >= minrequireddata)
             {
-                int counter = 0, anocol = 0;
+                int counter = 0, missingNormCount = 0;
                 if (tuningMem[row].ContainsType(new AmaChannel()) != -1)
                 {
                     counter++;
                 }
-                if (tuningMem[row].Count != (minrequireddata + counter - anocol))
+                if (tuningMem[row].Count != (minrequireddata + counter - missingNormCount))
                 {
                     rowcorruptcell = row;
                     colcorruptcell = -1;
@@ -2553,7 +2553,7 @@ namespace solnelio.AMAManagement
         {
             if (tuningMem[row].Count >= minrequireddata)
             {
-                int counter = 0, anocol = 0;
+                int counter = 0, missingNormCount = 0;
                 if (tuningMem[row].ContainsType(new AmaRemoteSupplyVoltage()) != -1)
                 {
                     counter++;
@@ -2576,10 +2576,10 @@ namespace solnelio.AMAManagement
                 {
                     if (tuningMem[row].ContainsType(new AmaNorm()) == -1)
                     {
-                        anocol++;
+                        missingNormCount++;
                     }
                 }
-                if (tuningMem[row].Count != (minrequireddata + counter - anocol))
+                if (tuningMem[row].Count != (minrequireddata + counter - missingNormCount))
                 {
                     rowcorruptcell = row;
                     colcorruptcell = -1;
