@@ -62,7 +62,7 @@ namespace solnelio.SNMPManager
                             //Select one or more rows with mouse and keyboard
                             for (int i = 0; i < lvwTuningMemory.SelectedItems.Count; i++)
                             {
-                                itemsToBeDragged.Add((ListViewItem)lvwTuningMemory.SelectedItems[i]);
+                                itemsToBeDragged.Add(lvwTuningMemory.SelectedItems[i]);
                             }
                         }
                         // Starting a move discards any rows remembered for copying, so a later
@@ -122,7 +122,7 @@ namespace solnelio.SNMPManager
                         {       //more than one row has been seleced with mouse
                             for (int i = 0; i < lvwTuningMemory.SelectedItems.Count; i++)
                             {
-                                rowsToBeCopied.Add((ListViewItem)lvwTuningMemory.SelectedItems[i]);
+                                rowsToBeCopied.Add(lvwTuningMemory.SelectedItems[i]);
                             }
                             for (int j = 0; j < lvwTuningMemory.SelectedItems.Count; j++)
                             {
@@ -141,7 +141,7 @@ namespace solnelio.SNMPManager
                     {           // more than one row has been seleced with keyboard
                         for (int k = 0; k < lvwTuningMemory.SelectedItems.Count; k++)
                         {
-                            rowsToBeCopied.Add((ListViewItem)lvwTuningMemory.SelectedItems[k]);
+                            rowsToBeCopied.Add(lvwTuningMemory.SelectedItems[k]);
                         }
                         if (lvwTuningMemory.SelectedItems.Count > 1)
                         {
