@@ -17,7 +17,7 @@ namespace solnelio.SNMPManager
         private void InitializeComponentPart2()
         {
             
-            System.ComponentModel.ComponentResourceManager cmp = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             
             //--- pnlLtrMeas1Chart1
             pnlLtrMeas1Chart1.Name = "pnlLtrMeas1Chart1";
@@ -29,20 +29,20 @@ namespace solnelio.SNMPManager
             pnlLtrMeas1Chart1.TabStop = false;
 
             //--- btLtrMeas1Chart1Det
-            cmp.ApplyResources(this.btLtrMeas1Chart1Det, "btLtrMeas1Chart1Det");
+            resources.ApplyResources(this.btLtrMeas1Chart1Det, "btLtrMeas1Chart1Det");
             this.btLtrMeas1Chart1Det.BackColor = Color.FromArgb(234, 240, 242);
             this.btLtrMeas1Chart1Det.Name = "btLtrMeas1Chart1Det";
             this.btLtrMeas1Chart1Det.UseVisualStyleBackColor = false;
             this.btLtrMeas1Chart1Det.Click += new System.EventHandler(this.btLtrMeas1ChartDet_Click);
 
             //--- txtLtrMeas1Chart1Val
-            cmp.ApplyResources(this.txtLtrMeas1Chart1Val, "txtLtrMeas1Chart1Val");
+            resources.ApplyResources(this.txtLtrMeas1Chart1Val, "txtLtrMeas1Chart1Val");
             this.txtLtrMeas1Chart1Val.Name = "txtLtrMeas1Chart1Val";
             this.txtLtrMeas1Chart1Val.ReadOnly = true;
             this.txtLtrMeas1Chart1Val.TabStop = false;
 
             //--- lblLtrMeas1Chart1Label
-            cmp.ApplyResources(this.lblLtrMeas1Chart1Label, "lblLtrMeas1Chart1Label");
+            resources.ApplyResources(this.lblLtrMeas1Chart1Label, "lblLtrMeas1Chart1Label");
             this.lblLtrMeas1Chart1Label.Name = "lblLtrMeas1Chart1Label";
 
             //--- chtLtrMeas1Chart1
@@ -89,7 +89,7 @@ namespace solnelio.SNMPManager
             chartArea1.InnerPlotPosition.Y = 10F;
             chartArea1.Name = "ChartArea1";
             this.chtLtrMeas1Chart1.ChartAreas.Add(chartArea1);
-            cmp.ApplyResources(this.chtLtrMeas1Chart1, "chtLtrMeas1Chart1");
+            resources.ApplyResources(this.chtLtrMeas1Chart1, "chtLtrMeas1Chart1");
             this.chtLtrMeas1Chart1.Name = "chtLtrMeas1Chart1";
             
             Series series1 = new Series();
@@ -116,7 +116,7 @@ namespace solnelio.SNMPManager
 
             
             //--- pnlLtrMeas1Chart2
-            cmp.ApplyResources(this.pnlLtrMeas1Chart2, "pnlLtrMeas1Chart2");
+            resources.ApplyResources(this.pnlLtrMeas1Chart2, "pnlLtrMeas1Chart2");
             this.pnlLtrMeas1Chart2.Name = "pnlLtrMeas1Chart2";
             this.pnlLtrMeas1Chart2.Panel1.Controls.Add(this.btLtrMeas1Chart2Det);
             this.pnlLtrMeas1Chart2.Panel1.Controls.Add(this.txtLtrMeas1Chart2Val);
@@ -125,20 +125,20 @@ namespace solnelio.SNMPManager
             this.pnlLtrMeas1Chart2.TabStop = false;
 
             //--- btLtrMeas1Chart2Det
-            cmp.ApplyResources(this.btLtrMeas1Chart2Det, "btLtrMeas1Chart2Det");
+            resources.ApplyResources(this.btLtrMeas1Chart2Det, "btLtrMeas1Chart2Det");
             this.btLtrMeas1Chart2Det.BackColor = System.Drawing.Color.FromArgb(234, 240, 242);
             this.btLtrMeas1Chart2Det.Name = "btLtrMeas1Chart2Det";
             this.btLtrMeas1Chart2Det.UseVisualStyleBackColor = false;
             this.btLtrMeas1Chart2Det.Click += new System.EventHandler(this.btLtrMeas1ChartDet_Click);
 
             //--- txtLtrMeas1Chart2Val
-            cmp.ApplyResources(this.txtLtrMeas1Chart2Val, "txtLtrMeas1Chart2Val");
+            resources.ApplyResources(this.txtLtrMeas1Chart2Val, "txtLtrMeas1Chart2Val");
             this.txtLtrMeas1Chart2Val.Name = "txtLtrMeas1Chart2Val";
             this.txtLtrMeas1Chart2Val.ReadOnly = true;
             this.txtLtrMeas1Chart2Val.TabStop = false;
 
             //--- lblLtrMeas1Chart2Label
-            cmp.ApplyResources(this.lblLtrMeas1Chart2Label, "lblLtrMeas1Chart2Label");
+            resources.ApplyResources(this.lblLtrMeas1Chart2Label, "lblLtrMeas1Chart2Label");
             this.lblLtrMeas1Chart2Label.Name = "lblLtrMeas1Chart2Label";
 
             //--- chtLtrMeas1Chart2
@@ -182,7 +182,7 @@ namespace solnelio.SNMPManager
             chartArea2.InnerPlotPosition.Y = 9.49468F;
             chartArea2.Name = "ChartArea2";
             this.chtLtrMeas1Chart2.ChartAreas.Add(chartArea2);
-            cmp.ApplyResources(this.chtLtrMeas1Chart2, "chtLtrMeas1Chart2");
+            resources.ApplyResources(this.chtLtrMeas1Chart2, "chtLtrMeas1Chart2");
             this.chtLtrMeas1Chart2.Name = "chtLtrMeas1Chart2";
             
             Series series2 = new Series();
@@ -208,7 +208,7 @@ namespace solnelio.SNMPManager
 
 
             //--- pnlLtrMeas1Chart3
-            cmp.ApplyResources(this.pnlLtrMeas1Chart3, "pnlLtrMeas1Chart3");
+            resources.ApplyResources(this.pnlLtrMeas1Chart3, "pnlLtrMeas1Chart3");
             this.pnlLtrMeas1Chart3.Name = "pnlLtrMeas1Chart3";
             this.pnlLtrMeas1Chart3.Panel1.Controls.Add(this.btLtrMeas1Chart3Det);
             this.pnlLtrMeas1Chart3.Panel1.Controls.Add(this.txtLtrMeas1Chart3Val);
@@ -217,20 +217,20 @@ namespace solnelio.SNMPManager
             this.pnlLtrMeas1Chart3.TabStop = false;
             
             //--- btLtrMeas1Chart3Det
-            cmp.ApplyResources(this.btLtrMeas1Chart3Det, "btLtrMeas1Chart3Det");
+            resources.ApplyResources(this.btLtrMeas1Chart3Det, "btLtrMeas1Chart3Det");
             this.btLtrMeas1Chart3Det.BackColor = System.Drawing.Color.FromArgb(234, 240, 242);
             this.btLtrMeas1Chart3Det.Name = "btLtrMeas1Chart3Det";
             this.btLtrMeas1Chart3Det.UseVisualStyleBackColor = false;
             this.btLtrMeas1Chart3Det.Click += new System.EventHandler(this.btLtrMeas1ChartDet_Click);
 
             //--- txtLtrMeas1Chart3Val
-            cmp.ApplyResources(this.txtLtrMeas1Chart3Val, "txtLtrMeas1Chart3Val");
+            resources.ApplyResources(this.txtLtrMeas1Chart3Val, "txtLtrMeas1Chart3Val");
             this.txtLtrMeas1Chart3Val.Name = "txtLtrMeas1Chart3Val";
             this.txtLtrMeas1Chart3Val.ReadOnly = true;
             this.txtLtrMeas1Chart3Val.TabStop = false;
 
             //--- lblLtrMeas1Chart3Label
-            cmp.ApplyResources(this.lblLtrMeas1Chart3Label, "lblLtrMeas1Chart3Label");
+            resources.ApplyResources(this.lblLtrMeas1Chart3Label, "lblLtrMeas1Chart3Label");
             this.lblLtrMeas1Chart3Label.Name = "lblLtrMeas1Chart3Label";
 
             //--- chtLtrMeas1Chart3
@@ -273,7 +273,7 @@ namespace solnelio.SNMPManager
             chartArea3.InnerPlotPosition.Y = 9.49468F;
             chartArea3.Name = "ChartArea3";
             this.chtLtrMeas1Chart3.ChartAreas.Add(chartArea3);
-            cmp.ApplyResources(this.chtLtrMeas1Chart3, "chtLtrMeas1Chart3");
+            resources.ApplyResources(this.chtLtrMeas1Chart3, "chtLtrMeas1Chart3");
             this.chtLtrMeas1Chart3.Name = "chtLtrMeas1Chart3";
 
             Series series3 = new Series();
@@ -302,7 +302,7 @@ namespace solnelio.SNMPManager
 
 
             //--- pnlLtrMeas1Chart4
-            cmp.ApplyResources(this.pnlLtrMeas1Chart4, "pnlLtrMeas1Chart4");
+            resources.ApplyResources(this.pnlLtrMeas1Chart4, "pnlLtrMeas1Chart4");
             this.pnlLtrMeas1Chart4.Name = "pnlLtrMeas1Chart4";
             this.pnlLtrMeas1Chart4.Panel1.Controls.Add(this.btLtrMeas1Chart4Det);
             this.pnlLtrMeas1Chart4.Panel1.Controls.Add(this.txtLtrMeas1Chart4Val);
@@ -311,20 +311,20 @@ namespace solnelio.SNMPManager
             this.pnlLtrMeas1Chart4.TabStop = false;
 
             //--- btLtrMeas1Chart4Det
-            cmp.ApplyResources(this.btLtrMeas1Chart4Det, "btLtrMeas1Chart4Det");
+            resources.ApplyResources(this.btLtrMeas1Chart4Det, "btLtrMeas1Chart4Det");
             this.btLtrMeas1Chart4Det.BackColor = System.Drawing.Color.FromArgb(234, 240, 242);
             this.btLtrMeas1Chart4Det.Name = "btLtrMeas1Chart4Det";
             this.btLtrMeas1Chart4Det.UseVisualStyleBackColor = false;
             this.btLtrMeas1Chart4Det.Click += new System.EventHandler(this.btLtrMeas1ChartDet_Click);
 
             //--- txtLtrMeas1Chart4Val
-            cmp.ApplyResources(this.txtLtrMeas1Chart4Val, "txtLtrMeas1Chart4Val");
+            resources.ApplyResources(this.txtLtrMeas1Chart4Val, "txtLtrMeas1Chart4Val");
             this.txtLtrMeas1Chart4Val.Name = "txtLtrMeas1Chart4Val";
             this.txtLtrMeas1Chart4Val.ReadOnly = true;
             this.txtLtrMeas1Chart4Val.TabStop = false;
 
             //--- lblLtrMeas1Chart4Label
-            cmp.ApplyResources(this.lblLtrMeas1Chart4Label, "lblLtrMeas1Chart4Label");
+            resources.ApplyResources(this.lblLtrMeas1Chart4Label, "lblLtrMeas1Chart4Label");
             this.lblLtrMeas1Chart4Label.Name = "lblLtrMeas1Chart4Label";
 
             //--- chtLtrMeas1Chart4
@@ -370,7 +370,7 @@ namespace solnelio.SNMPManager
             chartArea4.InnerPlotPosition.Y = 9.49468F;
             chartArea4.Name = "ChartArea4";
             this.chtLtrMeas1Chart4.ChartAreas.Add(chartArea4);
-            cmp.ApplyResources(this.chtLtrMeas1Chart4, "chtLtrMeas1Chart4");
+            resources.ApplyResources(this.chtLtrMeas1Chart4, "chtLtrMeas1Chart4");
             this.chtLtrMeas1Chart4.Name = "chtLtrMeas1Chart4";
 
             Series series4 = new Series();
@@ -399,7 +399,7 @@ namespace solnelio.SNMPManager
 
 
             //--- pnlLtrMeas1Chart5
-            cmp.ApplyResources(this.pnlLtrMeas1Chart5, "pnlLtrMeas1Chart5");
+            resources.ApplyResources(this.pnlLtrMeas1Chart5, "pnlLtrMeas1Chart5");
             this.pnlLtrMeas1Chart5.Name = "pnlLtrMeas1Chart5";
             this.pnlLtrMeas1Chart5.Panel1.Controls.Add(this.btLtrMeas1Chart5Det);
             this.pnlLtrMeas1Chart5.Panel1.Controls.Add(this.txtLtrMeas1Chart5Val);
@@ -408,20 +408,20 @@ namespace solnelio.SNMPManager
             this.pnlLtrMeas1Chart5.TabStop = false;
 
             //--- btLtrMeas1Chart5Det
-            cmp.ApplyResources(this.btLtrMeas1Chart5Det, "btLtrMeas1Chart5Det");
+            resources.ApplyResources(this.btLtrMeas1Chart5Det, "btLtrMeas1Chart5Det");
             this.btLtrMeas1Chart5Det.BackColor = System.Drawing.Color.FromArgb(234, 240, 242);
             this.btLtrMeas1Chart5Det.Name = "btLtrMeas1Chart5Det";
             this.btLtrMeas1Chart5Det.UseVisualStyleBackColor = false;
             this.btLtrMeas1Chart5Det.Click += new System.EventHandler(this.btLtrMeas1ChartDet_Click);
 
             //--- txtLtrMeas1Chart5Val
-            cmp.ApplyResources(this.txtLtrMeas1Chart5Val, "txtLtrMeas1Chart5Val");
+            resources.ApplyResources(this.txtLtrMeas1Chart5Val, "txtLtrMeas1Chart5Val");
             this.txtLtrMeas1Chart5Val.Name = "txtLtrMeas1Chart5Val";
             this.txtLtrMeas1Chart5Val.ReadOnly = true;
             this.txtLtrMeas1Chart5Val.TabStop = false;
 
             //--- lblLtrMeas1Chart5Label
-            cmp.ApplyResources(this.lblLtrMeas1Chart5Label, "lblLtrMeas1Chart5Label");
+            resources.ApplyResources(this.lblLtrMeas1Chart5Label, "lblLtrMeas1Chart5Label");
             this.lblLtrMeas1Chart5Label.Name = "lblLtrMeas1Chart5Label";
 
             //--- chtLtrMeas1Chart5
@@ -467,7 +467,7 @@ namespace solnelio.SNMPManager
             chartArea5.InnerPlotPosition.Y = 9.49468F;
             chartArea5.Name = "ChartArea5";
             this.chtLtrMeas1Chart5.ChartAreas.Add(chartArea5);
-            cmp.ApplyResources(this.chtLtrMeas1Chart5, "chtLtrMeas1Chart5");
+            resources.ApplyResources(this.chtLtrMeas1Chart5, "chtLtrMeas1Chart5");
             this.chtLtrMeas1Chart5.Name = "chtLtrMeas1Chart5";
 
             Series series5 = new Series();
@@ -496,7 +496,7 @@ namespace solnelio.SNMPManager
 
 
             //--- pnlLtrMeas1Chart1b
-            cmp.ApplyResources(this.pnlLtrMeas1Chart1b, "pnlLtrMeas1Chart1b");
+            resources.ApplyResources(this.pnlLtrMeas1Chart1b, "pnlLtrMeas1Chart1b");
             this.pnlLtrMeas1Chart1b.Name = "pnlLtrMeas1Chart1b";
             this.pnlLtrMeas1Chart1b.Panel1.Controls.Add(this.btLtrMeas1Chart1bDet);
             this.pnlLtrMeas1Chart1b.Panel1.Controls.Add(this.txtLtrMeas1Chart1bVal);
@@ -505,20 +505,20 @@ namespace solnelio.SNMPManager
             this.pnlLtrMeas1Chart1b.TabStop = false;
 
             //--- btLtrMeas1Chart1bDet
-            cmp.ApplyResources(this.btLtrMeas1Chart1bDet, "btLtrMeas1Chart1bDet");
+            resources.ApplyResources(this.btLtrMeas1Chart1bDet, "btLtrMeas1Chart1bDet");
             this.btLtrMeas1Chart1bDet.BackColor = System.Drawing.Color.FromArgb(234, 240, 242);
             this.btLtrMeas1Chart1bDet.Name = "btLtrMeas1Chart1bDet";
             this.btLtrMeas1Chart1bDet.UseVisualStyleBackColor = false;
             this.btLtrMeas1Chart1bDet.Click += new System.EventHandler(this.btLtrMeas1ChartDet_Click);
 
             //--- txtLtrMeas1Chart1bVal
-            cmp.ApplyResources(this.txtLtrMeas1Chart1bVal, "txtLtrMeas1Chart1bVal");
+            resources.ApplyResources(this.txtLtrMeas1Chart1bVal, "txtLtrMeas1Chart1bVal");
             this.txtLtrMeas1Chart1bVal.Name = "txtLtrMeas1Chart1bVal";
             this.txtLtrMeas1Chart1bVal.ReadOnly = true;
             this.txtLtrMeas1Chart1bVal.TabStop = false;
 
             //--- lblLtrMeas1Chart1bLabel
-            cmp.ApplyResources(this.lblLtrMeas1Chart1bLabel, "lblLtrMeas1Chart1bLabel");
+            resources.ApplyResources(this.lblLtrMeas1Chart1bLabel, "lblLtrMeas1Chart1bLabel");
             this.lblLtrMeas1Chart1bLabel.Name = "lblLtrMeas1Chart1bLabel";
 
             //--- chtLtrMeas1Chart1b
@@ -563,7 +563,7 @@ namespace solnelio.SNMPManager
             chartArea11.InnerPlotPosition.Y = 10F;
             chartArea11.Name = "ChartArea1";
             this.chtLtrMeas1Chart1b.ChartAreas.Add(chartArea11);
-            cmp.ApplyResources(this.chtLtrMeas1Chart1b, "chtLtrMeas1Chart1b");
+            resources.ApplyResources(this.chtLtrMeas1Chart1b, "chtLtrMeas1Chart1b");
             this.chtLtrMeas1Chart1b.Name = "chtLtrMeas1Chart1b";
 
             Series series11 = new Series();
@@ -589,7 +589,7 @@ namespace solnelio.SNMPManager
 
 
             //--- pnlLtrMeas2Chart1
-            cmp.ApplyResources(this.pnlLtrMeas2Chart1, "pnlLtrMeas2Chart1");
+            resources.ApplyResources(this.pnlLtrMeas2Chart1, "pnlLtrMeas2Chart1");
             this.pnlLtrMeas2Chart1.Name = "pnlLtrMeas2Chart1";
             this.pnlLtrMeas2Chart1.Panel1.Controls.Add(this.btLtrMeas2Chart1Det);
             this.pnlLtrMeas2Chart1.Panel1.Controls.Add(this.txtLtrMeas2Chart1Val);
@@ -598,20 +598,20 @@ namespace solnelio.SNMPManager
             this.pnlLtrMeas2Chart1.TabStop = false;
 
             //--- btLtrMeas2Chart1Det
-            cmp.ApplyResources(this.btLtrMeas2Chart1Det, "btLtrMeas2Chart1Det");
+            resources.ApplyResources(this.btLtrMeas2Chart1Det, "btLtrMeas2Chart1Det");
             this.btLtrMeas2Chart1Det.BackColor = System.Drawing.Color.FromArgb(234, 240, 242);
             this.btLtrMeas2Chart1Det.Name = "btLtrMeas2Chart1Det";
             this.btLtrMeas2Chart1Det.UseVisualStyleBackColor = false;
             this.btLtrMeas2Chart1Det.Click += new System.EventHandler(this.btLtrMeas1ChartDet_Click);
 
             //--- txtLtrMeas2Chart1Val
-            cmp.ApplyResources(this.txtLtrMeas2Chart1Val, "txtLtrMeas2Chart1Val");
+            resources.ApplyResources(this.txtLtrMeas2Chart1Val, "txtLtrMeas2Chart1Val");
             this.txtLtrMeas2Chart1Val.Name = "txtLtrMeas2Chart1Val";
             this.txtLtrMeas2Chart1Val.ReadOnly = true;
             this.txtLtrMeas2Chart1Val.TabStop = false;
 
             //--- lblLtrMeas2Chart1Label
-            cmp.ApplyResources(this.lblLtrMeas2Chart1Label, "lblLtrMeas2Chart1Label");
+            resources.ApplyResources(this.lblLtrMeas2Chart1Label, "lblLtrMeas2Chart1Label");
             this.lblLtrMeas2Chart1Label.Name = "lblLtrMeas2Chart1Label";
 
             //--- chtLtrMeas2Chart1
@@ -660,7 +660,7 @@ namespace solnelio.SNMPManager
             chartArea21.InnerPlotPosition.Y = 10F;
             chartArea21.Name = "ChartArea1";
             this.chtLtrMeas2Chart1.ChartAreas.Add(chartArea21);
-            cmp.ApplyResources(this.chtLtrMeas2Chart1, "chtLtrMeas2Chart1");
+            resources.ApplyResources(this.chtLtrMeas2Chart1, "chtLtrMeas2Chart1");
             this.chtLtrMeas2Chart1.Name = "chtLtrMeas2Chart1";
             
             Series series21 = new Series();
@@ -688,7 +688,7 @@ namespace solnelio.SNMPManager
 
 
             //--- pnlLtrMeas2Chart1b
-            cmp.ApplyResources(this.pnlLtrMeas2Chart1b, "pnlLtrMeas2Chart1b");
+            resources.ApplyResources(this.pnlLtrMeas2Chart1b, "pnlLtrMeas2Chart1b");
             this.pnlLtrMeas2Chart1b.Name = "pnlLtrMeas2Chart1b";
             this.pnlLtrMeas2Chart1b.Panel1.Controls.Add(this.btLtrMeas2Chart1bDet);
             this.pnlLtrMeas2Chart1b.Panel1.Controls.Add(this.txtLtrMeas2Chart1bVal);
@@ -697,20 +697,20 @@ namespace solnelio.SNMPManager
             this.pnlLtrMeas2Chart1b.TabStop = false;
 
             //--- btLtrMeas2Chart1bDet
-            cmp.ApplyResources(this.btLtrMeas2Chart1bDet, "btLtrMeas2Chart1bDet");
+            resources.ApplyResources(this.btLtrMeas2Chart1bDet, "btLtrMeas2Chart1bDet");
             this.btLtrMeas2Chart1bDet.BackColor = System.Drawing.Color.FromArgb(234, 240, 242);
             this.btLtrMeas2Chart1bDet.Name = "btLtrMeas2Chart1bDet";
             this.btLtrMeas2Chart1bDet.UseVisualStyleBackColor = false;
             this.btLtrMeas2Chart1bDet.Click += new System.EventHandler(this.btLtrMeas1ChartDet_Click);
 
             //--- txtLtrMeas2Chart1bVal
-            cmp.ApplyResources(this.txtLtrMeas2Chart1bVal, "txtLtrMeas2Chart1bVal");
+            resources.ApplyResources(this.txtLtrMeas2Chart1bVal, "txtLtrMeas2Chart1bVal");
             this.txtLtrMeas2Chart1bVal.Name = "txtLtrMeas2Chart1bVal";
             this.txtLtrMeas2Chart1bVal.ReadOnly = true;
             this.txtLtrMeas2Chart1bVal.TabStop = false;
 
             //--- lblLtrMeas2Chart1bLabel
-            cmp.ApplyResources(this.lblLtrMeas2Chart1bLabel, "lblLtrMeas2Chart1bLabel");
+            resources.ApplyResources(this.lblLtrMeas2Chart1bLabel, "lblLtrMeas2Chart1bLabel");
             this.lblLtrMeas2Chart1bLabel.Name = "lblLtrMeas2Chart1bLabel";
 
             //--- chtLtrMeas2Chart1b
@@ -755,7 +755,7 @@ namespace solnelio.SNMPManager
             chartArea21b.InnerPlotPosition.Y = 10F;
             chartArea21b.Name = "ChartArea1";
             this.chtLtrMeas2Chart1b.ChartAreas.Add(chartArea21b);
-            cmp.ApplyResources(this.chtLtrMeas2Chart1b, "chtLtrMeas2Chart1b");
+            resources.ApplyResources(this.chtLtrMeas2Chart1b, "chtLtrMeas2Chart1b");
             this.chtLtrMeas2Chart1b.Name = "chtLtrMeas2Chart1b";
             
             Series series21b = new Series();
@@ -780,7 +780,7 @@ namespace solnelio.SNMPManager
 
 
             //--- pnlLtrMeas2Chart2
-            cmp.ApplyResources(this.pnlLtrMeas2Chart2, "pnlLtrMeas2Chart2");
+            resources.ApplyResources(this.pnlLtrMeas2Chart2, "pnlLtrMeas2Chart2");
             this.pnlLtrMeas2Chart2.Name = "pnlLtrMeas2Chart2";
             this.pnlLtrMeas2Chart2.Panel1.Controls.Add(this.btLtrMeas2Chart2Det);
             this.pnlLtrMeas2Chart2.Panel1.Controls.Add(this.txtLtrMeas2Chart2Val);
@@ -789,20 +789,20 @@ namespace solnelio.SNMPManager
             this.pnlLtrMeas2Chart2.TabStop = false;
             
             //--- btLtrMeas2Chart2Det
-            cmp.ApplyResources(this.btLtrMeas2Chart2Det, "btLtrMeas2Chart2Det");
+            resources.ApplyResources(this.btLtrMeas2Chart2Det, "btLtrMeas2Chart2Det");
             this.btLtrMeas2Chart2Det.BackColor = System.Drawing.Color.FromArgb(234, 240, 242);
             this.btLtrMeas2Chart2Det.Name = "btLtrMeas2Chart2Det";
             this.btLtrMeas2Chart2Det.UseVisualStyleBackColor = false;
             this.btLtrMeas2Chart2Det.Click += new System.EventHandler(this.btLtrMeas1ChartDet_Click);
 
             //--- txtLtrMeas2Chart2Val
-            cmp.ApplyResources(this.txtLtrMeas2Chart2Val, "txtLtrMeas2Chart2Val");
+            resources.ApplyResources(this.txtLtrMeas2Chart2Val, "txtLtrMeas2Chart2Val");
             this.txtLtrMeas2Chart2Val.Name = "txtLtrMeas2Chart2Val";
             this.txtLtrMeas2Chart2Val.ReadOnly = true;
             this.txtLtrMeas2Chart2Val.TabStop = false;
 
             //--- lblLtrMeas2Chart2Label
-            cmp.ApplyResources(this.lblLtrMeas2Chart2Label, "lblLtrMeas2Chart2Label");
+            resources.ApplyResources(this.lblLtrMeas2Chart2Label, "lblLtrMeas2Chart2Label");
             this.lblLtrMeas2Chart2Label.Name = "lblLtrMeas2Chart2Label";
 
             //--- chtLtrMeas2Chart2
@@ -847,7 +847,7 @@ namespace solnelio.SNMPManager
             chartArea22.InnerPlotPosition.Y = 9.49468F;
             chartArea22.Name = "ChartArea2";
             this.chtLtrMeas2Chart2.ChartAreas.Add(chartArea22);
-            cmp.ApplyResources(this.chtLtrMeas2Chart2, "chtLtrMeas2Chart2");
+            resources.ApplyResources(this.chtLtrMeas2Chart2, "chtLtrMeas2Chart2");
             this.chtLtrMeas2Chart2.Name = "chtLtrMeas2Chart2";
             
             Series series22 = new Series();
@@ -873,7 +873,7 @@ namespace solnelio.SNMPManager
 
 
             //--- pnlLtrMeas2Chart3
-            cmp.ApplyResources(this.pnlLtrMeas2Chart3, "pnlLtrMeas2Chart3");
+            resources.ApplyResources(this.pnlLtrMeas2Chart3, "pnlLtrMeas2Chart3");
             this.pnlLtrMeas2Chart3.Name = "pnlLtrMeas2Chart3";
             this.pnlLtrMeas2Chart3.Panel1.Controls.Add(this.btLtrMeas2Chart3Det);
             this.pnlLtrMeas2Chart3.Panel1.Controls.Add(this.txtLtrMeas2Chart3Val);
@@ -882,20 +882,20 @@ namespace solnelio.SNMPManager
             this.pnlLtrMeas2Chart3.TabStop = false;
             
             //--- btLtrMeas2Chart3Det
-            cmp.ApplyResources(this.btLtrMeas2Chart3Det, "btLtrMeas2Chart3Det");
+            resources.ApplyResources(this.btLtrMeas2Chart3Det, "btLtrMeas2Chart3Det");
             this.btLtrMeas2Chart3Det.BackColor = System.Drawing.Color.FromArgb(234, 240, 242);
             this.btLtrMeas2Chart3Det.Name = "btLtrMeas2Chart3Det";
             this.btLtrMeas2Chart3Det.UseVisualStyleBackColor = false;
             this.btLtrMeas2Chart3Det.Click += new System.EventHandler(this.btLtrMeas1ChartDet_Click);
 
             //--- txtLtrMeas2Chart3Val
-            cmp.ApplyResources(this.txtLtrMeas2Chart3Val, "txtLtrMeas2Chart3Val");
+            resources.ApplyResources(this.txtLtrMeas2Chart3Val, "txtLtrMeas2Chart3Val");
             this.txtLtrMeas2Chart3Val.Name = "txtLtrMeas2Chart3Val";
             this.txtLtrMeas2Chart3Val.ReadOnly = true;
             this.txtLtrMeas2Chart3Val.TabStop = false;
 
             //--- lblLtrMeas2Chart3Label
-            cmp.ApplyResources(this.lblLtrMeas2Chart3Label, "lblLtrMeas2Chart3Label");
+            resources.ApplyResources(this.lblLtrMeas2Chart3Label, "lblLtrMeas2Chart3Label");
             this.lblLtrMeas2Chart3Label.Name = "lblLtrMeas2Chart3Label";
 
             //--- chtLtrMeas2Chart3
@@ -937,7 +937,7 @@ namespace solnelio.SNMPManager
             chartArea23.InnerPlotPosition.Y = 9.49468F;
             chartArea23.Name = "ChartArea3";
             this.chtLtrMeas2Chart3.ChartAreas.Add(chartArea23);
-            cmp.ApplyResources(this.chtLtrMeas2Chart3, "chtLtrMeas2Chart3");
+            resources.ApplyResources(this.chtLtrMeas2Chart3, "chtLtrMeas2Chart3");
             this.chtLtrMeas2Chart3.Name = "chtLtrMeas2Chart3";
         }
     }
