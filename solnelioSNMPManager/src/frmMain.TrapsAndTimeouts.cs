@@ -57,7 +57,8 @@ namespace solnelio.SNMPManager
 							case "amaTrapVariable":
 								// The value is an OID; it is shown by its MIB name, or as received
 								// when the MIB does not know it.
-								text[j] = manager1.Mib.GetByOid(value) != null ? AmaTrapVariable.DisplayElement(manager1.Mib.GetByOid(value).Name) : value;
+								MibNode trapVariableNode = manager1.Mib.GetByOid(value);
+								text[j] = trapVariableNode != null ? AmaTrapVariable.DisplayElement(trapVariableNode.Name) : value;
 								break;
 							case "amaTrapIndex":
 								text[j] = DefaultTrapElement.DisplayElement(value);
@@ -69,7 +70,8 @@ namespace solnelio.SNMPManager
 								alarmVariable = new AmaAlarmVariable(value);
 								if (alarms != null)
 									alarmIndex = alarms.GetIndexOfVariable(alarmVariable);
-								text[j] = manager1.Mib.GetByOid(value) != null ? AmaAlarmVariable.DisplayElement(manager1.Mib.GetByOid(value).Name) : value;
+								MibNode alarmVariableNode = manager1.Mib.GetByOid(value);
+								text[j] = alarmVariableNode != null ? AmaAlarmVariable.DisplayElement(alarmVariableNode.Name) : value;
 								break;
 							case "amaAlarmIndex":
 								text[j] = DefaultTrapElement.DisplayElement(value);
@@ -146,7 +148,8 @@ namespace solnelio.SNMPManager
 						switch (snmpVariable.Definition.Name)
 						{
 							case "amaTrapVariable":
-								text[j] = manager1.Mib.GetByOid(value) != null ? AmaTrapVariable.DisplayElement(manager1.Mib.GetByOid(value).Name) : value;
+								MibNode trapVariableNode = manager1.Mib.GetByOid(value);
+								text[j] = trapVariableNode != null ? AmaTrapVariable.DisplayElement(trapVariableNode.Name) : value;
 								break;
 							case "amaTrapIndex":
 								text[j] = DefaultTrapElement.DisplayElement(value);
@@ -158,7 +161,8 @@ namespace solnelio.SNMPManager
 								alarmVariable = new AmaAlarmVariable(value);
 								if (alarms != null)
 									alarmIndex = alarms.GetIndexOfVariable(alarmVariable);
-								text[j] = manager1.Mib.GetByOid(value) != null ? AmaAlarmVariable.DisplayElement(manager1.Mib.GetByOid(value).Name) : value;
+								MibNode alarmVariableNode = manager1.Mib.GetByOid(value);
+								text[j] = alarmVariableNode != null ? AmaAlarmVariable.DisplayElement(alarmVariableNode.Name) : value;
 								
 								break;
 							case "amaAlarmIndex":

@@ -117,8 +117,9 @@ namespace solnelio.TrapElements
                                 }
 
                                 // mib must be set; an OID it does not know is shown as elval.
+                                MibNode alarmVariableNode = mib.GetByOid(elval);
                                 trapText += "    " + var.ToString() + " (" +
-                                    (mib.GetByOid(elval) != null ? AmaAlarmVariable.DisplayElement(mib.GetByOid(elval).Name) : elval) + ")" + "\r\n";
+                                    (alarmVariableNode != null ? AmaAlarmVariable.DisplayElement(alarmVariableNode.Name) : elval) + ")" + "\r\n";
                                 break;
                             case "amaAlarmRisingThreshold":
                                 // A threshold is left out only when its alarm is in the collection
@@ -186,8 +187,9 @@ namespace solnelio.TrapElements
                                     index = alarms.GetIndexOfVariable(thisVar);
                                 }
 
+                                MibNode alarmVariableNode = mib.GetByOid(elval);
                                 trapText += "    " + var.ToString() + " (" +
-                                    (mib.GetByOid(elval) != null ? AmaAlarmVariable.DisplayElement(mib.GetByOid(elval).Name) : elval) + ")" + "\r\n";
+                                    (alarmVariableNode != null ? AmaAlarmVariable.DisplayElement(alarmVariableNode.Name) : elval) + ")" + "\r\n";
                                 break;
                             case "amaAlarmRisingThreshold":
                                 if (alarms != null && index != AlarmCollection.INDEXNOTFOUND && !alarms.GetAlarmRisingThresholdValueExists(index))
