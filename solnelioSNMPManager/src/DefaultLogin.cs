@@ -93,8 +93,7 @@ namespace solnelio.SNMPManager
                 xt.Close();
                 xt = null;
 
-                FileInfo fi = new FileInfo(fullfilename);
-                if (fi.Exists)
+                if (System.IO.File.Exists(fullfilename))
                     System.IO.File.Replace(tmpfilename, fullfilename, null);
                 else
                     System.IO.File.Move(tmpfilename, fullfilename);
