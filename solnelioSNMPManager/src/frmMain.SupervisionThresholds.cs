@@ -321,14 +321,9 @@ namespace solnelio.SNMPManager
                     min = 1E-06f;
                     max = 1E-02f;
                 }
-                else if (frmMain.displayedValues[1][6].Equals(AmaDVBStandard.amaDVBStds.DVBC.ToString().Insert(3, "-")) ||
-                    frmMain.displayedValues[1][6].Equals(AmaDVBStandard.amaDVBStds.DVBC2.ToString().Insert(3, "-")))
-                {
-                    min = 1E-08f;
-                    max = 1E-02f;
-                }
                 else
                 {
+                    // DVB-C, DVB-C2 and every other standard
                     min = 1E-08f;
                     max = 1E-02f;
                 }
