@@ -212,9 +212,8 @@ namespace solnelio.SNMPManager
                             }
                         }
 
-                        // This switch always runs after the PLS and MIS checks. Its default sets
-                        // valid to false, so a result from those checks holds only if no case here
-                        // overrides it.
+                        // This switch runs after the PLS and MIS checks. A PLS code or MIS id column
+                        // that no case here names falls to its default, which keeps that result.
                         switch ((col - indx_LO1))
                         {
                             case 7:
@@ -248,7 +247,7 @@ namespace solnelio.SNMPManager
                                     lvwTuningMemory.Items[row].SubItems[7 + indx_LO1 + 1].Text = m_ResourceManager.GetString("SCSAT_DisplTextStart") + String.Format("{0:F2}", AmaSoundCarrierSAT.GetMhzValue(new AmaSoundCarrierSAT(lvwTuningMemory.Items[row].SubItems[7 + indx_LO1 + 1].Text))) + "MHz";
                                 }
                                 break;
-                            default: valid = false;
+                            default: // keeps the PLS code or MIS id check's result, false for any other column
                                 break;
                         }
                     }
@@ -356,7 +355,7 @@ namespace solnelio.SNMPManager
                                     lvwTuningMemory.Items[row].SubItems[13 + lo_type + indx_LO1 + 1].Text = String.Format("{0}", AmaLNBMisId.GetValue(new AmaLNBMisId(lvwTuningMemory.Items[row].SubItems[13 + lo_type + indx_LO1 + 1].Text)));
                                 }
                                 break;
-                            default: valid = false;
+                            default: // keeps the PLS code or MIS id check's result, false for any other column
                                 break;
                         }
                     }

@@ -237,8 +237,9 @@ namespace solnelio.Tests
         }
 
         /// <summary>
-        /// A frequency the range does not allow is refused with its message; a file without the
-        /// header and a file too short for the memory are refused on import and the table is kept.
+        /// A frequency the range does not allow is refused with its message, a PLS code behind a
+        /// DiSEqC column is taken; a file without the header and a file too short for the memory
+        /// are refused on import and the table is kept.
         /// </summary>
         [Fact]
         public void WrongEntriesAndFilesAreRefused()
@@ -253,6 +254,22 @@ namespace solnelio.Tests
             });
             Assert.StartsWith("Error During Entry In Tuning Memory: ", session.BoxesSince(boxes).Single());
             Assert.Equal("98.500MHz", session.Get(m => View.Items[0].SubItems[4].Text));
+            // a PLS code typed into a DVB-S2 row switched by DiSEqC is taken
+            session.Run(m =>
+            {
+                View.Items[2].SubItems[2].Text = AmaRange.TableElement("SAT");
+                View.Items[2].SubItems.AddRange(new[] { AmaInputSource.TableElement("COAX"), AmaAnaDig.TableElement("DIG"), AmaHfIf.TableElement("0"),
+                    "11000.000MHz", AmaDVBStandard.TableElement(AmaDVBStandard.Values[(int)AmaDVBStandard.amaDVBStds.DVBS2]), "SR=27500",
+                    AmaLNBDiseqcVersion.TableElement("V1.0"), "14V", AmaLNBDiseqcPosition.TableElement("P1"),
+                    AmaLNBPls.TableElement("Root"), "0", AmaLNBMis.TableElement("active"), "0" });
+            });
+            Click(MouseButtons.Left, 2, 13);
+            session.Run(m =>
+            {
+                View.Parent.Controls.OfType<TextBox>().Single().Text = "5";
+                View.HideControls();
+            });
+            Assert.Equal("5", session.Get(m => View.Items[2].SubItems[13].Text));
 
             string noHeader = TempFile("x.mem"), shortFile = TempFile("y.mem");
             File.WriteAllBytes(noHeader, new byte[6 + 4602]);
