@@ -108,8 +108,10 @@ namespace solnelio.AmaElements
 
 		public static string TableElement(string data)
 		{
-			// A code not in Values gives -1 and Keys[-1] throws; unlike the other elements "---"
-			// is not handled here.
+			// "---" shows an empty cell, as in the other elements; any other code not in Values
+			// gives -1 and Keys[-1] throws.
+			if (data.Equals("---"))
+				return "";
 			int indx = GetIndxFromArray(Values.ToArray(), data);
             return ResHandlerAmaElements.resourceMgr.GetString(Keys[indx]);
 		}

@@ -44,7 +44,7 @@ namespace solnelio.Tests
         }
 
         [Fact]
-        public void HfIfConstDiagAndMisIdGiveTheirTexts()
+        public void HfIfConstDiagMisIdAndDiplexerGiveTheirTexts()
         {
             var hf = new AmaHfIf(1);
             Assert.Equal("AmaHfIf", hf.MibNodeEl.ToString());
@@ -56,6 +56,7 @@ namespace solnelio.Tests
             Assert.Equal("AmaLNBMisId", mis.MibNodeEl.ToString());
             Assert.True(AmaLNBMisId.ValidateInput("255"));
             Assert.Throws<ArgumentException>(() => AmaLNBMisId.ValidateInput("256"));
+            Assert.Equal("", AmaDocsis31Diplexer.TableElement("---"));
         }
     }
 }
