@@ -753,8 +753,6 @@ namespace solnelio.ChaTabElements {
 				return false;
 			}
 
-			// When a previous row is given, the method returns here, so the distance to the centre
-			// frequency is not checked.
 			if(!lastrowpiccarr.Equals ("")) {
 				ChaTabPictureCarrier temp2 = new ChaTabPictureCarrier(lastrowpiccarr);
 				
@@ -762,7 +760,6 @@ namespace solnelio.ChaTabElements {
 					risingPicCarrFrequError ();
 					return false;
 				}
-				return true;
 			}
 
 			if(!centerfreq.Equals ("")) {

@@ -178,6 +178,19 @@ namespace solnelio.Tests
             Menu(0, "cmRedo_Click");
             Assert.Equal(deleted, Rows(Table));
             Assert.Single(p.BoxesSince(seen).Distinct());
+
+            // Undone again, rows 1 and 2 selected and dragged by their ID into the lower half of row 3 keep their order.
+            Menu(0, "cmUndo_Click");
+            var view = Table;
+            Rectangle[] bounds = p.Get(m =>
+            {
+                view.SelectedItems.Clear();
+                view.Items[0].Selected = view.Items[1].Selected = true;
+                return new[] { view.Items[0].GetBounds(ItemBoundsPortion.Entire), view.Items[2].GetBounds(ItemBoundsPortion.Entire) };
+            });
+            p.Call("lvwChannelTable_MouseDown", view, new MouseEventArgs(MouseButtons.Left, 1, bounds[0].Left + 5, bounds[0].Top + bounds[0].Height / 2, 0));
+            p.Call("lvwChannelTable_MouseUp", view, new MouseEventArgs(MouseButtons.Left, 1, bounds[1].Left + 5, bounds[1].Bottom - 2, 0));
+            Assert.Equal(new[] { "1;C21;471.25MHz;474.00MHz;8MHz", "2;C21;471.25MHz;474.00MHz;8MHz", "3;C22;479.25MHz;482.00MHz;8MHz", "4;;;;" }, Rows(Table));
         }
 
         [Fact]
@@ -202,7 +215,8 @@ namespace solnelio.Tests
 
         /// <summary>
         /// Entries that break a rule are refused with a message and the cell keeps its text: a
-        /// band overlapping the row before, a frequency below the row before, too many digits;
+        /// band overlapping the row before, a frequency below the row before, too many digits, a
+        /// picture carrier outside the band of its centre frequency;
         /// a file that is no .cha table is refused by the editor's import and by the load for
         /// tuning, which then unloads the table loaded before.
         /// </summary>
@@ -220,6 +234,8 @@ namespace solnelio.Tests
             Assert.Equal("2;C22;;;8MHz", Rows(Table)[1]);
             Assert.Null(Box(() => Enter(1, 3, "482")));
             Assert.Equal("2;C22;;482.00MHz;8MHz", Rows(Table)[1]);
+            Assert.Equal(caption + Text("Exception_NotWithinBW1") + "482MHz" + Text("Exception_NotWithinBW2") + "491MHz" + Text("Exception_NotWithinBW3") + "8MHz" + Text("Exception_NotWithinBW4"),
+                Box(() => Enter(1, 2, "491")));
 
             string[] rows = Rows(Table);
             string bad = TempFile("bad.cha", "1;C21;471.25;474.00"), good = TempFile("good.cha", "1;C21;471.25;474.00;8"), text = TempFile("good.txt", "1;C21;471.25;474.00;8");
