@@ -72,6 +72,17 @@ namespace solnelio.Tests
                 Mouse("Up", button, row, col);
         }
 
+        /// <summary>Clicks a cell, types the text into its editor and closes the editor, which takes the entry.</summary>
+        void Type(int row, int col, string text)
+        {
+            Click(MouseButtons.Left, row, col);
+            session.Run(m =>
+            {
+                View.Parent.Controls.OfType<TextBox>().Single().Text = text;
+                View.HideControls();
+            });
+        }
+
         void Select(params int[] rows) => session.Run(m =>
         {
             View.SelectedItems.Clear();
@@ -246,12 +257,7 @@ namespace solnelio.Tests
         {
             NewMemoryWithTwoRows();
             int boxes = session.Boxes.Count;
-            Click(MouseButtons.Left, 0, 4);
-            session.Run(m =>
-            {
-                View.Parent.Controls.OfType<TextBox>().Single().Text = "5000MHz";
-                View.HideControls();
-            });
+            Type(0, 4, "5000MHz");
             Assert.StartsWith("Error During Entry In Tuning Memory: ", session.BoxesSince(boxes).Single());
             Assert.Equal("98.500MHz", session.Get(m => View.Items[0].SubItems[4].Text));
             // a PLS code typed into a DVB-S2 row switched by DiSEqC is taken
@@ -263,12 +269,7 @@ namespace solnelio.Tests
                     AmaLNBDiseqcVersion.TableElement("V1.0"), "14V", AmaLNBDiseqcPosition.TableElement("P1"),
                     AmaLNBPls.TableElement("Root"), "0", AmaLNBMis.TableElement("active"), "0" });
             });
-            Click(MouseButtons.Left, 2, 13);
-            session.Run(m =>
-            {
-                View.Parent.Controls.OfType<TextBox>().Single().Text = "5";
-                View.HideControls();
-            });
+            Type(2, 13, "5");
             Assert.Equal("5", session.Get(m => View.Items[2].SubItems[13].Text));
 
             string noHeader = TempFile("x.mem"), shortFile = TempFile("y.mem");
